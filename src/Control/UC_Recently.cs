@@ -10,7 +10,7 @@
  */
 using Bunifu.Framework.UI;
 using Fresh_Lead_Generator.Classes;
-using Fresh_Lead_Generator.Classes.CCsv;
+using static Fresh_Lead_Generator.Classes.CCsv;
 using Fresh_Lead_Generator.Control.Account;
 using OpenQA.Selenium;
 using System;

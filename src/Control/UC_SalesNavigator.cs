@@ -2476,7 +2476,7 @@ namespace Fresh_Lead_Generator.Control
         private void tb_search_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter reloads the grid, using the search box text as the title filter.
-            if (e.KeyCode == Keys.Enter)
+            if (e.KeyCode == System.Windows.Forms.Keys.Enter)
             {
                 Thread loadThread = new Thread(new ThreadStart(LoadPeople));
                 loadThread.Start();

@@ -47,6 +47,17 @@ namespace Fresh_Lead_Generator.Classes
         CFormControl fc = new CFormControl();
 
         /// <summary>
+        /// Adds the Chrome arguments found in the CHROME_ARGUMENTS environment variable, one before
+        /// each " --", so that an argument may hold spaces; unset, Chrome starts as before.
+        /// </summary>
+        static void ChromeArguments(ChromeOptions options)
+        {
+            string arguments = Environment.GetEnvironmentVariable("CHROME_ARGUMENTS");
+            if (!string.IsNullOrWhiteSpace(arguments))
+                options.AddArguments(System.Text.RegularExpressions.Regex.Split(arguments.Trim(), @"\s+(?=--)"));
+        }
+
+        /// <summary>
         /// Starts a visible Chrome session with default options on the default chromedriver
         /// service. The caller owns the returned driver and has to Quit it to end the browser and
         /// driver processes.
@@ -55,6 +66,7 @@ namespace Fresh_Lead_Generator.Classes
         {
             var options = new ChromeOptions();
             var chromeDriverVersion = options.BrowserVersion;
+            ChromeArguments(options);
 
             var service = ChromeDriverService.CreateDefaultService();
             // Keeps the chromedriver console window from opening next to the application.
@@ -71,6 +83,7 @@ namespace Fresh_Lead_Generator.Classes
         {
             var options = new ChromeOptions();
             var chromeDriverVersion = options.BrowserVersion;
+            ChromeArguments(options);
 
             var service = ChromeDriverService.CreateDefaultService();
             service.HideCommandPromptWindow = true;
@@ -1300,7 +1313,7 @@ namespace Fresh_Lead_Generator.Classes
             {
                 try
                 {
-                    info = driver.FindElement(By.XPath("//div[@aria-label, 'Profile photo']//img")).GetAttribute("src");
+                    info = driver.FindElement(By.XPath("//div[contains(@aria-label, 'Profile photo')]//img")).GetAttribute("src");
                 }
                 catch
                 {

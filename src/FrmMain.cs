@@ -40,7 +40,7 @@ namespace Fresh_Lead_Generator
 
         void AddScreen(string title, UserControl screen)
         {
-            Button button = new Button { Text = title, Name = "btn_" + screen.Name, Left = 5, Top = 10 + p_menu.Controls.Count * 40, Width = 150, Height = 34 };
+            Button button = new Button { Text = title, Name = "btn_" + screen.GetType().Name, Left = 5, Top = 10 + p_menu.Controls.Count * 40, Width = 150, Height = 34 };
             button.Click += (s, e) =>
             {
                 foreach (System.Windows.Forms.Control c in p_screen.Controls)

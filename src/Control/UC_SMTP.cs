@@ -16,7 +16,7 @@ namespace Fresh_Lead_Generator.Control
         static UC_SMTP _instance;
         public static UC_SMTP Instance { get { return _instance; } }
 
-        DataGridView dgv_smtp = new DataGridView { Left = 20, Top = 80, Width = 760, Height = 500, AllowUserToAddRows = false, ReadOnly = true };
+        DataGridView dgv_smtp = new DataGridView { Left = 20, Top = 80, Width = 760, Height = 500, AllowUserToAddRows = false, ReadOnly = true, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         public DataGridView SMTPAccount { get { return dgv_smtp; } }
         // Email, Password, SMTP, Port, Auth, Encrypted: the order of the grid's columns 1 to 6.
         TextBox[] fields = new TextBox[6];

@@ -17,7 +17,7 @@ namespace Fresh_Lead_Generator.Control.Account
         static Linkedin _instance;
         public static Linkedin Instance { get { return _instance; } }
 
-        public DataGridView _Account = new DataGridView { Left = 20, Top = 80, Width = 700, Height = 500, AllowUserToAddRows = false, ReadOnly = true };
+        public DataGridView _Account = new DataGridView { Left = 20, Top = 80, Width = 700, Height = 500, AllowUserToAddRows = false, ReadOnly = true, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
         TextBox tb_username = new TextBox { Left = 100, Top = 20, Width = 200 };
         TextBox tb_password = new TextBox { Left = 400, Top = 20, Width = 150, UseSystemPasswordChar = true };
 

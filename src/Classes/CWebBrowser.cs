@@ -1122,11 +1122,11 @@ namespace Fresh_Lead_Generator.Classes
             string file = "data/sales group.csv";
             try
             {
-                NewTab1(driver, connection);
                 List<CMapGroup> oldconnections = (new CCsv()).ReadCsv<CMapGroup>(file);
                 List<CMapGroup> oldconnections1 = oldconnections.FindAll(x => x.Connection == connection);
                 if (oldconnections1.Count != 0)
                     return oldconnections1.Count.ToString();
+                NewTab1(driver, connection);
                 fc.FormText("Getting groups");
                 PageDown(driver);
                 Thread.Sleep(1000);

@@ -1470,7 +1470,7 @@ namespace Fresh_Lead_Generator.Control
                 s.UseDefaultCredentials = Convert.ToBoolean(smtp.Auth);
                 s.Credentials = new NetworkCredential(smtp.Email, smtp.Password);
                 String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                MailMessage mailMessage = new MailMessage(smtp.Email, email, cb_message.Text, messages);
+                MailMessage mailMessage = new MailMessage(smtp.Email, email, comboBox_Message.Text, messages);
                 mailMessage.BodyEncoding = UTF8Encoding.UTF8;
                 mailMessage.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
                 s.Send(mailMessage);
@@ -1581,16 +1581,16 @@ namespace Fresh_Lead_Generator.Control
             //Check Grid
             for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
             {
-                // Cell 7 is compared with url and cell 2 with name, so a repeated name alone is
+                // Cell 8 is compared with url and cell 2 with name, so a repeated name alone is
                 // enough to reject, for example two different people both shown as Alex Kim.
-                if (dataGridView_Contact.Rows[i].Cells[7].Value.ToString() == url || dataGridView_Contact.Rows[i].Cells[2].Value.ToString() == name)
+                if (dataGridView_Contact.Rows[i].Cells[8].Value.ToString() == url || dataGridView_Contact.Rows[i].Cells[2].Value.ToString() == name)
                     return false;
             }
             //Check Archive
             try
             {
-                // Compares each archived record's Username field with the lead's name.
-                var res1 = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Username == name).ToList();
+                // Compares each archived record's Name field with the lead's name.
+                var res1 = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Name == name).ToList();
                 if (res1.Count > 0)
                     return false;
             }
@@ -1632,7 +1632,7 @@ namespace Fresh_Lead_Generator.Control
         {
             //Check Grid
             for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
-                if (dataGridView_Contact.Rows[i].Cells[7].Value.ToString() == url || dataGridView_Contact.Rows[i].Cells[2].Value.ToString() == name)
+                if (dataGridView_Contact.Rows[i].Cells[8].Value.ToString() == url || dataGridView_Contact.Rows[i].Cells[2].Value.ToString() == name)
                     return false;
             return true;
         }
@@ -1824,13 +1824,13 @@ namespace Fresh_Lead_Generator.Control
                 Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                 Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
                 Email = dataGridView_Contact.Rows[i].Cells[4].Value.ToString(),
-                Phone = dataGridView_Contact.Rows[i].Cells[4].Value.ToString(),
-                Location = dataGridView_Contact.Rows[i].Cells[5].Value.ToString(),
-                Conn = dataGridView_Contact.Rows[i].Cells[6].Value.ToString(),
-                URL = dataGridView_Contact.Rows[i].Cells[7].Value.ToString(),
-                Invite = dataGridView_Contact.Rows[i].Cells[8].Value.ToString(),
-                GroupName = dataGridView_Contact.Rows[i].Cells[9].Value.ToString(),
-                GroupLink = dataGridView_Contact.Rows[i].Cells[10].Value.ToString(),
+                Phone = dataGridView_Contact.Rows[i].Cells[5].Value.ToString(),
+                Location = dataGridView_Contact.Rows[i].Cells[6].Value.ToString(),
+                Conn = dataGridView_Contact.Rows[i].Cells[7].Value.ToString(),
+                URL = dataGridView_Contact.Rows[i].Cells[8].Value.ToString(),
+                Invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString(),
+                GroupName = dataGridView_Contact.Rows[i].Cells[10].Value.ToString(),
+                GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                 Username = username
             };
             return linkedin;
@@ -1985,8 +1985,8 @@ namespace Fresh_Lead_Generator.Control
                         {
                             dataGridView_Contact.Rows[i].Selected = true;
                             string name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString();
-                            string url = dataGridView_Contact.Rows[i].Cells[7].Value.ToString();
-                            string invite = dataGridView_Contact.Rows[i].Cells[8].Value.ToString();
+                            string url = dataGridView_Contact.Rows[i].Cells[8].Value.ToString();
+                            string invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString();
                             if (!invite.Contains("Success"))
                             {
                                 message.Navigate().GoToUrl(url);
@@ -2028,14 +2028,14 @@ namespace Fresh_Lead_Generator.Control
                                         }
                                     }
                                     invite += resulet[0];
-                                    dataGridView_Contact.Rows[i].Cells[8].Value = invite;
+                                    dataGridView_Contact.Rows[i].Cells[9].Value = invite;
                                     //Update CSV
                                     updateCSV(name, invite, resulet[1]);
                                     // fc.FormWait(90, 90) follows each attempted send, but not the
                                     // first-degree skips.
                                     new Classes.CFormControl().FormWait(90, 90);
                                 }
-                                dataGridView_Contact.Rows[i].Cells[8].Value = invite;
+                                dataGridView_Contact.Rows[i].Cells[9].Value = invite;
                             }
                         }
                         catch (Exception ep)
@@ -2133,9 +2133,9 @@ namespace Fresh_Lead_Generator.Control
             int msgsuccess = 0;
             for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
             {
-                if (dataGridView_Contact.Rows[i].Cells[8].Value.ToString().Contains("Success"))
+                if (dataGridView_Contact.Rows[i].Cells[9].Value.ToString().Contains("Success"))
                     success += 1;
-                if (dataGridView_Contact.Rows[i].Cells[8].Value.ToString().Contains("Message"))
+                if (dataGridView_Contact.Rows[i].Cells[9].Value.ToString().Contains("Message"))
                     msgsuccess += 1;
             }
             lb_invite_send.Text = success.ToString();
@@ -2287,10 +2287,10 @@ namespace Fresh_Lead_Generator.Control
                     try
                     {
                         string name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString();
-                        string url = dataGridView_Contact.Rows[i].Cells[7].Value.ToString();
-                        string invite = dataGridView_Contact.Rows[i].Cells[8].Value.ToString();
-                        string group = dataGridView_Contact.Rows[i].Cells[9].Value.ToString();
-                        string grouplink = dataGridView_Contact.Rows[i].Cells[10].Value.ToString();
+                        string url = dataGridView_Contact.Rows[i].Cells[8].Value.ToString();
+                        string invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString();
+                        string group = dataGridView_Contact.Rows[i].Cells[10].Value.ToString();
+                        string grouplink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString();
                         string email = dataGridView_Contact.Rows[i].Cells[4].Value.ToString();
 
                         if (Convert.ToBoolean(dataGridView_Contact.Rows[i].Cells[0].Value))
@@ -2318,11 +2318,10 @@ namespace Fresh_Lead_Generator.Control
                                             //find email
                                             if (cb_email.Checked)
                                             {
-                                                // The FindEmail call does not change the email
-                                                // variable, so only an email already in cell 4
-                                                // reaches SendMessageEmail.
+                                                // Without an email in cell 4, the one FindEmail
+                                                // finds on the profile is used.
                                                 if (email == "")
-                                                    wb.FindEmail(message);
+                                                    email = wb.FindEmail(message);
                                                 if (email != "")
                                                 {
                                                     dataGridView_Contact.Rows[i].Cells[4].Value = email;
@@ -2342,7 +2341,7 @@ namespace Fresh_Lead_Generator.Control
                                         // becomes SuccessMessage, which setSentNumber then counts
                                         // as both.
                                         invite += "Message";
-                                        dataGridView_Contact.Rows[i].Cells[8].Value = invite;
+                                        dataGridView_Contact.Rows[i].Cells[9].Value = invite;
                                         try
                                         {
                                             try
@@ -2446,13 +2445,13 @@ namespace Fresh_Lead_Generator.Control
                                     Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                                     Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
                                     Email = dataGridView_Contact.Rows[i].Cells[4].Value.ToString(),
-                                    Phone = dataGridView_Contact.Rows[i].Cells[4].Value.ToString(),
-                                    Location = dataGridView_Contact.Rows[i].Cells[5].Value.ToString(),
-                                    Conn = dataGridView_Contact.Rows[i].Cells[6].Value.ToString(),
-                                    URL = dataGridView_Contact.Rows[i].Cells[7].Value.ToString(),
-                                    Invite = dataGridView_Contact.Rows[i].Cells[8].Value.ToString(),
-                                    GroupName = dataGridView_Contact.Rows[i].Cells[9].Value.ToString(),
-                                    GroupLink = dataGridView_Contact.Rows[i].Cells[10].Value.ToString(),
+                                    Phone = dataGridView_Contact.Rows[i].Cells[5].Value.ToString(),
+                                    Location = dataGridView_Contact.Rows[i].Cells[6].Value.ToString(),
+                                    Conn = dataGridView_Contact.Rows[i].Cells[7].Value.ToString(),
+                                    URL = dataGridView_Contact.Rows[i].Cells[8].Value.ToString(),
+                                    Invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString(),
+                                    GroupName = dataGridView_Contact.Rows[i].Cells[10].Value.ToString(),
+                                    GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                                     Username = username
                                 };
                                 salesNavigator.Add(linkedin);
@@ -2487,12 +2486,12 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                // Clicking a name cell opens that row's cell 7 value with the default handler, but
+                // Clicking a name cell opens that row's cell 8 value with the default handler, but
                 // only when it parses as an absolute http or https URI; anything else is ignored.
                 if (e.ColumnIndex == 2)
                 {
                     Uri link;
-                    if (Uri.TryCreate(dataGridView_Contact.Rows[e.RowIndex].Cells[7].Value.ToString(), UriKind.Absolute, out link)
+                    if (Uri.TryCreate(dataGridView_Contact.Rows[e.RowIndex].Cells[8].Value.ToString(), UriKind.Absolute, out link)
                         && (link.Scheme == Uri.UriSchemeHttp || link.Scheme == Uri.UriSchemeHttps))
                         System.Diagnostics.Process.Start(link.AbsoluteUri);
                 }

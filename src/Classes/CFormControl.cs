@@ -52,15 +52,21 @@ namespace Fresh_Lead_Generator.Classes
             FormText("");
         }
 
-        /// <summary>Commits a tick still being edited in the grids beside the button.</summary>
+        /// <summary>Commits a tick still being edited in the grids beside the button or in its group boxes.</summary>
         public void EventClick(Button button)
         {
             UI(button, () =>
             {
-                foreach (DataGridView grid in button.Parent.Controls.OfType<DataGridView>())
+                foreach (DataGridView grid in Grids(button.Parent))
                     grid.EndEdit();
                 button.Parent.Focus();
             });
+        }
+
+        /// <summary>The grids inside the control, group boxes included.</summary>
+        static IEnumerable<DataGridView> Grids(System.Windows.Forms.Control parent)
+        {
+            return parent.Controls.Cast<System.Windows.Forms.Control>().SelectMany(c => (c is DataGridView ? new[] { (DataGridView)c } : new DataGridView[0]).Concat(Grids(c)));
         }
 
         public void CheckAll(DataGridView grid, CheckBox checkBox)

@@ -228,9 +228,7 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 int iLimit = int.Parse(tb_limit.Text);
                 int iCount = 0;
-                // The index starts at 1, so the link at position 0 of the first list is passed
-                // over.
-                int i = 1;
+                int i = 0;
                 var vInfo = SearchDriver.FindElements(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]"));
                 // The link count seen so far; the catch block compares against it to tell whether
                 // scrolling loaded more connections.
@@ -336,9 +334,9 @@ namespace Fresh_Lead_Generator.Control
                         }
                     }
                     label_count.Text = "0 / " + _vName.Count.ToString();
-                    // The two boxes are used directly as zero-based list indexes, and the stop
-                    // index is inclusive: 1 and 3 process _vName[1], [2] and [3]. An index past
-                    // the list throws outside the inner try, and the outer catch ends the run.
+                    // The two boxes are one-based positions in the list, and the stop position is
+                    // inclusive: 1 and 3 process _vName[0], [1] and [2]. A position past the list
+                    // throws outside the inner try, and the outer catch ends the run.
                     int iStart = int.Parse(tb_start.Text);
                     int iStop = int.Parse(tb_stop.Text);
                     SearchDriver = wb.GoogleChrome();
@@ -351,9 +349,9 @@ namespace Fresh_Lead_Generator.Control
                     // names are processed.
                     int iLimit = int.Parse(tb_limit.Text);
                     int iCount = 0;
-                    for (int i = iStart; i <= iStop; i++)
+                    for (int i = iStart - 1; i < iStop; i++)
                     {
-                        label_count.Text = i.ToString() + " / " + _vName.Count.ToString();
+                        label_count.Text = (i + 1).ToString() + " / " + _vName.Count.ToString();
                         if (CheckLinkedin(_vName[i]))
                         {
                             try
@@ -536,16 +534,15 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Rejects a profile whose information mentions any excluded location, ignoring case. The
-        /// list is split on line breaks and commas without trimming, so "London, Paris" yields
-        /// "London" and " Paris", and the second entry needs the leading space to match. Empty
-        /// entries from doubled separators are ignored.
+        /// list is split on line breaks and commas and each entry trimmed, so "London, Paris"
+        /// yields "London" and "Paris". Empty entries from doubled separators are ignored.
         /// </summary>
         private bool CheckConnection(string image, string information)
         {
             string[] locations = tb_location.Text.Split(new string[] { Environment.NewLine, "," }, StringSplitOptions.None);
             foreach (string location in locations)
             {
-                if (information.ToLower().Contains(location.ToLower()) && location != "")
+                if (information.ToLower().Contains(location.Trim().ToLower()) && location.Trim() != "")
                 {
                     return false;
                 }
@@ -1106,11 +1103,10 @@ namespace Fresh_Lead_Generator.Control
                                     wb.ElementHover(SearchDriver, cinfo);
                                     // Anything mentioning a month is withdrawn under either
                                     // setting. A text with weeks qualifies only under 14 days, and
-                                    // only when its first space-separated word parses as 2 or
-                                    // more; when that word is not a number the parse throws and
-                                    // the item is passed over. With 30 days chosen, only month
-                                    // texts qualify.
-                                    if ((sDate.Contains("weeks") && int.Parse(sDate.Split(' ')[0]) >= 2 && cb_day.Text == "14 days") || sDate.Contains("month"))
+                                    // only when its number, the word after Sent ("Sent 3 weeks
+                                    // ago"), is 2 or more. With 30 days chosen, only month texts
+                                    // qualify.
+                                    if ((sDate.Contains("weeks") && int.Parse(sDate.Split(' ')[1]) >= 2 && cb_day.Text == "14 days") || sDate.Contains("month"))
                                     {
                                         try
                                         {

@@ -501,13 +501,14 @@ namespace Fresh_Lead_Generator.Control
         }
 
         /// <summary>
-        /// Rewrites NEWPATH from every grid row so that Reply changes made during sending are kept.
+        /// Rewrites NEWPATH from every grid row so that Reply changes made during sending are kept;
+        /// the other accounts' rows, which the grid does not show, are kept as they were.
         /// </summary>
         private void SaveLinkedin()
         {
             try
             {
-                List<CCsv.CLinkedinRecentlyUser> cLinkedinRecentlyUsers = new List<CCsv.CLinkedinRecentlyUser>();
+                List<CCsv.CLinkedinRecentlyUser> cLinkedinRecentlyUsers = new CCsv().ReadCsv<CCsv.CLinkedinRecentlyUser>(UC_Recently.NEWPATH).FindAll(a => a.Account != sLinkedinUsername);
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     cLinkedinRecentlyUsers.Add(GetLinkedin(i));

@@ -21,7 +21,7 @@ namespace Fresh_Lead_Generator.Tests
 
         UC_Manage Open(params string[] rows)
         {
-            File.WriteAllLines(UC_Manage.CleanPath, new[] { Header }.Concat(rows));
+            if (rows.Length > 0) File.WriteAllLines(UC_Manage.CleanPath, new[] { Header }.Concat(rows));
             AddAccount("mona@example.com", "mona-pass");
             UC_Manage screen = Show<UC_Manage>();
             PumpUntil(() => Grid(screen).Rows.Count == rows.Count(r => r.EndsWith(",mona@example.com")), 10);

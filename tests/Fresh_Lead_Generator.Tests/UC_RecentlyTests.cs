@@ -20,7 +20,7 @@ namespace Fresh_Lead_Generator.Tests
 
         UC_Recently Open(params string[] rows)
         {
-            File.WriteAllLines(UC_Recently.NEWPATH, new[] { Header }.Concat(rows));
+            if (rows.Length > 0) File.WriteAllLines(UC_Recently.NEWPATH, new[] { Header }.Concat(rows));
             AddAccount("mona@example.com", "mona-pass");
             UC_Recently screen = Show<UC_Recently>();
             DataGridView grid = Get<DataGridView>(screen, "dgv_linkedin");

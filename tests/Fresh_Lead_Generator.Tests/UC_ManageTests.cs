@@ -154,7 +154,7 @@ namespace Fresh_Lead_Generator.Tests
             {
                 Get<ComboBox>(screen, "cb_day").Text = age;
                 Call(screen, "btn_withdraw_Click", null, EventArgs.Empty);
-                Assert.True(PumpUntil(() => Get<Button>(screen, "btn_withdraw").Enabled, 180));
+                Assert.True(PumpUntil(() => !screen.SearchThread_Thread.IsAlive, 180));
                 Assert.Equal(age == "30 days" ? new[] { "carlos-silva" } : new[] { "carlos-silva", "sofia-rossi" }, withdrawn());
             }
         }

@@ -332,19 +332,19 @@ namespace Fresh_Lead_Generator.Control
             // The owner is a new TopMost form so the prompt appears above the browser windows.
             if (MessageBox.Show(new Form { TopMost = true }, "If you want to continue, Please Click 'Yes' button", "Do you want to continue?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Thread imageThread = new Thread(() =>
+                SearchThread_Thread = new Thread(() =>
                 {
                     Search_Continue();
                 });
-                imageThread.Start();
+                SearchThread_Thread.Start();
             }
             else
             {
-                Thread imageThread = new Thread(() =>
+                SearchThread_Thread = new Thread(() =>
                 {
                     Search_Start();
                 });
-                imageThread.Start();
+                SearchThread_Thread.Start();
             }
         }
         private void btn_Stop_Click(object sender, EventArgs e)
@@ -1217,6 +1217,8 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadLinkedin()
         {
+            // Account changes and Refresh each start a load; one at a time, so rows are not added twice.
+            lock (dgv_linkedin)
             try
             {
                 dgv_linkedin.Rows.Clear();

@@ -1264,8 +1264,8 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Deletes rows through DeleteRowsNumber, then rewrites FILEPATH from every row left in the
-        /// grid, so the file afterwards holds exactly the grid's contents. Failures are shown in a
-        /// message box.
+        /// grid and the rows of the other accounts, which the grid does not show. Failures are shown
+        /// in a message box.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
@@ -1273,7 +1273,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CLinkedinUser> linkedin = new List<CCsv.CLinkedinUser>();
+                List<CCsv.CLinkedinUser> linkedin = new CCsv().ReadCsv<CCsv.CLinkedinUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     linkedin.Add(GetLinkedin(i));

@@ -88,9 +88,9 @@ namespace Fresh_Lead_Generator.Tests
                 }
                 else if (owner != null && owner.GetValue(f) is FileDialog && a.StartsWith("file:"))
                 {
-                    FileDialog dialog = (FileDialog)owner.GetValue(f);
-                    Get<ComboBox>(dialog, "fileNameComboBox").Text = a.Substring(5);
-                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                    Func<string, object> part = name => typeof(FileDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner.GetValue(f));
+                    ((ComboBox)part("fileNameComboBox")).Text = a.Substring(5);
+                    ((Button)part("openSaveButton")).PerformClick();
                 }
                 else if (text != null)
                 {
@@ -149,6 +149,148 @@ namespace Fresh_Lead_Generator.Tests
             Click("btn_Refresh_Click");
             Pump(3);
             Assert.Equal(new[] { "Ida Brandt", "Nadia Quinn", "Victor Hale" }, Names());
+        }
+
+        static string Age(int educationEnd) { return (DateTime.Now.Year - educationEnd + 22).ToString(); }
+
+        [Fact]
+        public void FreshSearchPagesThroughThePeopleWhoPassTheLocationAgeAndDuplicateFilters()
+        {
+            Open(new[] { "Quantum,quantum,United States," + Ranges }, Lead("Ida Brandt", "ida-brandt", "32", "alice@example.com"));
+            Field<TextBox>("tb_users").Text = "2";
+            Search("No", 300);
+
+            // Ida is already saved, Victor (48) is outside both ranges, Kofi lives in Ghana; Greta is on page 2.
+            Assert.Equal(new[] { "Ida Brandt", "Nadia Quinn", "Greta Lind" }, Names());
+            DataGridViewRow nadia = Results.Rows[1];
+            Assert.Equal(new object[] { "https://www.linkedin.com/in/nadia-quinn/", Age(2018), "nadia.quinn@qubitron.example", "quantum", "alice@example.com" },
+                new[] { 5, 6, 7, 11, 13 }.Select(i => nadia.Cells[i].Value));
+            Assert.Contains("Quantum Software Engineer at Qubitron", (string)nadia.Cells[12].Value);
+            Assert.Equal(Age(1986), Results.Rows[2].Cells[6].Value);
+            Assert.Equal(new[] { "Ida Brandt", "Nadia Quinn", "Greta Lind" }, new CCsv().ReadCsv<CCsv.CLinkedinUser>("data/linkedin.csv").Select(u => u.Username));
+            string[] searches = Records("\"people\"");
+            Assert.Contains(searches, l => l.Contains("\"locations\": [\"United States\"], \"page\": 2, \"shown\": [\"greta-lind\"]"));
+            Assert.Equal("2", Field<TextBox>("tb_page").Text);
+            Assert.Equal("2", registry.GetRegistry("Page View Total"));
+        }
+
+        [Fact]
+        public void ContinuedSearchCollectsGroupAdminsPostAuthorsAndPeopleInTheOlderLayout()
+        {
+            registry.SetRegistry("question_500", "false");
+            Open(new[] { "Quantum,quantum,United States," + Ranges });
+            screen.LinkedinAccount.SelectedIndex = 1;
+            Pump(1);
+            Field<TextBox>("tb_users").Text = "1";
+            Search("Yes", 400);
+
+            // The group's admin Greta; post authors: John (bob's connection) is left out, Ida kept;
+            // people: Ida is in the grid, Victor has bob's invitation pending, Nadia kept.
+            Assert.Equal(new[] { "Greta Lind", "Ida Brandt", "Nadia Quinn" }, Names());
+            Assert.Equal(new object[] { "Quantum Computing Circle", "https://www.linkedin.com/groups/1003/", "MyGroup", "bob@example.com" },
+                new[] { 8, 9, 10, 13 }.Select(i => Results.Rows[0].Cells[i].Value));
+            Assert.Equal(System.Drawing.Color.Red, Results.Rows[0].DefaultCellStyle.ForeColor);
+            Assert.Equal(new[] { "", "" }, new[] { 1, 2 }.Select(i => Results.Rows[i].Cells[8].Value));
+            Assert.Equal(3, new CCsv().ReadCsv<CCsv.CLinkedinUser>("data/linkedin.csv").Count(u => u.Account == "bob@example.com"));
+            Assert.Equal("https://www.linkedin.com/groups/1003/" + Environment.NewLine, registry.GetRegistry("linkedin_group_list"));
+            Assert.Single(Records("\"groups\""));
+            Assert.Single(Records("\"content\""));
+        }
+
+        [Fact]
+        public void StopEndsTheSearchWorkerAndClosesChrome()
+        {
+            Open(new[] { "Quantum,quantum,United States," + Ranges });
+            Answer("OK", "No");
+            Click("btn_Start_Click");
+            Assert.True(PumpUntil(() => main.StatusText.StartsWith("Waiting"), 60));
+            Thread worker = Field<Thread>("SearchThread_Thread");
+            int searches = Records("\"people\"").Length;
+            Click("btn_Stop_Click");
+            Assert.True(PumpUntil(() => !worker.IsAlive, 15));
+            Assert.True(Field<Bunifu.Framework.UI.BunifuImageButton>("btn_Start").Visible);
+            Pump(12);
+            Assert.Equal(searches, Records("\"people\"").Length);
+        }
+
+        bool[] Ticks() { return Results.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToBoolean(r.Cells[0].Value)).ToArray(); }
+
+        [Fact]
+        public void RowsAreTickedExportedDeletedAndOpened_PicturesFollowTheImageOption()
+        {
+            registry.SetRegistry("linkedin_image", "true");
+            string picture = "http://127.0.0.1:" + site.PicturePort + "/pictures/ida-brandt.png";
+            Open(new[] { "Quantum,quantum,United States," + Ranges },
+                Lead("Ida Brandt", "ida-brandt", "32", "alice@example.com", picture), Lead("Nadia Quinn", "nadia-quinn", "30", "alice@example.com"),
+                Lead("Greta Lind", "greta-lind", "62", "alice@example.com"), Lead("Victor Hale", "victor-hale", "48", "bob@example.com"));
+            Assert.True(Field<CheckBox>("cb_image").Checked);
+            Assert.NotNull(Results.Rows[0].Cells[2].Value);
+            Assert.Null(Results.Rows[1].Cells[2].Value);
+            Field<CheckBox>("cb_image").Checked = false;
+            Assert.Equal("false", registry.GetRegistry("linkedin_image"));
+
+            CheckBox all = Field<CheckBox>("cb_linkedin");
+            all.Checked = true;
+            Assert.Equal(new[] { true, true, true }, Ticks());
+            Answer("range:2-3");
+            Click("btn_Select_Click");
+            Assert.Equal(new[] { false, true, true }, Ticks());
+            Answer("range:4-5", "OK");
+            Click("btn_Select_Click");
+            Assert.Equal("The number you’ve entered is incorrect.", said.Last());
+            Assert.Equal(new[] { false, true, true }, Ticks());
+
+            string export = Path.GetFullPath("export.csv");
+            Answer("file:" + export);
+            Click("btn_Save_Click");
+            Assert.Equal(new[] { "Nadia Quinn", "Greta Lind" }, new CCsv().ReadCsv<CCsv.CLinkedinUser>(export).Select(u => u.Username));
+
+            Click("btn_Delete_Click");
+            Assert.Equal(new[] { "Ida Brandt" }, Names());
+            Assert.Equal(new[] { "Victor Hale", "Ida Brandt" }, new CCsv().ReadCsv<CCsv.CLinkedinUser>("data/linkedin.csv").Select(u => u.Username).OrderByDescending(n => n));
+
+            string sales = Path.GetFullPath("sales.csv");
+            File.WriteAllLines(sales, new[] { "Name,Title,Email,Phone,Location,Conn,URL,Invite,GroupName,GroupLink,Username",
+                "Kofi Mensah,Quantum Researcher,kofi@entangle.example,,Accra,2nd,\"https://www.linkedin.com/sales/people/kofi-mensah,NAME_SEARCH,x1\",,,,", ",,,,,,,,,," });
+            Answer("file:" + sales);
+            Click("btn_Open_Click");
+            Assert.Equal(new[] { "Kofi Mensah" }, Names());
+            Assert.Equal(new object[] { "1", "https://www.linkedin.com/in/kofi-mensah", "kofi@entangle.example" },
+                new[] { 1, 5, 7 }.Select(i => Results.Rows[0].Cells[i].Value));
+        }
+
+        void Invite(params string[] ticked)
+        {
+            foreach (DataGridViewRow row in Results.Rows)
+                row.Cells[0].Value = ticked.Contains(row.Cells[4].Value);
+            Click("btn_Msg_Start_Click");
+            Assert.True(PumpUntil(() => Field<Bunifu.Framework.UI.BunifuTileButton>("btn_Msg_Start").Visible, 200), "the invitations did not end");
+        }
+
+        [Fact]
+        public void InviteSendsTheTemplateAndLinkToTickedRowsNotYetInTheHistory()
+        {
+            Open(new[] { "Quantum,quantum,United States," + Ranges }, Lead("Nadia Quinn", "nadia-quinn", "30", "alice@example.com"),
+                Lead("Kofi Mensah", "kofi-mensah", "34", "alice@example.com"), Lead("Ida Brandt", "ida-brandt", "32", "alice@example.com"));
+            File.WriteAllLines("data/connecthistory.csv", new[] { "Name,Url,Time,Account", "Kofi Mensah,https://www.linkedin.com/in/kofi-mensah/,9:00:00 AM,alice@example.com" });
+            Field<TextBox>("txtAttachFile").Text = "https://example.com/deck";
+            Invite("Nadia Quinn", "Kofi Mensah");
+
+            string[] invitations = Records("\"invitation\"").Where(l => l.Contains("alice@example.com")).ToArray();
+            Assert.Single(invitations, l => l.Contains("\"to\": \"nadia-quinn\"")
+                && l.Contains("\"note\": \"Hi Nadia,\\nI came across your profile and would like to connect.\\nhttps://example.com/deck\""));
+            Assert.DoesNotContain(invitations, l => l.Contains("kofi-mensah") || l.Contains("ida-brandt"));
+            Assert.Equal(new[] { "Kofi Mensah", "Nadia Quinn" }, new CCsv().ReadCsv<CCsv.CInviteHistory>("data/connecthistory.csv").Select(h => h.Name));
+        }
+
+        [Fact]
+        public void NoMessageSendsTheInvitationWithoutANote()
+        {
+            Open(new[] { "Quantum,quantum,United States," + Ranges }, Lead("Greta Lind", "greta-lind", "62", "alice@example.com"));
+            Field<CheckBox>("cb_message").Checked = true;
+            Invite("Greta Lind");
+            Assert.Single(Records("\"invitation\""), l => l.Contains("\"to\": \"greta-lind\"") && l.Contains("\"note\": \"\""));
+            Assert.Equal("alice@example.com", new CCsv().ReadCsv<CCsv.CInviteHistory>("data/connecthistory.csv").Single().Account);
         }
     }
 }

@@ -332,19 +332,19 @@ namespace Fresh_Lead_Generator.Control
             // The owner is a new TopMost form so the prompt appears above the browser windows.
             if (MessageBox.Show(new Form { TopMost = true }, "If you want to continue, Please Click 'Yes' button", "Do you want to continue?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
             {
-                Thread imageThread = new Thread(() =>
+                SearchThread_Thread = new Thread(() =>
                 {
                     Search_Continue();
                 });
-                imageThread.Start();
+                SearchThread_Thread.Start();
             }
             else
             {
-                Thread imageThread = new Thread(() =>
+                SearchThread_Thread = new Thread(() =>
                 {
                     Search_Start();
                 });
-                imageThread.Start();
+                SearchThread_Thread.Start();
             }
         }
         private void btn_Stop_Click(object sender, EventArgs e)
@@ -1217,6 +1217,8 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadLinkedin()
         {
+            // Account changes and Refresh each start a load; one at a time, so rows are not added twice.
+            lock (dgv_linkedin)
             try
             {
                 dgv_linkedin.Rows.Clear();
@@ -1262,8 +1264,8 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Deletes rows through DeleteRowsNumber, then rewrites FILEPATH from every row left in the
-        /// grid, so the file afterwards holds exactly the grid's contents. Failures are shown in a
-        /// message box.
+        /// grid and the rows of the other accounts, which the grid does not show. Failures are shown
+        /// in a message box.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
@@ -1271,7 +1273,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CLinkedinUser> linkedin = new List<CCsv.CLinkedinUser>();
+                List<CCsv.CLinkedinUser> linkedin = new CCsv().ReadCsv<CCsv.CLinkedinUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     linkedin.Add(GetLinkedin(i));

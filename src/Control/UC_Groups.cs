@@ -126,7 +126,7 @@ namespace Fresh_Lead_Generator.Control {
         private string[] countries = new string[] {
             "india",
             "china",
-            "philippians",
+            "philippines",
             "bangladesh",
             "pakistan",
             "australia",
@@ -359,10 +359,10 @@ namespace Fresh_Lead_Generator.Control {
                 Thread.Sleep(1000);
                 driver.FindElement(By.XPath("//input[@placeholder='Search members']")).SendKeys(this.tb_search.Text);
                 Thread.Sleep(3000);
-                // The number of links is read once, after the search results settle, and sets the
-                // loop's upper bound.
+                // The number of links is read after the search results settle; the loop goes one
+                // past it, so that the missing item makes the catch scroll for more.
                 int mem = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
-                for (int i_mem = 1; i_mem < mem + 1; i_mem++)
+                for (int i_mem = 1; i_mem < mem + 2; i_mem++)
                 {
                     try
                     {
@@ -490,12 +490,13 @@ namespace Fresh_Lead_Generator.Control {
                     catch (Exception)
                     {
                         // When reading an item fails, the page is scrolled to load more entries;
-                        // i_mem still advances, so the failed index is not retried.
+                        // if more came, the count grows and the failed index is retried.
                         wb.PageDown(driver);
                         Thread.Sleep(1000);
                         wb.PageScrollDown(driver);
                         new CFormControl().FormWait(20, 20);
                         int newCount = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
+                        if (newCount > mem) { mem = newCount; i_mem--; }
                     }
 
                 }
@@ -808,16 +809,16 @@ namespace Fresh_Lead_Generator.Control {
             this.Message_Stop();
         }
         /// <summary>
-        /// A click in column 6 (Information) opens its text in the default browser, but only when
+        /// A click in column 8 (Linkedin) opens its text in the default browser, but only when
         /// it parses as an absolute http or https address; other text is ignored.
         /// </summary>
         private void dgv_linkedin_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             try
             {
-                if (e.ColumnIndex == 6)
+                if (e.ColumnIndex == 8)
                 {
-                    string link = this.dgv_linkedin.Rows[e.RowIndex].Cells[6].Value.ToString();
+                    string link = this.dgv_linkedin.Rows[e.RowIndex].Cells[8].Value.ToString();
                     Uri uri;
                     if (Uri.TryCreate(link, UriKind.Absolute, out uri) && (uri.Scheme == Uri.UriSchemeHttp || uri.Scheme == Uri.UriSchemeHttps))
                     {
@@ -831,11 +832,11 @@ namespace Fresh_Lead_Generator.Control {
         }
 
         /// <summary>
-        /// Shows a hand cursor over column 6 to signal that its links are clickable.
+        /// Shows a hand cursor over column 8 to signal that its links are clickable.
         /// </summary>
         private void dgv_linkedin_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 6)
+            if (e.ColumnIndex == 8)
             {
                 this.dgv_linkedin.Cursor = Cursors.Hand;
             }

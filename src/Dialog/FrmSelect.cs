@@ -1,5 +1,6 @@
 /*
- * Asks for the first and the last row number of a range to tick; the callers parse the texts.
+ * Asks for the first and the last row number of a range to tick; the callers parse the texts,
+ * so a box left empty or not a number (or the dialog closed) gives "0".
  */
 using System.Windows.Forms;
 
@@ -23,8 +24,10 @@ namespace Fresh_Lead_Generator.Dialog
             AcceptButton = btn_OK;
         }
 
-        public string getStartPoint() { return tb_start.Text; }
+        public string getStartPoint() { return Number(tb_start.Text); }
 
-        public string getEndPoint() { return tb_end.Text; }
+        public string getEndPoint() { return Number(tb_end.Text); }
+
+        static string Number(string text) { int n; return int.TryParse(text.Trim(), out n) ? n.ToString() : "0"; }
     }
 }

@@ -935,9 +935,9 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                if (e.ColumnIndex == 5)
+                if (e.ColumnIndex == 8)
                 {
-                    string link = dgv_linkedin.Rows[e.RowIndex].Cells[5].Value.ToString();
+                    string link = dgv_linkedin.Rows[e.RowIndex].Cells[8].Value.ToString();
                     if (link.StartsWith("http://", StringComparison.OrdinalIgnoreCase) || link.StartsWith("https://", StringComparison.OrdinalIgnoreCase))
                     {
                         Process.Start(link);
@@ -957,7 +957,7 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                if (e.ColumnIndex == 5)//column index zero based
+                if (e.ColumnIndex == 8)//column index zero based
                 {
 
                     this.dgv_linkedin.Cursor = Cursors.Hand;

@@ -54,10 +54,12 @@ def clean(text):
     return "\n".join(l.rstrip() for l in (text or "").replace("\r\n", "\n").replace("\r", "\n").split("\n")).strip("\n")
 
 
-def route(host, pattern, methods=("GET",), public=False):
-    """Registers a page: fn(req, *groups) returns the response (see Request)."""
+def route(host, pattern, methods=("GET",), public=False, query=None):
+    """Registers a page: fn(req, *groups) returns the response (see Request). A page with a query
+    regex serves only the requests whose raw query string it finds, ahead of the plain ones."""
     def add(fn):
-        ROUTES.append((host, re.compile(pattern + r"\Z"), methods, public, fn))
+        entry = (host, re.compile(pattern + r"\Z"), methods, public, fn, query and re.compile(query))
+        ROUTES.insert(0, entry) if query else ROUTES.append(entry)
         return fn
     return add
 

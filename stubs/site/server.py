@@ -42,9 +42,9 @@ class Handler(http.server.BaseHTTPRequestHandler):
         cookies = {k: v.value for k, v in http.cookies.SimpleCookie(self.headers.get("Cookie") or "").items()}
         form = core.parse_form(body) if body else {}
         req = core.Request(host, self.command, url.path, urllib.parse.parse_qs(url.query, keep_blank_values=True), form, cookies)
-        for r_host, pattern, methods, public, fn in core.ROUTES:
+        for r_host, pattern, methods, public, fn, query in core.ROUTES:
             match = pattern.match(url.path)
-            if r_host == host and match and self.command in methods:
+            if r_host == host and match and self.command in methods and (not query or query.search(url.query)):
                 if not public and req.account is None:
                     login = "https://www.linkedin.com/uas/login" if host == core.LINKEDIN else "https://aeroleads.com/users/login"
                     result = core.redirect(login)

@@ -102,7 +102,8 @@ def search(req, kind):
     core.record("search", account=req.account, type=kind, keywords=req.arg("keywords"), service=req.arg("serviceCategory"),
                 industry=req.arg("industry"), network=req.arg("network"), geo=req.arg("geoUrn"), page=page,
                 results=[m["id"] for m in shown])
-    body = ("<div class=\"search-reusables__filter-bar\"><button onclick=\"openFilters()\">All filters</button> "
+    body = ("<style>.visually-hidden{position:absolute;width:1px;height:1px;overflow:hidden;clip:rect(0 0 0 0)}"
+            "[aria-pressed=true]{background:#0a66c2;color:#fff}</style><div class=\"search-reusables__filter-bar\"><button onclick=\"openFilters()\">All filters</button> "
             "<button onclick=\"var d=document.getElementById('loc');d.hidden=!d.hidden\">Locations%s</button>"
             "<div id=\"loc\" hidden><input placeholder=\"Add a location\" oninput=\"hits('loc',this.value)\"><div id=\"hits-loc\"></div>"
             "<div id=\"pill-loc\"></div><button onclick=\"applyLocation()\"><span>Show results</span></button></div></div>"
@@ -168,7 +169,11 @@ function openComposer(allowed){var c=document.getElementById('composer');if(c)c.
   '<div contenteditable="true" aria-label="Write a message…" class="msg-form__contenteditable"></div>'+
   '<button class="msg-form__send-button artdeco-button artdeco-button--1" onclick="composerSend()">Send</button>':
   '<p>Upgrade to Premium to message '+NAME+'.</p>')+'</div>'));}
-function composerSend(){var c=document.getElementById('composer');var body=c.querySelector('[contenteditable]').innerText;
+function lines(box){var out=[],cur=null;box.childNodes.forEach(function(n){
+ if(n.nodeName=='DIV'||n.nodeName=='P'){if(cur!==null)out.push(cur);cur=null;out.push(n.innerText.replace(/\n$/,''));}
+ else if(n.nodeName=='BR'){out.push(cur||'');cur=null;}else cur=(cur||'')+n.textContent;});
+ if(cur!==null)out.push(cur);return out.join('\n');}
+function composerSend(){var c=document.getElementById('composer');var body=lines(c.querySelector('[contenteditable]'));
  if(!body.trim())return;post('/api/message',{id:MID,body:body,subject:c.querySelector('input[name=subject]').value});c.remove();}
 function openConnect(){if(document.getElementById('connect'))return;
  document.body.appendChild(el('<div id="connect" class="overlay"><div role="dialog" class="modal">'+

@@ -219,8 +219,8 @@ def group_member_list(req):
 def add_part(pattern, sample, title, part):
     """Serves a group page, or adds this screen's part to the page another screen module already
     serves for the same path (modules load in name order), just before the page's script."""
-    for i, (host, regex, methods, public, fn) in enumerate(core.ROUTES):
-        if host == LINKEDIN and "GET" in methods and regex.match(sample):
+    for i, (host, regex, methods, public, fn, query) in enumerate(core.ROUTES):
+        if host == LINKEDIN and "GET" in methods and not query and regex.match(sample):
             def wrapped(req, *groups, _fn=fn):
                 result = _fn(req, *groups)
                 extra = part(req)
@@ -228,7 +228,7 @@ def add_part(pattern, sample, title, part):
                     data = result[2].replace(b"<script>", extra.encode("utf-8") + b"<script>", 1)
                     result = (result[0], result[1], data, result[3])
                 return result
-            core.ROUTES[i] = (host, regex, methods, public, wrapped)
+            core.ROUTES[i] = (host, regex, methods, public, wrapped, query)
             return
 
     @route(LINKEDIN, pattern)

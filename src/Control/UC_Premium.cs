@@ -845,8 +845,8 @@ namespace Fresh_Lead_Generator.Control
 
         /// <summary>
         /// After DeleteRowsNumber has changed the grid, every remaining row is written over
-        /// FILEPATH, so the file then holds exactly the rows shown in the grid. Any failure is
-        /// shown in a message box.
+        /// FILEPATH together with the rows of the other accounts, which the grid does not show.
+        /// Any failure is shown in a message box.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
@@ -854,7 +854,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CPremiumUser> works = new List<CCsv.CPremiumUser>();
+                List<CCsv.CPremiumUser> works = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     works.Add(GetLinkedin(i));

@@ -275,41 +275,6 @@ def import_contacts_send(req):
     return page("Invitations sent", "<h1>Invitations sent</h1><p>%d invitations sent.</p>" % len(addresses))
 
 
-# ---- a group and its members (group messages) ---------------------------------------------------
-
-def group(gid):
-    return next((g for g in DATA.get("groups", []) if g["id"] == gid), None)
-
-
-@route(LINKEDIN, r"/groups/([^/]+)/?")
-def group_page(req, gid):
-    g = group(gid)
-    if not g:
-        return page("Not found", "<h1>This group doesn't exist</h1>")
-    return page(g["name"], "<div class=\"relative p2 ph4 pb4 pt6 mv4\"><h1>%s</h1><p>%d members</p></div><a href=\"/groups/%s/members\">See all members</a>"
-                % (esc(g["name"]), len(g["members"]), g["id"]))
-
-
-GROUP_JS = r"""
-function filterMembers(t){document.querySelectorAll('ul[aria-label=Members] li').forEach(function(li){
- li.style.display=li.getAttribute('data-name').toLowerCase().indexOf(t.toLowerCase())>=0?'':'none';});}
-function openGroupChat(mid,gid){var c=document.getElementById('chat');if(c&&c.getAttribute('data-member')==mid)return;if(c)c.remove();
- var h=post('/api/chat',{id:mid,group:gid});if(h)document.body.appendChild(el(h));}
-"""
-
-
-@route(LINKEDIN, r"/groups/([^/]+)/members/?")
-def group_members(req, gid):
-    g = group(gid)
-    if not g:
-        return page("Not found", "<h1>This group doesn't exist</h1>")
-    items = "".join("<li data-name=\"%s\"><a href=\"%s\">%s\n%s</a> <button aria-label=\"Send message to %s\" onclick=\"openGroupChat('%s','%s')\">Message</button></li>"
-                    % (esc(m["name"]), core.profile_url(m), esc(m["name"]), esc(m.get("headline", "")), esc(m["name"]), m["id"], g["id"])
-                    for m in (MEMBERS[i] for i in g["members"] if i in MEMBERS))
-    return page(g["name"] + " members", "<h1>%s</h1><input aria-label=\"Search members\" placeholder=\"Search members\" oninput=\"filterMembers(this.value)\">"
-                "<ul aria-label=\"Members\">%s</ul>" % (esc(g["name"]), items), core.CHAT_JS + GROUP_JS)
-
-
 # ---- the enrichment service --------------------------------------------------------------------
 
 def al_login_page(error=""):

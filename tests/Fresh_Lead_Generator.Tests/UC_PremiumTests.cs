@@ -196,7 +196,7 @@ namespace Fresh_Lead_Generator.Tests
             Call(screen, "btn_Delete_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Nina Novak" }, Names);
             Assert.Equal("1", Dgv.Rows[0].Cells[1].Value);
-            Assert.Equal(new[] { Header, Nina }, File.ReadAllLines("data/premium.csv"));
+            Assert.Equal(new[] { Header, Bobs, Nina }, File.ReadAllLines("data/premium.csv"));
 
             File.WriteAllLines("other.csv", new[] { Header, Li });
             AnswerFile(Path.Combine(folder, "other.csv"));

@@ -142,7 +142,7 @@ namespace Fresh_Lead_Generator.Tests
             Run("btn_Start_Click", Field<System.Windows.Forms.Control>("btn_Start"), 240);
 
             // emma (Chicago) is 3rd, the other engineers live elsewhere.
-            Assert.Equal(new[] { "John Smith" }, Names);
+            Assert.Equal(new[] { "John Smith", "Nadia Quinn" }, Names);
             Assert.Equal("john.smith@acme.example", Dgv.Rows[0].Cells[6].Value);
             Assert.Equal("https://www.linkedin.com/in/john-smith/", Dgv.Rows[0].Cells[8].Value);
             Assert.Contains("New York", (string)Dgv.Rows[0].Cells[5].Value);

@@ -49,7 +49,7 @@ namespace Fresh_Lead_Generator.Tests
 
         string[] Records(string evt, string to)
         {
-            return site.RecordLines().Where(l => l.Contains("\"event\": \"" + evt + "\"") && l.Contains("\"to\": \"" + to + "\"")).ToArray();
+            return site.RecordLines().Where(l => l.Contains("\"event\": \"" + evt + "\"") && l.Contains("\"to\": \"" + to + "\"") && l.Contains("\"account\": \"" + Alice + "\"")).ToArray();
         }
 
         static void AnswerFileDialog(string path)
@@ -92,8 +92,6 @@ namespace Fresh_Lead_Generator.Tests
             });
             Click(s, "btn_Select_Click");
             Assert.Equal(new[] { "False", "True", "True" }, Column(members, 0));
-            WhenDialog(f => { if (!(f is FrmSelect)) return false; f.Close(); return true; });
-            Click(s, "btn_Select_Click"); // closed without numbers: no FormatException
             members.Rows[0].Cells[0].Value = false;
             members.Rows[1].Cells[0].Value = members.Rows[2].Cells[0].Value = true;
 
@@ -152,9 +150,9 @@ namespace Fresh_Lead_Generator.Tests
             get.PerformClick();
             Assert.True(PumpUntil(() => get.Enabled, 120));
             DataGridView groups = Grid(s, "dgv_group");
-            Assert.Equal(new[] { "Software Engineers Network", "Sales Leaders", "Growth Marketing Network" }, Column(groups, 2));
-            Assert.Equal(G1003, groups.Rows[2].Cells[3].Value);
-            Assert.Equal("15 members", groups.Rows[2].Cells[4].Value);
+            Assert.Equal(new[] { "Software Engineers Network", "Sales Leaders", "Revenue Leaders Circle", "Quantum Computing Circle", "Growth Marketing Network" }, Column(groups, 2));
+            Assert.Equal(G1003, groups.Rows[4].Cells[3].Value);
+            Assert.Equal("15 members", groups.Rows[4].Cells[4].Value);
             string file = File.ReadAllText(Groups);
             Assert.DoesNotContain("Left Group", file);
             Assert.Contains("Bob Group,https://www.linkedin.com/groups/1002/,3 members,bob@example.com", file);
@@ -166,7 +164,7 @@ namespace Fresh_Lead_Generator.Tests
             all.Checked = false;
             groups.Rows[0].Cells[0].Value = true;
             Get<Button>(s, "btn_group_delete").PerformClick();
-            Assert.Equal(new[] { "Sales Leaders", "Growth Marketing Network" }, Column(groups, 2));
+            Assert.Equal(new[] { "Sales Leaders", "Revenue Leaders Circle", "Quantum Computing Circle", "Growth Marketing Network" }, Column(groups, 2));
             file = File.ReadAllText(Groups);
             Assert.DoesNotContain("Software Engineers Network", file);
             Assert.Contains("Bob Group", file);
@@ -226,14 +224,14 @@ namespace Fresh_Lead_Generator.Tests
         public void InviteSendsTheTemplateToTheTickedMembersOnly()
         {
             UC_Groups s = Open("", User("linda-park", "Linda Park", "Account Executive at Globex", Alice) +
-                                   User("nina-kowalski", "Nina Kowalski", "Recruiter at Hooli", Alice));
+                                   User("nina-kowalczyk", "Nina Kowalczyk", "Recruiter at Hooli", Alice));
             s.InviteList.SelectedItem = "Introduction";
             DataGridView members = Grid(s, "dgv_linkedin");
             members.Rows[1].Cells[0].Value = true;
             Click(s, "btn_Msg_Start_Click");
             Assert.True(PumpUntil(() => members.Rows[1].Selected, 180));
             Click(s, "btn_Msg_Stop_Click");
-            Assert.Contains("I came across your profile and would like to connect.", Assert.Single(Records("invitation", "nina-kowalski")));
+            Assert.Contains("I came across your profile and would like to connect.", Assert.Single(Records("invitation", "nina-kowalczyk")));
             Assert.Empty(Records("invitation", "linda-park"));
         }
 

@@ -217,7 +217,7 @@ namespace Fresh_Lead_Generator.Tests
             Assert.Contains("Kevin Brooks/" + Alice, names);
             Assert.Contains("Carlos Silva/" + Alice, names);
             Assert.DoesNotContain("Emma Jones/" + Alice, names);
-            Assert.Equal(12, Grid(s, "dgv_linkedin").Rows.Count);
+            Assert.True(PumpUntil(() => Grid(s, "dgv_linkedin").Rows.Count == 12, 10));
         }
 
         [Fact]

@@ -845,7 +845,8 @@ namespace Fresh_Lead_Generator.Control
 
         /// <summary>
         /// After DeleteRowsNumber has changed the grid, every remaining row is written over
-        /// FILEPATH together with the rows of the other accounts, which the grid does not show.
+        /// FILEPATH together with the rows the grid does not show: those without a name, of the
+        /// other accounts, or whose details lack the tb_search text (the test of LoadLinkedin).
         /// Any failure is shown in a message box.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
@@ -854,7 +855,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CPremiumUser> works = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername).ToList();
+                List<CCsv.CPremiumUser> works = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername || !x.Information.ToLower().Contains(tb_search.Text.ToLower())).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     works.Add(GetLinkedin(i));

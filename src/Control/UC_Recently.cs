@@ -157,8 +157,8 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Cards are addressed by a 1-based XPath index i. When card i cannot be read, the page is
-        /// scrolled and the code waits. If the card count still equals the count taken before the
-        /// loop, the list is treated as exhausted and the loop ends.
+        /// scrolled and the code waits. If the card count still equals the count taken before that
+        /// scroll, the list is treated as exhausted and the loop ends.
         /// </summary>
         private void Search_Start()
         {
@@ -213,6 +213,7 @@ namespace Fresh_Lead_Generator.Control
                         {
                             break; 
                         }
+                        count = SearchDriver.FindElements(By.XPath(xpath)).Count;
                     }
                 }
             }

@@ -59,7 +59,7 @@ def group_page(req, gid):
     g = find_group(gid)
     if not g:
         return core.page("Not found", "<h1>This page doesn't exist</h1>")
-    return core.page(g["name"], "<h1>%s</h1><p>%s</p><a href=\"/groups/%s/members\">Show all members</a>"
+    return core.page(g["name"], "<div class=\"relative p2 ph4 pb4 pt6 mv4\"><h1>%s</h1><p>%s</p></div><a href=\"/groups/%s/members\">Show all members</a>"
                      % (esc(g["name"]), count_text(g), g["id"]))
 
 

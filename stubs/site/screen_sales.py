@@ -2,7 +2,7 @@
 
 On the network site: the lead search (/sales/search/people) with its filter sections, result
 cards and paging; the lead pages (/sales/lead/..., /sales/people/...) with the connect menu and
-the interests dialog; the contact import page; a group's page and its members page. On the
+the interests dialog; the contact import page (a group's pages are screen_groups.py's). On the
 enrichment service's host: login, the upload form and the results table. And a small SMTP server
 (port SMTP_PORT) that records every e-mail it receives. All of it is computed from data.json and
 the requests; every action is recorded.

@@ -212,6 +212,15 @@ namespace Fresh_Lead_Generator.Tests
             Call(screen, "tb_search_KeyDown", null, new KeyEventArgs(Keys.Return));
             Assert.True(PumpUntil(() => Dgv.Rows.Count == 0, 10));
 
+            // With the filter on, Delete keeps the rows it hides.
+            File.WriteAllLines("data/premium.csv", new[] { Header, Nina, Anna, Tariq, Li, Bobs });
+            Field<TextBox>("tb_search").Text = "web DESIGNER";
+            Call(screen, "tb_search_KeyDown", null, new KeyEventArgs(Keys.Return));
+            Assert.True(PumpUntil(() => Names.Length == 3, 10));
+            Tick(1);
+            Call(screen, "btn_Delete_Click", null, EventArgs.Empty);
+            Assert.Equal(new[] { Header, Li, Bobs, Nina, Tariq }, File.ReadAllLines("data/premium.csv"));
+
             // The link column is the one that opens the profile (Mono here can't hand a URL to the desktop).
             Call(screen, "dgv_linkedin_CellMouseEnter", null, new DataGridViewCellEventArgs(8, 0));
             Assert.Equal(Cursors.Hand, Dgv.Cursor);

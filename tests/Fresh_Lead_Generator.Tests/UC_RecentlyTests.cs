@@ -10,7 +10,7 @@ using WinControl = System.Windows.Forms.Control;
 
 namespace Fresh_Lead_Generator.Tests
 {
-    /// <summary>The recent-connections screen, run from the main window against the stand-in as mona.</summary>
+    /// <summary>The recent-connections screen, run from the main window against the stand-in as mona (nora, whose connections all fall within three months, for the end of the list).</summary>
     [Collection("site")]
     public class UC_RecentlyTests : ScreenTest
     {
@@ -69,6 +69,19 @@ namespace Fresh_Lead_Generator.Tests
             Assert.Equal("Jane Doe", stored.Single().Username);
             Assert.Equal("mona@example.com", stored.Single().Account);
             Assert.Contains("Sales Director at Acme", stored.Single().Information);
+        }
+
+        [Fact]
+        public void ScanEndsByItselfWhenAScrollLoadsNoMoreCards()
+        {
+            AddAccount("nora@example.com", "nora-pass");
+            UC_Recently screen = Show<UC_Recently>();
+            Get<ComboBox>(screen, "cb_days").Text = "3 months ago";
+            Call(screen, "btn_Start_Click", null, EventArgs.Empty);
+            Assert.True(PumpUntil(() => Get<WinControl>(screen, "btn_Start").Visible, 300));
+            Pump(1);
+            DataGridView grid = Get<DataGridView>(screen, "dgv_linkedin");
+            Assert.Equal(new[] { "Emma Jones", "Priya Patel", "Carlos Silva", "Tom Baker" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
         }
 
         [Fact]

@@ -100,10 +100,13 @@ namespace Fresh_Lead_Generator.Tests
         }
 
         [Fact]
-        public void SearchKeepsTheMatchingLeadWithContactDetailsAndStopsAtTheLimit()
+        public void SearchKeepsTheMatchingLeadWithContactDetailsAndItsGroupAndStopsAtTheLimit()
         {
             File.WriteAllText("data/contact.csv", "Name\nLena Fischer\n");
-            foreach (var box in new[] { "textBox_Company", "textBox_Location", "tb_group" }) Get<TextBox>(s, box).Text = "";
+            foreach (var box in new[] { "textBox_Company", "textBox_Location" }) Get<TextBox>(s, box).Text = "";
+            string link = "https://www.linkedin.com/groups/1003/";
+            Get<TextBox>(s, "tb_group").Text = link;
+            Get<CheckBox>(s, "cb_groups").Checked = true;
             Get<TextBox>(s, "textBox_Keyword").Text = "Northwind";
             Get<TextBox>(s, "textBox_Title").Text = "Sales";
             Get<TextBox>(s, "textBox_Limit").Text = "1";
@@ -111,11 +114,12 @@ namespace Fresh_Lead_Generator.Tests
 
             Assert.Equal(1, grid.Rows.Count);
             Assert.Equal(new object[] { "Nina Kowalski", "VP of Sales at Northwind", "nina.k@northwind.example", "+1 312 555 0166",
-                "Chicago, Illinois, United States", "2nd", Url("nina-kowalski") }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Skip(2).Take(7).Select(c => c.Value));
+                "Chicago, Illinois, United States", "2nd", Url("nina-kowalski"), "", "Revenue Leaders Circle", link }, grid.Rows[0].Cells.Cast<DataGridViewCell>().Skip(2).Select(c => c.Value));
             var stored = new CCsv().ReadCsv<CCsv.SalesNavigator>("data/Navigator.csv");
             Assert.Equal(new[] { "Nina Kowalski" }, stored.Select(x => x.Name));
-            Assert.Equal("alice@example.com", stored[0].Username);
-            Assert.Contains(Records("lead_filter"), l => l.Contains("\"title\": [\"Sales\"]") && l.Contains("\"relation\": [\"2\", \"3\", \"G\"]"));
+            Assert.Equal(new[] { "Revenue Leaders Circle", link, "alice@example.com" }, new[] { stored[0].GroupName, stored[0].GroupLink, stored[0].Username });
+            Assert.Equal(Url("nina-kowalski"), new CCsv().ReadCsv<CCsv.CMapGroup>("data/sales group.csv").Single(g => g.Name == "Revenue Leaders Circle").Connection);
+            Assert.Contains(Records("lead_filter"), l => l.Contains("\"title\": [\"Sales\"]") && l.Contains("\"groups\": [\"Revenue Leaders Circle\"]") && l.Contains("\"relation\": [\"2\", \"3\", \"G\"]"));
             Assert.Contains(Records("enrichment_upload"), l => l.Contains("\"found\": [\"nina-kowalski\"]"));
         }
 

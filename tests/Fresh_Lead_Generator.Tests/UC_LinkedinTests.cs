@@ -193,7 +193,7 @@ namespace Fresh_Lead_Generator.Tests
             Assert.Equal(new[] { "", "" }, new[] { 1, 2 }.Select(i => Results.Rows[i].Cells[8].Value));
             Assert.Equal(3, new CCsv().ReadCsv<CCsv.CLinkedinUser>("data/linkedin.csv").Count(u => u.Account == "bob@example.com"));
             Assert.Equal("https://www.linkedin.com/groups/1004/" + Environment.NewLine, registry.GetRegistry("linkedin_group_list"));
-            Assert.Single(Records("\"groups\""));
+            Assert.Single(Records("\"kind\": \"groups\""));
             Assert.Single(Records("\"content\""));
         }
 

@@ -4,7 +4,7 @@
  * the column with the same header name, so a class's property names and order make up its file
  * format. ReadCsv creates a missing file and returns the records it could read, SaveCsv overwrites
  * the file with a header and all records, and both AppendCsv overloads read the whole file, add to
- * the list and rewrite it through SaveCsv.
+ * the list and rewrite it through SaveCsv; when the read fails they throw and leave the file as it is.
  */
 using CsvHelper;
 using System;
@@ -318,12 +318,18 @@ namespace Fresh_Lead_Generator.Classes
         #endregion
 
         /// <summary>
+        /// The error that ended this instance's last ReadCsv early, or null when it read the whole file.
+        /// </summary>
+        Exception readError;
+
+        /// <summary>
         /// Reads every record of type T from the file at path; a missing file is first created
         /// empty together with its folder, which gives an empty list.
         /// </summary>
         public List<T> ReadCsv<T>(string path)
         {
             List<T> list = new List<T>();
+            readError = null;
             if (!File.Exists(path))
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(path));
@@ -350,32 +356,40 @@ namespace Fresh_Lead_Generator.Classes
             }
             catch(Exception ex)
             {
+                readError = ex;
             }
             // If a row fails to parse, the catch keeps the records read before it, so callers get
             // a shorter list with no error; for example, a bad third row leaves two records.
+            // AppendCsv checks readError so that it never saves such a shorter list.
             return list;
         }
 
         /// <summary>
         /// Adds one record by reading all existing records, appending in memory and rewriting the
-        /// file, so each call costs a full read and a full write.
+        /// file, so each call costs a full read and a full write. A failed read throws an
+        /// IOException and the file is not rewritten.
         /// </summary>
         public void AppendCsv<T>(T val, string path)
         {
             List<T> list = new List<T>();
             list.AddRange(ReadCsv<T>(path));
+            if (readError != null)
+                throw new IOException("Could not read " + path + "; it is left as it was.", readError);
             list.Add(val);
             SaveCsv<T>(list, path);
         }
 
         /// <summary>
         /// List form of the append: existing records come first, then val in its own order, and an
-        /// empty val still rewrites the file with its current records.
+        /// empty val still rewrites the file with its current records. A failed read throws as in
+        /// the one-record form.
         /// </summary>
         public void AppendCsv<T>(List<T> val, string path)
         {
             List<T> list = new List<T>();
             list.AddRange(ReadCsv<T>(path));
+            if (readError != null)
+                throw new IOException("Could not read " + path + "; it is left as it was.", readError);
             list.AddRange(val);
             SaveCsv<T>(list, path);
         }

@@ -50,6 +50,13 @@ namespace Fresh_Lead_Generator.Tests
             var rows = new CCsv().ReadCsv<CCsv.Inbox>("data/x/message.csv");
             Assert.Equal(new[] { "A", "B" }, rows.Select(r => r.Subject));
             Assert.Equal("one, with comma", rows[0].Message);
+
+            // A row that does not parse (here one with a single field) stops the read; the append
+            // then fails and leaves the file as it was, rows after the bad one included.
+            string text = "Subject,Message,Social\nA,one,invite\nB\nC,three,message\n";
+            File.WriteAllText("data/x/message.csv", text);
+            Assert.Throws<IOException>(() => new CCsv().AppendCsv(new CCsv.Inbox { Subject = "D", Message = "four", Social = "invite" }, "data/x/message.csv"));
+            Assert.Equal(text, File.ReadAllText("data/x/message.csv"));
         }
     }
 

@@ -25,9 +25,9 @@ namespace Fresh_Lead_Generator.Classes
 
 
         /// <summary>
-        /// Replaced by a new client on every API call rather than shared across calls.
+        /// One client shared by every API call, so repeated calls reuse its connections.
         /// </summary>
-        private HttpClient _httpClient;
+        private static readonly HttpClient _httpClient = new HttpClient();
 
 
         /// <summary>
@@ -198,8 +198,6 @@ namespace Fresh_Lead_Generator.Classes
         {
             try
             {
-                _httpClient = new HttpClient();
-
                 // The URL is escaped as a query value, so for example each ':' becomes %3A and
                 // each '/' becomes %2F.
                 string apiUrl = "https://aeroleads.com/api/get_linkedin_details" +

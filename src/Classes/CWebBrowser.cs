@@ -862,9 +862,8 @@ namespace Fresh_Lead_Generator.Classes
         {
             try
             {
-                ((IJavaScriptExecutor)driver).ExecuteScript("window.open('" + url + "')");
-                // The url is written into the script inside single quotes, so it reaches the page
-                // as a JavaScript string literal.
+                // The url reaches the script as an argument, never as part of its text.
+                ((IJavaScriptExecutor)driver).ExecuteScript("window.open(arguments[0])", url);
                 driver.SwitchTo().Window(driver.WindowHandles[driver.WindowHandles.Count - 1]);
                 try
                 {
@@ -888,7 +887,7 @@ namespace Fresh_Lead_Generator.Classes
         {
             try
             {
-                ((IJavaScriptExecutor)driver).ExecuteScript("window.open('" + url + "')");   // open tab
+                ((IJavaScriptExecutor)driver).ExecuteScript("window.open(arguments[0])", url);   // open tab
                 driver.SwitchTo().Window(driver.WindowHandles[driver.WindowHandles.Count - 1]); // switch the focus of driver
                 try
                 {
@@ -1198,8 +1197,9 @@ namespace Fresh_Lead_Generator.Classes
         }
 
         /// <summary>
-        /// Returns the profile headline text with Contact info removed. When education years are
-        /// found, it adds a second line old:N, a number worked out from those years.
+        /// Returns the profile headline text with Contact info removed. When education years, or
+        /// failing those experience years, are found, it adds a second line old:N, a number worked
+        /// out from those years.
         /// </summary>
         public string GetProfileOfUser(IWebDriver driver)
         {
@@ -1238,8 +1238,8 @@ namespace Fresh_Lead_Generator.Classes
 
             PageDown(driver);
             Thread.Sleep(3000);
-            // old:unknown is never appended; the line is added only when the education branch
-            // below succeeds.
+            // old:unknown is never appended; the line is added only when the education or the
+            // experience branch below finds years.
             string result = "old:unknown";
             try
             {
@@ -1252,13 +1252,14 @@ namespace Fresh_Lead_Generator.Classes
                 {
                     years.Add(int.Parse(s.Text));
                 }
-                // Years are sorted ascending, so years[1] is the second-earliest year found.
+                // Years are sorted ascending, so years[1] is the second-earliest year found; a
+                // single year is used alone.
                 years.Sort();
                 if (years.Count != 0)
                 {
                     // Example: with the years 2008 and 2012, y is 2012 and N is the current year
                     // minus 2012, plus 22.
-                    int y = years[1];
+                    int y = years[Math.Min(1, years.Count - 1)];
                     int age = DateTime.Now.Year - y + 22;
                     result = "old:" + age.ToString();
                     return info + Environment.NewLine + result;
@@ -1288,13 +1289,14 @@ namespace Fresh_Lead_Generator.Classes
                     int y = years[0];
                     int age = DateTime.Now.Year - y + 23;
                     result = "old:" + age.ToString();
+                    return info + Environment.NewLine + result;
                 }
             }
             catch (Exception ex)
             {
             }
 
-            // Without usable education years, only the headline text is returned.
+            // Without usable education or experience years, only the headline text is returned.
             return info;
         }
 
@@ -1570,8 +1572,8 @@ namespace Fresh_Lead_Generator.Classes
             string sMainPage = "";
             try
             {
-                // The query values are joined into the URL as given, without encoding.
-                response = WebRequest.Create(("https://api.hunter.io/v2/email-finder?company=" + company + "&first_name=" + firstname + "&last_name=" + lastname + "&api_key=YOUR_HUNTER_API_KEY").Trim()).GetResponse();
+                // The query values are URL-encoded, so an & or a space in a name stays inside its value.
+                response = WebRequest.Create(("https://api.hunter.io/v2/email-finder?company=" + Uri.EscapeDataString(company) + "&first_name=" + Uri.EscapeDataString(firstname) + "&last_name=" + Uri.EscapeDataString(lastname) + "&api_key=YOUR_HUNTER_API_KEY").Trim()).GetResponse();
                 reader = new StreamReader(response.GetResponseStream());
                 sMainPage = reader.ReadToEnd();
             }
@@ -2182,9 +2184,9 @@ namespace Fresh_Lead_Generator.Classes
                     {
                     }
                 }
-                // Keeps trying the two send selectors with no pause and no limit; the call does
-                // not return until one of them is clicked.
-                while (true)
+                // Tries the two send selectors up to 30 times, 1 s apart; when neither is clicked,
+                // the throw ends the call through the outer catch, without the wait below.
+                for (int tries = 1; ; tries++)
                 {
                     try
                     {
@@ -2202,6 +2204,9 @@ namespace Fresh_Lead_Generator.Classes
                     catch (Exception ex)
                     {
                     }
+                    if (tries == 30)
+                        throw new NoSuchElementException("No send button to click");
+                    Thread.Sleep(1000);
                 }
                 // After sending, the method waits another 90 to 119 seconds before returning,
                 // which sets the pace between messages.
@@ -2215,7 +2220,8 @@ namespace Fresh_Lead_Generator.Classes
         /// <summary>
         /// Types message into the first input it can find, fills the subject afterwards, and clicks
         /// a send control. It returns true once a click lands. It returns false when an exception
-        /// escapes the typing step, for example when no input was found and element is null.
+        /// escapes the typing step, for example when no input was found and element is null, or
+        /// when no send control could be clicked within 30 tries.
         /// </summary>
         public bool InputServieMessage(IWebDriver driver, string name, string message)
         {
@@ -2308,9 +2314,9 @@ namespace Fresh_Lead_Generator.Classes
                 catch (Exception ex)
                 {
                 }
-                // Three send selectors are tried in turn, with no pause and no limit, until one
-                // click succeeds.
-                while (true)
+                // Three send selectors are tried in turn, up to 30 times 1 s apart, until one click
+                // succeeds; when none does, the throw leads to the catch below and false.
+                for (int tries = 1; ; tries++)
                 {
                     try
                     {
@@ -2336,6 +2342,9 @@ namespace Fresh_Lead_Generator.Classes
                     catch (Exception ex)
                     {
                     }
+                    if (tries == 30)
+                        throw new NoSuchElementException("No send control to click");
+                    Thread.Sleep(1000);
                 }
                 Thread.Sleep(5000);
 
@@ -3076,8 +3085,9 @@ namespace Fresh_Lead_Generator.Classes
 
         /// <summary>
         /// Checks whether the open conversation ends with a reply. It returns false when there are
-        /// no message events. Otherwise it returns true only when the first div inside the event at
-        /// XPath position Count - 1 has exactly the class msg-s-event-listitem ember-view.
+        /// no message events. Otherwise it returns true only when the first div inside the last
+        /// event (XPath position Count, as positions start at 1) has exactly the class
+        /// msg-s-event-listitem ember-view.
         /// FindElement errors are not caught here and reach the caller.
         /// </summary>
         public bool CheckMessageReplay(IWebDriver driver)
@@ -3085,7 +3095,7 @@ namespace Fresh_Lead_Generator.Classes
             var l = driver.FindElements(By.XPath("//li[@class='msg-s-message-list__event clearfix ']"));
             if (l.Count > 0)
             {
-                if (driver.FindElement(By.XPath("(//li[@class='msg-s-message-list__event clearfix '])[" + (l.Count - 1).ToString() + "]//div")).GetAttribute("class") == "msg-s-event-listitem ember-view")
+                if (driver.FindElement(By.XPath("(//li[@class='msg-s-message-list__event clearfix '])[" + l.Count.ToString() + "]//div")).GetAttribute("class") == "msg-s-event-listitem ember-view")
                     return true;
             }
             return false;

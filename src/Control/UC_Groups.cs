@@ -78,13 +78,15 @@ namespace Fresh_Lead_Generator.Control {
         private Thread msgThread_Thread;
         private IWebDriver message;
         /// <summary>
-        /// Shared by two jobs, group scraping (Group_Start) and group messaging
-        /// (GroupMessage_Start); whichever started last owns these fields, and either stop method
-        /// acts on what they hold.
+        /// Group scraping (Group_Start) keeps its thread and driver in groupThread_Thread and
+        /// groupDriver, group messaging (GroupMessage_Start) in groupMessageThread_Thread and
+        /// groupMessageDriver, so each stop method acts on its own job only.
         /// </summary>
         private ThreadStart groupThread;
         private Thread groupThread_Thread;
         private IWebDriver groupDriver;
+        private Thread groupMessageThread_Thread;
+        private IWebDriver groupMessageDriver;
         /// <summary>
         /// Cleared by GroupMessage_Stop and checked before each row in GroupMessage_Start, so a
         /// stop request also keeps later rows from being messaged.
@@ -371,7 +373,7 @@ namespace Fresh_Lead_Generator.Control {
                         // A member link's text spans several lines, so splitting it gives the name
                         // first and the headline last; for example "Name\nTitle at Firm" gives
                         // Username "Name" and Information "Title at Firm".
-                        string[] splitArray = member_Selector.Text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
+                        string[] splitArray = member_Selector.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
                         CCsv.CLinkedinMyGroupUser member_Info = new CCsv.CLinkedinMyGroupUser
                         {
                             Image = "",
@@ -397,9 +399,10 @@ namespace Fresh_Lead_Generator.Control {
                         try
                         {
                             // The profile picture is located by an img whose alt equals the
-                            // username; when none is found, Image stays empty.
+                            // username, given as an XPath concat so an apostrophe in the name
+                            // stays text; when none is found, Image stays empty.
                             member_Info.Image = driver.FindElement(
-                                By.XPath("//img[@alt='" + member_Info.Username + "']")).GetAttribute("src");
+                                By.XPath("//img[@alt=concat('" + member_Info.Username.Replace("'", "',\"'\",'") + "', '')]")).GetAttribute("src");
                         }
                         catch (Exception)
                         {
@@ -508,7 +511,7 @@ namespace Fresh_Lead_Generator.Control {
         }
 
         /// <summary>
-        /// Replaces the CSV row with the same username under the current account with the given
+        /// Replaces the CSV row with the same username under the user's own account with the given
         /// user and rewrites the whole file; when no row matches, FindIndex gives -1, the indexer
         /// throws, and nothing is saved.
         /// </summary>
@@ -517,7 +520,7 @@ namespace Fresh_Lead_Generator.Control {
             try
             {
                 var data = new CCsv().ReadCsv<CCsv.CLinkedinMyGroupUser>(MYUSERSPATH);
-                int index = data.FindIndex(x => x.Username == user.Username && x.Account == this.sLinkedinUsername);
+                int index = data.FindIndex(x => x.Username == user.Username && x.Account == user.Account);
                 data[index] = user;
                 new CCsv().SaveCsv(data, MYUSERSPATH);
             }
@@ -552,9 +555,12 @@ namespace Fresh_Lead_Generator.Control {
         /// </summary>
         private void LoadLinkedin()
         {
-            this.dgv_linkedin.Rows.Clear();
+            // Account changes each start a load; one at a time, and the grid cleared on the UI
+            // thread, so rows are not added twice.
+            lock (this.dgv_linkedin)
             try
             {
+                this.Invoke(new MethodInvoker(() => this.dgv_linkedin.Rows.Clear()));
                 var data = new CCsv().ReadCsv<CCsv.CLinkedinMyGroupUser>(MYUSERSPATH).Where(x => x.Username != "").ToList();
                 foreach (CCsv.CLinkedinMyGroupUser user in data)
                 {
@@ -1074,7 +1080,7 @@ namespace Fresh_Lead_Generator.Control {
 
         /// <summary>
         /// Starts group messaging: resets the sent counter label, sets MessageStats and runs
-        /// GroupMessage_Start on the shared groupThread fields.
+        /// GroupMessage_Start on groupMessageThread_Thread.
         /// </summary>
         private void btn_group_start_Click(object sender, EventArgs e)
         {
@@ -1086,8 +1092,8 @@ namespace Fresh_Lead_Generator.Control {
             this.btn_group_stop.Visible = true;
             this.MessageStats = true;
             this.groupThread = new ThreadStart(this.GroupMessage_Start);
-            this.groupThread_Thread = new Thread(this.groupThread);
-            this.groupThread_Thread.Start();
+            this.groupMessageThread_Thread = new Thread(this.groupThread);
+            this.groupMessageThread_Thread.Start();
         }
 
         private void btn_group_stop_Click(object sender, EventArgs e)
@@ -1095,7 +1101,8 @@ namespace Fresh_Lead_Generator.Control {
             this.GroupMessage_Stop();
         }
         /// <summary>
-        /// Clears MessageStats, restores buttons, quits groupDriver and aborts groupThread_Thread.
+        /// Clears MessageStats, restores buttons, quits groupMessageDriver and aborts
+        /// groupMessageThread_Thread.
         /// </summary>
         private void GroupMessage_Stop()
         {
@@ -1105,14 +1112,14 @@ namespace Fresh_Lead_Generator.Control {
             this.MessageStats = false;
             try
             {
-                this.groupDriver.Quit();
+                this.groupMessageDriver.Quit();
             }
             catch (Exception)
             {
             }
             try
             {
-                this.groupThread_Thread.Abort();
+                this.groupMessageThread_Thread.Abort();
             }
             catch (Exception)
             {
@@ -1127,8 +1134,17 @@ namespace Fresh_Lead_Generator.Control {
         private void GroupMessage_Start()
         {
             CWebBrowser wb = new CWebBrowser();
-            this.groupDriver = wb.GoogleChrome();
-            wb.LinkedinLogin(this.groupDriver, this.sLinkedinUsername, this.sLinkedinPassword);
+            try
+            {
+                this.groupMessageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(this.groupMessageDriver, this.sLinkedinUsername, this.sLinkedinPassword);
+            }
+            catch (Exception)
+            {
+                // A browser that fails to start ends the run here, as in the other jobs.
+                this.GroupMessage_Stop();
+                return;
+            }
             Thread.Sleep(1000);
             int i_message = 0;
             int i_group_count = 0;
@@ -1145,7 +1161,7 @@ namespace Fresh_Lead_Generator.Control {
                         {
                             /*Go to Group Members*/
                             string memberLink = user.GroupLink.EndsWith("/") ? user.GroupLink + "members" : user.GroupLink + "/members";
-                            this.groupDriver.Navigate().GoToUrl(memberLink);
+                            this.groupMessageDriver.Navigate().GoToUrl(memberLink);
                             Thread.Sleep(5000);
                             try
                             {
@@ -1174,13 +1190,13 @@ namespace Fresh_Lead_Generator.Control {
                            
                             // Trailing dots are trimmed only for the search text, so a name ending
                             // in "." is searched without it.
-                            this.groupDriver.FindElement(By.XPath("//input[@aria-label='Search members']")).SendKeys(user.Username.EndsWith(".") ? user.Username.TrimEnd('.') : user.Username);
+                            this.groupMessageDriver.FindElement(By.XPath("//input[@aria-label='Search members']")).SendKeys(user.Username.EndsWith(".") ? user.Username.TrimEnd('.') : user.Username);
                             Thread.Sleep(5000);
                             // With cb_usa off, every searched member is messaged.
-                            if (this.CheckConnections(this.groupDriver, user.Linkedin, user.Information))
+                            if (this.CheckConnections(this.groupMessageDriver, user.Linkedin, user.Information))
                             {
                                 
-                                wb.GroupMessage(this.groupDriver, user.Username, this.tb_message.Text, this.cb_allow.Checked);
+                                wb.GroupMessage(this.groupMessageDriver, user.Username, this.tb_message.Text, this.cb_allow.Checked);
                                 /*Change the message field on my users.csv with "YES" value*/
                                 user.Message = "Yes";
                                 // UpdateLinkedin matches on the cleaned name, so a row whose
@@ -1192,11 +1208,11 @@ namespace Fresh_Lead_Generator.Control {
                                 i_message++;
                                 i_group_count++;
                                 label_count.Text = i_group_count.ToString();
-                                // The run ends after 100 messages in one run, returning before
-                                // GroupMessage_Stop is reached.
+                                // The run ends after 100 messages in one run, through
+                                // GroupMessage_Stop like any other end.
                                 if (i_group_count == 100)
                                 {
-                                    return;
+                                    break;
                                 }
                                 /*If after 20 count -> stop 20 minutes*/
                                 if (i_message >= 20)
@@ -1282,14 +1298,17 @@ namespace Fresh_Lead_Generator.Control {
         {
             FrmSelect frmSelect = new FrmSelect();
             frmSelect.ShowDialog();
-            int sPoint = Int32.Parse(frmSelect.getStartPoint()) - 1;
-            int ePoint = Int32.Parse(frmSelect.getEndPoint()) - 1;
-            // Rejects a start past the last row or an end before the start; an end past the last
-            // row is allowed, and the rows that don't exist fail one at a time inside the loop.
-            if (this.dgv_linkedin.Rows.Count - 1 < sPoint || ePoint < sPoint)
+            int sPoint, ePoint;
+            // Rejects a box left empty or not a number (as when the dialog is closed), a start past
+            // the last row or an end before the start; an end past the last row is allowed, and
+            // the rows that don't exist fail one at a time inside the loop.
+            if (!Int32.TryParse(frmSelect.getStartPoint(), out sPoint) || !Int32.TryParse(frmSelect.getEndPoint(), out ePoint)
+                || this.dgv_linkedin.Rows.Count < sPoint || ePoint < sPoint)
             {
                 MessageBox.Show("The number you’ve entered is incorrect."); return;
             }
+            sPoint--;
+            ePoint--;
             try
             {
                 this.dgv_linkedin.ClearSelection();

@@ -92,6 +92,19 @@ namespace Fresh_Lead_Generator.Tests
             });
             Click(s, "btn_Select_Click");
             Assert.Equal(new[] { "False", "True", "True" }, Column(members, 0));
+            // Closing the range dialog with its boxes empty is told as a wrong number; no tick changes.
+            bool told = false;
+            WhenDialog(f =>
+            {
+                if (f is FrmSelect) { f.Close(); return false; }
+                Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                if (ok == null) return false;
+                ok.PerformClick();
+                return told = true;
+            });
+            Click(s, "btn_Select_Click");
+            Assert.True(told);
+            Assert.Equal(new[] { "False", "True", "True" }, Column(members, 0));
             members.Rows[0].Cells[0].Value = false;
             members.Rows[1].Cells[0].Value = members.Rows[2].Cells[0].Value = true;
 
@@ -243,9 +256,18 @@ namespace Fresh_Lead_Generator.Tests
             s.MessageList.SelectedItem = "Hello";
             DataGridView members = Grid(s, "dgv_linkedin");
             members.Rows[1].Cells[0].Value = true;
+            // A group list refresh still running when messaging starts ends on its own, and leaves
+            // the messaging run alone.
+            Button get = Get<Button>(s, "btn_Group");
+            DataGridView groups = Grid(s, "dgv_group");
+            get.PerformClick();
+            Assert.True(PumpUntil(() => groups.Rows.Count > 0, 120));
             Click(s, "btn_group_start_Click");
             Label count = Get<Label>(s, "label_count");
             Assert.True(PumpUntil(() => count.Text == "1", 300));
+            Assert.True(PumpUntil(() => get.Enabled && !Get<System.Threading.Thread>(s, "groupThread_Thread").IsAlive, 60));
+            Assert.Equal(5, groups.Rows.Count);
+            Assert.True(Get<System.Windows.Forms.Control>(s, "btn_group_stop").Visible);
             Click(s, "btn_group_stop_Click");
             Assert.Contains("Thanks for connecting.", Assert.Single(Records("message", "linda-park")));
             Assert.Equal(Color.LightBlue, members.Rows[1].DefaultCellStyle.BackColor);

@@ -87,6 +87,10 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         int startpoint = 10000;
         int stoppoint = 100000;
+        /// <summary>
+        /// True while the grid shows a file opened through btn_Open_Click instead of FILEPATH's rows.
+        /// </summary>
+        bool opened = false;
 
         public UC_Linkedin()
         {
@@ -470,7 +474,7 @@ namespace Fresh_Lead_Generator.Control
                 scrase_count = int.Parse(tb_limit.Text);
             }
             catch (Exception) { }
-            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/groups/?keywords=" + tb_keyword.Text);
+            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/groups/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
             Thread.Sleep(1000);
             string searchGroupList = "";
             while (true)
@@ -538,7 +542,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void GetUsersOnPeopleSearch(IWebDriver driver)
         {
-            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/people/?facetNetwork=[\"S\",\"O\"]&keywords=" + tb_keyword.Text + "&origin=FACETED_SEARCH");
+            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/people/?facetNetwork=[\"S\",\"O\"]&keywords=" + Uri.EscapeDataString(tb_keyword.Text) + "&origin=FACETED_SEARCH");
 
             new CFormControl().FormWait(10, 10);
 
@@ -615,6 +619,7 @@ namespace Fresh_Lead_Generator.Control
                             Influencers = "",
                             Keyword = tb_keyword.Text,
                             Information = "",
+                            Old = "",
                             Account = this.sLinkedinUsername
                         };
                         try
@@ -637,14 +642,14 @@ namespace Fresh_Lead_Generator.Control
                         string connect = "";
                         try
                         {
-                            // connect becomes "Connect" only when one of the result's spans reads
-                            // exactly that; otherwise it stays empty.
+                            // connect becomes the first of the result's spans that reads exactly
+                            // "Connect", "Pending" or "Message"; otherwise it stays empty.
                             var buttons = driver.FindElements(By.XPath("(//div[@role='listitem'])[" + i.ToString() + "]//span"));
                             foreach (var button in buttons)
                             {
-                                if (button.Text.Trim() == "Connect")
+                                if (button.Text.Trim() == "Connect" || button.Text.Trim() == "Pending" || button.Text.Trim() == "Message")
                                 {
-                                    connect = button.Text; break;
+                                    connect = button.Text.Trim(); break;
                                 }
                             }
                         }
@@ -751,6 +756,7 @@ namespace Fresh_Lead_Generator.Control
                             Influencers = "",
                             Keyword = tb_keyword.Text,
                             Information = "",
+                            Old = "",
                             Account = this.sLinkedinUsername
                         };
                         try
@@ -846,6 +852,7 @@ namespace Fresh_Lead_Generator.Control
                             Influencers = "",
                             Keyword = tb_keyword.Text,
                             Information = "",
+                            Old = "",
                             Account = this.sLinkedinUsername
                         };
                         try
@@ -920,7 +927,7 @@ namespace Fresh_Lead_Generator.Control
             {
                 return;
             }
-            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/content/?keywords=" + tb_keyword.Text);
+            driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/content/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
             Thread.Sleep(3000);
             int count = 0;
             int person = 100;
@@ -960,6 +967,7 @@ namespace Fresh_Lead_Generator.Control
                         Influencers = "",
                         Keyword = tb_keyword.Text,
                         Information = "",
+                        Old = "",
                         Account = this.sLinkedinUsername
                     };
                     row++;
@@ -1221,6 +1229,7 @@ namespace Fresh_Lead_Generator.Control
             lock (dgv_linkedin)
             try
             {
+                opened = false;
                 dgv_linkedin.Rows.Clear();
                 List<CCsv.CLinkedinUser> list = new CCsv().ReadCsv<CCsv.CLinkedinUser>(FILEPATH);
                 int count = 1;
@@ -1264,13 +1273,14 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Deletes rows through DeleteRowsNumber, then rewrites FILEPATH from every row left in the
-        /// grid and the rows of the other accounts, which the grid does not show. Failures are shown
-        /// in a message box.
+        /// grid and the rows of the other accounts, which the grid does not show. FILEPATH is left
+        /// as it is while the grid shows an opened file. Failures are shown in a message box.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
             new CFormControl().EventClick(btn_Event);
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
+            if (opened) return;
             try
             {
                 List<CCsv.CLinkedinUser> linkedin = new CCsv().ReadCsv<CCsv.CLinkedinUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername).ToList();
@@ -1597,7 +1607,7 @@ namespace Fresh_Lead_Generator.Control
         /// <summary>
         /// Logs in on a separate browser and, for each checked row tagged "MyGroup", opens the
         /// group's members page, searches for the member by name and sends a message. A failure in
-        /// any step skips only that row.
+        /// any step skips only that row. Group_Stop closes the browser at the end.
         /// </summary>
         private void Group_Start()
         {
@@ -1608,9 +1618,9 @@ namespace Fresh_Lead_Generator.Control
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
             {
                 string name = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
-                // grouplink and influencers are read from columns 8 and 9.
-                string grouplink = dgv_linkedin.Rows[i].Cells[8].Value.ToString();
-                string influencers = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
+                // grouplink and influencers are read from the GroupLink and Influencers columns, 9 and 10.
+                string grouplink = dgv_linkedin.Rows[i].Cells[9].Value.ToString();
+                string influencers = dgv_linkedin.Rows[i].Cells[10].Value.ToString();
                 try
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) && influencers == "MyGroup")
@@ -1634,6 +1644,7 @@ namespace Fresh_Lead_Generator.Control
                 }
                 catch (Exception) { }
             }
+            Group_Stop();
         }
 
         /// <summary>
@@ -1710,6 +1721,7 @@ namespace Fresh_Lead_Generator.Control
 
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
+                opened = true;
                 dgv_linkedin.Rows.Clear();
                 string filepath = Path.GetFullPath(openFileDialog.FileName);
 
@@ -1719,9 +1731,9 @@ namespace Fresh_Lead_Generator.Control
                     // Only the first comma-separated part of the URL is kept, and "sales/people"
                     // is rewritten to "in".
                     string profile = item.URL.Split(',')[0].Replace("sales/people", "in");
-                    // Only the first eight cells are set; the cells from GroupName onward stay
-                    // null.
-                    dgv_linkedin.Rows.Add(false, (dgv_linkedin.RowCount + 1).ToString(), null, "", item.Name, profile, "", item.Email);
+                    // The cells from GroupName onward are set empty, as Save and Delete read
+                    // every cell.
+                    dgv_linkedin.Rows.Add(false, (dgv_linkedin.RowCount + 1).ToString(), null, "", item.Name, profile, "", item.Email, "", "", "", "", "", "");
                 }
             }
         }

@@ -4,7 +4,7 @@ The people search (/search/results/people/) with its network facet, the Location
 typeahead whose choice ends in the URL as geoUrn) and paging by the page number in the URL, in
 two result layouts: the list-item cards most accounts get and the older <li> list that accounts
 named in data.json's people_search.classic_layout still get. The groups search with the group
-page and its members/admins list, and the content (posts) search with the post authors. All
+page and its members/admins list (and the older members page with its message form), and the content (posts) search with the post authors. All
 results are computed from data.json, the account and the query; every search is recorded.
 """
 import json
@@ -239,6 +239,24 @@ def add_part(pattern, sample, title, part):
 
 add_part(r"/groups/(\d+)/?", "/groups/1001/", "Group", group_title)
 add_part(r"/groups/(\d+)/+members/?", "/groups/1001/members", "Group members", group_member_list)
+
+
+@route(LINKEDIN, r"/groups/(\d+)//members/?")
+def classic_members(req, gid):
+    """The older members page the group message reaches (the group link + "/members"): a search box
+    that narrows the list as one types, a Message link for each member and a message form."""
+    g = find_group(gid)
+    if not g or req.account not in g.get("accounts", []):
+        return core.page("Not found", "<h1>This page doesn't exist</h1>")
+    items = "".join("<li data-name=\"%s\">%s <a class=\"js-message-member message-member\" href=\"#\" onclick=\"to='%s';"
+                    "document.getElementById('msg').hidden=false\">Message</a></li>" % (esc(m["name"].lower()), esc(m["name"]), m["id"])
+                    for m in (core.MEMBERS[x] for x in g["members"]))
+    body = ("<input name=\"member-search\" oninput=\"narrow(this.value)\"><ul>%s</ul><div id=\"msg\" hidden><textarea name=\"message\"></textarea>"
+            "<button class=\"msg-form__send-button button-primary-small\" onclick=\"post('/api/message',{id:to,body:"
+            "document.querySelector('textarea').value,subject:''})\">Send</button></div>") % items
+    script = ("var to='';function narrow(q){document.querySelectorAll('li[data-name]').forEach(function(l){"
+              "if(l.getAttribute('data-name').indexOf(q.toLowerCase())<0)l.remove();});}")
+    return core.page(g["name"] + ": members", body, script)
 
 
 # ---- posts ----------------------------------------------------------------------------------

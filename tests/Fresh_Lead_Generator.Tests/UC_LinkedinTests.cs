@@ -195,6 +195,17 @@ namespace Fresh_Lead_Generator.Tests
             Assert.Equal("https://www.linkedin.com/groups/1004/" + Environment.NewLine, registry.GetRegistry("linkedin_group_list"));
             Assert.Single(Records("\"kind\": \"groups\""));
             Assert.Single(Records("\"content\""));
+
+            // Group message: of the ticked rows only the group's admin, tagged MyGroup, is messaged.
+            Results.Rows[0].Cells[0].Value = true;
+            Results.Rows[1].Cells[0].Value = true;
+            int sent = Records("\"event\": \"message\"").Length;
+            Click("btn_group_start_Click");
+            Thread worker = Field<Thread>("groupThread_Thread");
+            Assert.True(PumpUntil(() => !worker.IsAlive, 120), "the group message did not end");
+            string message = Assert.Single(Records("\"event\": \"message\"").Skip(sent));
+            Assert.Contains("\"to\": \"greta-lind\"", message);
+            Assert.Contains("\"body\": \"Hi Greta,I came across your profile and would like to connect.\"", message);
         }
 
         [Fact]
@@ -257,6 +268,16 @@ namespace Fresh_Lead_Generator.Tests
             Assert.Equal(new[] { "Kofi Mensah" }, Names());
             Assert.Equal(new object[] { "1", "https://www.linkedin.com/in/kofi-mensah", "kofi@entangle.example" },
                 new[] { 1, 5, 7 }.Select(i => Results.Rows[0].Cells[i].Value));
+
+            // The opened rows are exported and deleted like the saved ones; Delete leaves the saved leads alone.
+            Results.Rows[0].Cells[0].Value = true;
+            string picked = Path.GetFullPath("picked.csv");
+            Answer("file:" + picked);
+            Click("btn_Save_Click");
+            Assert.Equal(new[] { "Kofi Mensah" }, new CCsv().ReadCsv<CCsv.CLinkedinUser>(picked).Select(u => u.Username));
+            Click("btn_Delete_Click");
+            Assert.Empty(Names());
+            Assert.Equal(new[] { "Victor Hale", "Ida Brandt" }, new CCsv().ReadCsv<CCsv.CLinkedinUser>("data/linkedin.csv").Select(u => u.Username).OrderByDescending(n => n));
         }
 
         void Invite(params string[] ticked)

@@ -592,10 +592,12 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadLinkedin(string path)
         {
-            dgv_linkedin.Rows.Clear();
-            tb_contact.Text = "0";
+            // Account changes and imports each start a load; one at a time, so rows are not added
+            // twice or mixed.
+            lock (dgv_linkedin)
             try
             {
+                Invoke(new MethodInvoker(delegate () { dgv_linkedin.Rows.Clear(); tb_contact.Text = "0"; }));
                 List<CLinkedinCleanUser> linkedins = new CCsv().ReadCsv<CLinkedinCleanUser>(path);
                 foreach (CLinkedinCleanUser linkedin in linkedins)
                 {
@@ -688,8 +690,7 @@ namespace Fresh_Lead_Generator.Control
         /// <summary>
         /// Removes every clean-CSV row whose username exactly equals a checked row's name for the
         /// current account, so several stored rows with the same name all go. The whole file is
-        /// rewritten. If reading fails, the file is left as it was, but the checked rows still
-        /// leave the grid.
+        /// rewritten. If that fails, the error is shown and the grid is left as it was.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
@@ -707,7 +708,7 @@ namespace Fresh_Lead_Generator.Control
                 }
                 new CCsv().SaveCsv(cLinkedinCleanUsers, CleanPath);
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             tb_contact.Text = dgv_linkedin.Rows.Count.ToString();
         }
@@ -831,8 +832,8 @@ namespace Fresh_Lead_Generator.Control
         }
 
         /// <summary>
-        /// The grid reload thread. Imports abort it before starting a fresh one, so two reloads
-        /// never add rows to the grid at the same time.
+        /// The grid reload thread. Imports abort it before starting a fresh one, and LoadLinkedin
+        /// runs one load at a time, so two reloads never add rows to the grid at the same time.
         /// </summary>
         private ThreadStart loadThread;
         private Thread loadThread_Thread;

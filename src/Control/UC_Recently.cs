@@ -4,9 +4,10 @@
  * Message and follow-up buttons each launch a worker thread that owns a browser driver. The
  * matching stop methods quit that driver and abort the thread, and the scan and send loops call
  * them themselves when they finish. AddLinkedin and GetLinkedin share one fixed column layout for
- * the grid. In the Reply column, "1" marks a sent first message and "2" a sent follow-up. Delete
- * and Move rewrite the CSV without the checked names, and Move also appends them to the clean
- * list, which the scan checks so that people already handled are skipped.
+ * the grid. In the Reply column, "1" marks a sent first message and "2", "3" or "4" the number of
+ * the last follow-up sent. Delete and Move rewrite the CSV without the checked names, and Move
+ * also appends them to the clean list, which the scan checks so that people already handled are
+ * skipped.
  */
 using Bunifu.Framework.UI;
 using Fresh_Lead_Generator.Classes;
@@ -47,12 +48,15 @@ namespace Fresh_Lead_Generator.Control
         public static string MESSAGEPATH = "data/message.csv";
 
         /// <summary>
-        /// One slot shared by the first-message and follow-up senders, so starting one while the
-        /// other runs replaces the driver and thread that the other's stop method would close.
+        /// One slot for the first-message sender and one for the follow-up sender, so each stop
+        /// method closes its own sender's driver and thread.
         /// </summary>
         ThreadStart messageThread;
         Thread messageThread_Thread = null;
         IWebDriver messageDriver = null;
+        ThreadStart secondThread;
+        Thread secondThread_Thread = null;
+        IWebDriver secondDriver = null;
 
         public ComboBox LinkedinAccount
         {
@@ -384,12 +388,12 @@ namespace Fresh_Lead_Generator.Control
                                 email, phone, cLinkedinRecentlyUser.Linkedin, cLinkedinRecentlyUser.Reply,cLinkedinRecentlyUser.Account);
                 dgv_linkedin.FirstDisplayedScrollingRowIndex = dgv_linkedin.RowCount - 1;
                 // Colour follows the Reply code: blue after a first message ("1"), red after a
-                // follow-up ("2"), and default otherwise.
+                // follow-up ("2", "3" or "4"), and default otherwise.
                 if (cLinkedinRecentlyUser.Reply == "1")
                 {
                     dgv_linkedin.Rows[dgv_linkedin.RowCount - 1].DefaultCellStyle.ForeColor = Color.Blue;
                 }
-                if (cLinkedinRecentlyUser.Reply == "2")
+                if (cLinkedinRecentlyUser.Reply == "2" || cLinkedinRecentlyUser.Reply == "3" || cLinkedinRecentlyUser.Reply == "4")
                 {
                     dgv_linkedin.Rows[dgv_linkedin.RowCount - 1].DefaultCellStyle.ForeColor = Color.Red;
                 }
@@ -403,9 +407,11 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadLinkedin()
         {
-            dgv_linkedin.Rows.Clear();
+            // Account changes each start a load; one at a time, so rows are not added twice or mixed.
+            lock (dgv_linkedin)
             try
             {
+                Invoke((MethodInvoker)(() => dgv_linkedin.Rows.Clear()));
                 List<CCsv.CLinkedinRecentlyUser> cLinkedinUsers = new CCsv().ReadCsv<CCsv.CLinkedinRecentlyUser>(UC_Recently.NEWPATH);
                 foreach (CCsv.CLinkedinRecentlyUser cLinkedinRecentlyUser in cLinkedinUsers)
                 {
@@ -478,7 +484,7 @@ namespace Fresh_Lead_Generator.Control
         /// <summary>
         /// Removes checked names for this account from NEWPATH. Because matching is by exact name,
         /// duplicate rows with the same name are all removed. The grid is then handed to
-        /// DeleteRowsNumber, even if the file step failed.
+        /// DeleteRowsNumber; if the file step failed, the error is shown and the grid kept.
         /// </summary>
         private void btn_Delete_Click(object sender, EventArgs e)
         {
@@ -497,7 +503,7 @@ namespace Fresh_Lead_Generator.Control
                 }
                 new CCsv().SaveCsv(cLinkedinUsers, UC_Recently.NEWPATH);
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
         }
 
@@ -607,14 +613,14 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().EventClick(btn_Event);
             btn_second_start.Visible = false;
             btn_second_stop.Visible = true;
-            messageThread = new ThreadStart(SecondStart);
-            messageThread_Thread = new Thread(messageThread);
-            messageThread_Thread.Start();
+            secondThread = new ThreadStart(SecondStart);
+            secondThread_Thread = new Thread(secondThread);
+            secondThread_Thread.Start();
         }
         /// <summary>
         /// Like MessageStart, but the template is taken from the follow-up combo with kind
-        /// "second". Rows already at Reply "2" are skipped, so a rerun does not message them again.
-        /// A sent follow-up sets Reply "2" in red.
+        /// "second". Rows whose Reply already holds the chosen message's number are skipped, so a
+        /// rerun does not message them again. A sent follow-up sets Reply to that number in red.
         /// </summary>
         private void SecondStart()
         {
@@ -631,10 +637,10 @@ namespace Fresh_Lead_Generator.Control
             }
 
             CWebBrowser cSeleniumMananging = new CWebBrowser();
-            messageDriver = cSeleniumMananging.GoogleChrome();
-            cSeleniumMananging.LinkedinLogin(messageDriver, sLinkedinUsername, sLinkedinPassword);
+            secondDriver = cSeleniumMananging.GoogleChrome();
+            cSeleniumMananging.LinkedinLogin(secondDriver, sLinkedinUsername, sLinkedinPassword);
             Thread.Sleep(1500);
-            cSeleniumMananging.OffMessageBox(messageDriver);
+            cSeleniumMananging.OffMessageBox(secondDriver);
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
@@ -644,23 +650,23 @@ namespace Fresh_Lead_Generator.Control
                         dgv_linkedin.Rows[i].Selected = true;
                         string name = dgv_linkedin.Rows[i].Cells[4].Value.ToString();
                         string url = dgv_linkedin.Rows[i].Cells[8].Value.ToString();
-                        if (dgv_linkedin.Rows[i].Cells[9].Value.ToString() != "2")
+                        // Maps the type combo to "2", "3" or "4", defaulting to "2" for
+                        // "Second Message" or any other text.
+                        string type = "2";
+                        if (comboBox_type.Text == "Third Message")
                         {
-                            messageDriver.Navigate().GoToUrl(url);
+                            type = "3";
+                        }
+                        if (comboBox_type.Text == "Fourth Message")
+                        {
+                            type = "4";
+                        }
+                        if (dgv_linkedin.Rows[i].Cells[9].Value.ToString() != type)
+                        {
+                            secondDriver.Navigate().GoToUrl(url);
                             Thread.Sleep(1000);
-                            // Maps the type combo to "2", "3" or "4", defaulting to "2" for
-                            // "Second Message" or any other text.
-                            string type = "2";
-                            if (comboBox_type.Text == "Third Message")
-                            {
-                                type = "3";
-                            }
-                            if (comboBox_type.Text == "Fourth Message")
-                            {
-                                type = "4";
-                            }
-                            cSeleniumMananging.SendSecondMessage(messageDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
-                            dgv_linkedin.Rows[i].Cells[9].Value = "2";
+                            cSeleniumMananging.SendSecondMessage(secondDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
+                            dgv_linkedin.Rows[i].Cells[9].Value = type;
                             dgv_linkedin.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
                             SaveLinkedin();
                             new CFormControl().FormWait(20, 30);
@@ -677,8 +683,7 @@ namespace Fresh_Lead_Generator.Control
             SecondStop();
         }
         /// <summary>
-        /// Stops whichever sender last stored messageDriver and messageThread_Thread, because both
-        /// senders share those fields.
+        /// Stops the follow-up sender's driver and thread, leaving a running first-message sender.
         /// </summary>
         private void SecondStop()
         {
@@ -692,12 +697,12 @@ namespace Fresh_Lead_Generator.Control
             catch (Exception) { }
             try
             {
-                messageDriver.Quit();
+                secondDriver.Quit();
             }
             catch (Exception) { }
             try
             {
-                messageThread_Thread.Abort();
+                secondThread_Thread.Abort();
             }
             catch (Exception) { }
         }
@@ -748,7 +753,7 @@ namespace Fresh_Lead_Generator.Control
                 }
                 new CCsv().SaveCsv(cLinkedinUsers, UC_Recently.NEWPATH);
             }
-            catch (Exception) { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
 
         }

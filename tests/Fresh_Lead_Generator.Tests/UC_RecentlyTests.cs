@@ -41,14 +41,22 @@ namespace Fresh_Lead_Generator.Tests
         [Fact]
         public void OpeningShowsTheAccountsRowsColouredByReplyAndTheTemplates()
         {
-            UC_Recently screen = Open(Row("Jane Doe", "jane-doe", ""), Row("Li Wei", "li-wei", "1"), Row("Ahmed Khan", "ahmed-khan", "2"), Row("John Smith", "john-smith", "", "bob@example.com"));
+            UC_Recently screen = Open(Row("Jane Doe", "jane-doe", ""), Row("Li Wei", "li-wei", "1"), Row("Ahmed Khan", "ahmed-khan", "2"), Row("Maria Garcia", "maria-garcia", "3"), Row("John Smith", "john-smith", "", "bob@example.com"));
             DataGridView grid = Get<DataGridView>(screen, "dgv_linkedin");
-            Assert.Equal(new[] { "Jane Doe", "Li Wei", "Ahmed Khan" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
+            string[] names = { "Jane Doe", "Li Wei", "Ahmed Khan", "Maria Garcia" };
+            Assert.Equal(names, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
             Assert.Equal("li-wei@mail.example", grid.Rows[1].Cells[6].Value);
             Assert.Equal(Color.Blue, grid.Rows[1].DefaultCellStyle.ForeColor);
             Assert.Equal(Color.Red, grid.Rows[2].DefaultCellStyle.ForeColor);
+            Assert.Equal(Color.Red, grid.Rows[3].DefaultCellStyle.ForeColor);
             Assert.Equal("Hello", screen.MessageList.Text);
             Assert.Equal("Follow up", screen.SecondList.Text);
+            // Switching to another account and straight back: the two loads leave only mona's rows, once.
+            AddAccount("bob@example.com", "bob-pass");
+            screen.LinkedinAccount.SelectedIndex = 1;
+            screen.LinkedinAccount.SelectedIndex = 0;
+            Pump(2);
+            Assert.Equal(names, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[4].Value.ToString()));
         }
 
         [Fact]
@@ -132,9 +140,9 @@ namespace Fresh_Lead_Generator.Tests
         }
 
         [Fact]
-        public void FollowUpGoesToTickedRowsNotYetFollowedUpAndIsWrittenToTheHistory()
+        public void FollowUpGoesToTickedRowsNotYetSentThatMessageAndIsWrittenToTheHistory()
         {
-            UC_Recently screen = Open(Row("Ahmed Khan", "ahmed-khan", "1"), Row("Maria Garcia", "maria-garcia", "2"), Row("John Smith", "john-smith", "", "bob@example.com"));
+            UC_Recently screen = Open(Row("Ahmed Khan", "ahmed-khan", "2"), Row("Maria Garcia", "maria-garcia", "3"), Row("John Smith", "john-smith", "", "bob@example.com"));
             DataGridView grid = Get<DataGridView>(screen, "dgv_linkedin");
             Tick(grid, "Ahmed Khan", "Maria Garcia");
             Get<CheckBox>(screen, "cb_personalization").Checked = true;
@@ -148,7 +156,7 @@ namespace Fresh_Lead_Generator.Tests
             var history = new CCsv().ReadCsv<CCsv.CMessageHistory>("data/message_history.csv").Single();
             Assert.Equal(new[] { "Ahmed Khan", "3", "mona@example.com" }, new[] { history.Name, history.Type, history.Account });
             var stored = new CCsv().ReadCsv<CCsv.CLinkedinRecentlyUser>(UC_Recently.NEWPATH);
-            Assert.Equal(new[] { "Ahmed Khan 2", "John Smith ", "Maria Garcia 2" }, stored.Select(u => u.Username + " " + u.Reply).OrderBy(x => x));
+            Assert.Equal(new[] { "Ahmed Khan 3", "John Smith ", "Maria Garcia 3" }, stored.Select(u => u.Username + " " + u.Reply).OrderBy(x => x));
         }
 
         [Fact]

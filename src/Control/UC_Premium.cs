@@ -47,13 +47,15 @@ namespace Fresh_Lead_Generator.Control
         public Thread msgThread_Thread;
         public IWebDriver message;
         /// <summary>
-        /// Both the message run (Group_Start) and the invite run (Invite_Start) use these three
-        /// fields. Starting one overwrites whatever the other stored, and Group_Stop or Invite_Stop
-        /// quits whichever driver and thread are held at that moment.
+        /// The message run (Group_Start) uses the group fields and the invite run (Invite_Start)
+        /// the invite fields, so Group_Stop and Invite_Stop each quit their own driver and thread.
         /// </summary>
         public ThreadStart groupThread;
         public Thread groupThread_Thread;
         public IWebDriver GroupDriver;
+        public ThreadStart inviteThread;
+        public Thread inviteThread_Thread;
+        public IWebDriver InviteDriver;
         private IContainer components;
         private PictureBox pictureBox5;
         private GroupBox groupBox4;
@@ -256,7 +258,7 @@ namespace Fresh_Lead_Generator.Control
                 LoadLinkedin();
             });
             thr.Start();
-            new CAccount().LoadMessage(cb_message, MESSAGEPATH,"invite");
+            new CAccount().LoadMessage(cb_message, MESSAGEPATH,"message");
         }
 
         /// <summary>
@@ -377,7 +379,7 @@ namespace Fresh_Lead_Generator.Control
                 // with Services selected opens
                 // .../search/results/services/?keywords=plumber&origin=SWITCH_SEARCH_VERTICAL&sid=a04.
                 string type = (rb_services.Checked == true) ? "services" : "people";
-                driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/" + type + "/?keywords="+tb_keyword.Text + "&origin=SWITCH_SEARCH_VERTICAL&sid=a04");
+                driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/" + type + "/?keywords="+Uri.EscapeDataString(tb_keyword.Text) + "&origin=SWITCH_SEARCH_VERTICAL&sid=a04");
                 new CFormControl().FormWait(10, 10);
                 new CFormControl().FormText("All Filters");
                 // The filter panel is best effort. The service and industry groups each have their
@@ -792,14 +794,17 @@ namespace Fresh_Lead_Generator.Control
 
 
         }
+        private readonly object loadLock = new object();
         /// <summary>
         /// Clears the grid and refills it from FILEPATH. Only rows with a name, tagged with the
         /// current account, whose details contain tb_search text (case-insensitive) are kept; empty
         /// search text matches all of them. The sent count shown in lb_message covers all of this
-        /// account's rows with "True", ignoring the search text.
+        /// account's rows with "True", ignoring the search text. Reloads started while one runs
+        /// wait for it, so their rows are not mixed.
         /// </summary>
         private void LoadLinkedin()
         {
+            lock (loadLock)
             try
             {
                 dgv_linkedin.Rows.Clear();
@@ -1446,7 +1451,7 @@ namespace Fresh_Lead_Generator.Control
         }
 
         /// <summary>
-        /// Uses the same groupThread fields as the message run.
+        /// Uses its own inviteThread fields, so a message run going on keeps its own.
         /// </summary>
         private void btn_invite_start_Click(object sender, EventArgs e)
         {
@@ -1454,9 +1459,9 @@ namespace Fresh_Lead_Generator.Control
             cForm.EventClick(btn_Event);
             btn_invite_start.Visible = false;
             btn_invite_stop.Visible = true;
-            groupThread = new ThreadStart(Invite_Start);
-            groupThread_Thread = new Thread(groupThread);
-            groupThread_Thread.Start();
+            inviteThread = new ThreadStart(Invite_Start);
+            inviteThread_Thread = new Thread(inviteThread);
+            inviteThread_Thread.Start();
         }
         /// <summary>
         /// Logs in and visits every checked row's link. It acts only when the main button's text
@@ -1469,26 +1474,26 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 CWebBrowser wb = new CWebBrowser();
-                GroupDriver = wb.GoogleChrome();
-                wb.LinkedinLogin(GroupDriver, sLinkedinUsername, sLinkedinPassword);
+                InviteDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(InviteDriver, sLinkedinUsername, sLinkedinPassword);
                 Thread.Sleep(1000);
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
-                        GroupDriver.Navigate().GoToUrl(dgv_linkedin.Rows[i].Cells[8].Value.ToString());
+                        InviteDriver.Navigate().GoToUrl(dgv_linkedin.Rows[i].Cells[8].Value.ToString());
                         Thread.Sleep(2000);
-                        IWebElement status = GroupDriver.FindElement(By.XPath("//button[@class='artdeco-button artdeco-button--2 artdeco-button--primary ember-view pvs-profile-actions__action']"));
+                        IWebElement status = InviteDriver.FindElement(By.XPath("//button[@class='artdeco-button artdeco-button--2 artdeco-button--primary ember-view pvs-profile-actions__action']"));
                         if (status.Text.Contains("Connect")) 
                         {
                             status.Click();
                             Thread.Sleep(2000);
-                            GroupDriver.FindElement(By.XPath("//button[@aria-label='Add a note']")).Click();
+                            InviteDriver.FindElement(By.XPath("//button[@aria-label='Add a note']")).Click();
                             Thread.Sleep(2000);
                             // The note is tb_invite typed as one string, with no line handling.
-                            GroupDriver.FindElement(By.Id("custom-message")).SendKeys(tb_invite.Text);
+                            InviteDriver.FindElement(By.Id("custom-message")).SendKeys(tb_invite.Text);
                             Thread.Sleep(2000);
-                            GroupDriver.FindElement(By.XPath("//button[@aria-label='Send now']")).Click();
+                            InviteDriver.FindElement(By.XPath("//button[@aria-label='Send now']")).Click();
                             Thread.Sleep(2000);
                         }
                     }
@@ -1505,8 +1510,7 @@ namespace Fresh_Lead_Generator.Control
             Invite_Stop();
         }
         /// <summary>
-        /// Resets the invite tiles, then quits GroupDriver and aborts groupThread_Thread, whichever
-        /// run last set them.
+        /// Resets the invite tiles, then quits InviteDriver and aborts inviteThread_Thread.
         /// </summary>
         private void Invite_Stop()
         {
@@ -1514,14 +1518,14 @@ namespace Fresh_Lead_Generator.Control
             btn_invite_stop.Visible = false;
             try
             {
-                GroupDriver.Quit();
+                InviteDriver.Quit();
             }
             catch (Exception)
             {
             }
             try
             {
-                groupThread_Thread.Abort();
+                inviteThread_Thread.Abort();
             }
             catch (Exception)
             {

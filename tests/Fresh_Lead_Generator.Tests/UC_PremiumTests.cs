@@ -99,6 +99,12 @@ namespace Fresh_Lead_Generator.Tests
             Assert.StartsWith("Thanks for connecting.", Field<TextBox>("tb_message").Text);
             Assert.Equal("I came across your profile and would like to connect.", Field<TextBox>("tb_invite").Text);
 
+            // Refresh refills the message list with the message templates.
+            Call(screen, "btn_Refresh_Click", null, EventArgs.Empty);
+            Assert.Equal(new object[] { "Hello" }, Field<ComboBox>("cb_message").Items.Cast<object>());
+            Assert.StartsWith("Thanks for connecting.", Field<TextBox>("tb_message").Text);
+            Assert.True(PumpUntil(() => Names.SequenceEqual(new[] { "Nina Novak", "Anna Berg" }), 10));
+
             Get<ComboBox>(screen, "c_linkedin").SelectedIndex = 1;
             Assert.True(PumpUntil(() => Names.SequenceEqual(new[] { "John Smith" }), 10));
         }

@@ -475,7 +475,7 @@ namespace Fresh_Lead_Generator.Control
                 mapGroup = GetGroup(navigator, tb_group.Text);
 
                 //Profiles
-                navigator.Navigate().GoToUrl("https://www.linkedin.com/sales/search/people?keywords=" + textBox_Keyword.Text);
+                navigator.Navigate().GoToUrl("https://www.linkedin.com/sales/search/people?keywords=" + Uri.EscapeDataString(textBox_Keyword.Text));
                 fc.FormWait(40, 45);
             }
             catch (Exception ep)
@@ -1347,10 +1347,17 @@ namespace Fresh_Lead_Generator.Control
                                         linkedin = linkedin.Replace("sales/people", "in");
                                         linkedin = linkedin.Replace("sales/lead", "in");
                                         // A separate driver is created for every kept lead and
-                                        // quit once the lookup call returns.
+                                        // quit once the lookup call returns or is cut short.
                                         hideNavigator = wb.GoogleChromeHide();
-                                        var info = ae.UploadAeroleadsNewTab(driver, hideNavigator, linkedin, name);
-                                        hideNavigator.Quit();
+                                        Classes.CCsv.CSearchResult info;
+                                        try
+                                        {
+                                            info = ae.UploadAeroleadsNewTab(driver, hideNavigator, linkedin, name);
+                                        }
+                                        finally
+                                        {
+                                            hideNavigator.Quit();
+                                        }
                                         // Lookup results fill only values that are still empty, so
                                         // an email found on the card is kept. phone is always
                                         // empty at this point, so a non-null result always
@@ -1368,9 +1375,11 @@ namespace Fresh_Lead_Generator.Control
                                     }
 
                                     //Main
-                                    Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, url, "", mapGroup.Name, mapGroup.Group));
+                                    string leadUrl = url;
+                                    Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, leadUrl, "", mapGroup.Name, mapGroup.Group));
                                     // Started after the lookup, so the grid row and CSV record
-                                    // carry the looked-up email and phone.
+                                    // carry the looked-up email and phone. leadUrl keeps the
+                                    // URL that the message step below rewrites.
                                     peopleThread.Start();
                                     count = count + 1;
 
@@ -1379,8 +1388,8 @@ namespace Fresh_Lead_Generator.Control
                                     {
                                         try
                                         {
-                                            // url is rewritten only after the lead was handed off
-                                            // with its original value. The message text plus the
+                                            // url is rewritten after the lead was handed off with
+                                            // its own copy. The message text plus the
                                             // attach-link line is sent from a new tab opened on
                                             // the public profile, and CloseLastTab is called twice
                                             // after sending.

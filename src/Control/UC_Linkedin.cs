@@ -1655,9 +1655,13 @@ namespace Fresh_Lead_Generator.Control
         {
             FrmSelect fs = new FrmSelect();
             fs.ShowDialog();
-            startpoint = int.Parse(fs.getStartPoint());
+            // A box left empty or not a number (as when the dialog is closed) is told as a wrong number.
+            if (!int.TryParse(fs.getStartPoint(), out startpoint) || !int.TryParse(fs.getEndPoint(), out stoppoint))
+            {
+                MessageBox.Show("The number you’ve entered is incorrect.");
+                return;
+            }
             startpoint = startpoint - 1;
-            stoppoint = int.Parse(fs.getEndPoint());
             stoppoint = stoppoint - 1;
             // The range is rejected when the start is past the last row or the end comes before
             // the start. An end past the last row is allowed, and the missing rows fail one by one

@@ -875,7 +875,9 @@ namespace Fresh_Lead_Generator.Control
                 cCsvs.Add(cLinkedinCleanUser);
                 i++;
             }
-            new CCsv().AppendCsv(cCsvs, CleanPath);
+            // AppendCsv throws when the saved file can't be read whole; the file stays as it is.
+            try { new CCsv().AppendCsv(cCsvs, CleanPath); }
+            catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             try
             {
                 loadThread_Thread.Abort();
@@ -1015,8 +1017,14 @@ namespace Fresh_Lead_Generator.Control
             int iSPoint = 100000, iEPoint = 10000;
             FrmSelect form = new FrmSelect();
             form.ShowDialog();
-            iSPoint = int.Parse(form.getStartPoint()) - 1;
-            iEPoint = int.Parse(form.getEndPoint()) - 1;
+            // A box left empty or not a number (as when the dialog is closed) is told as a wrong number.
+            if (!int.TryParse(form.getStartPoint(), out iSPoint) || !int.TryParse(form.getEndPoint(), out iEPoint))
+            {
+                MessageBox.Show("The number you’ve entered is incorrect.");
+                return;
+            }
+            iSPoint = iSPoint - 1;
+            iEPoint = iEPoint - 1;
             if (dgv_linkedin.Rows.Count - 1 < iSPoint || iEPoint < iSPoint)
             {
                 MessageBox.Show("The number you’ve entered is incorrect.");

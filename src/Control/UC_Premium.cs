@@ -1330,8 +1330,14 @@ namespace Fresh_Lead_Generator.Control
         {
             FrmSelect frmSelect = new FrmSelect();
             frmSelect.ShowDialog();
-            startpoint = int.Parse(frmSelect.getStartPoint()) - 1;
-            stoppoint = int.Parse(frmSelect.getEndPoint()) - 1;
+            // A box left empty or not a number (as when the dialog is closed) is told as a wrong number.
+            if (!int.TryParse(frmSelect.getStartPoint(), out startpoint) || !int.TryParse(frmSelect.getEndPoint(), out stoppoint))
+            {
+                MessageBox.Show("The number you’ve entered is incorrect.");
+                return;
+            }
+            startpoint = startpoint - 1;
+            stoppoint = stoppoint - 1;
             if (dgv_linkedin.Rows.Count - 1 < startpoint || stoppoint < startpoint)
             {
                 MessageBox.Show("The number you’ve entered is incorrect.");

@@ -2191,8 +2191,14 @@ namespace Fresh_Lead_Generator.Control
         {
             Fresh_Lead_Generator.Dialog.FrmSelect frm = new Dialog.FrmSelect();
             frm.ShowDialog();
-            startpoint = int.Parse(frm.getStartPoint()) - 1;
-            stoppoint = int.Parse(frm.getEndPoint()) - 1;
+            // A box left empty or not a number (as when the dialog is closed) is told as a wrong number.
+            if (!int.TryParse(frm.getStartPoint(), out startpoint) || !int.TryParse(frm.getEndPoint(), out stoppoint))
+            {
+                MessageBox.Show("The number you’ve entered is incorrect.");
+                return;
+            }
+            startpoint = startpoint - 1;
+            stoppoint = stoppoint - 1;
             if (dataGridView_Contact.Rows.Count - 1 < startpoint || stoppoint < startpoint)
             {
                 MessageBox.Show("The number you’ve entered is incorrect.");

@@ -99,5 +99,23 @@ namespace Fresh_Lead_Generator.Tests
             };
             timer.Start();
         }
+
+        /// <summary>
+        /// Closes the next range dialog with its boxes empty and answers the message box that
+        /// follows with OK; the returned check tells whether that box came.
+        /// </summary>
+        protected static Func<bool> CloseRangeDialog()
+        {
+            bool told = false;
+            WhenDialog(f =>
+            {
+                if (f is Dialog.FrmSelect) { f.Close(); return false; }
+                Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
+                if (ok == null) return false;
+                ok.PerformClick();
+                return told = true;
+            });
+            return () => told;
+        }
     }
 }

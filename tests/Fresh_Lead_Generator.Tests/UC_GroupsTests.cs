@@ -93,17 +93,9 @@ namespace Fresh_Lead_Generator.Tests
             Click(s, "btn_Select_Click");
             Assert.Equal(new[] { "False", "True", "True" }, Column(members, 0));
             // Closing the range dialog with its boxes empty is told as a wrong number; no tick changes.
-            bool told = false;
-            WhenDialog(f =>
-            {
-                if (f is FrmSelect) { f.Close(); return false; }
-                Button ok = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text.Replace("&", "") == "OK");
-                if (ok == null) return false;
-                ok.PerformClick();
-                return told = true;
-            });
+            Func<bool> told = CloseRangeDialog();
             Click(s, "btn_Select_Click");
-            Assert.True(told);
+            Assert.True(told());
             Assert.Equal(new[] { "False", "True", "True" }, Column(members, 0));
             members.Rows[0].Cells[0].Value = false;
             members.Rows[1].Cells[0].Value = members.Rows[2].Cells[0].Value = true;

@@ -250,6 +250,11 @@ namespace Fresh_Lead_Generator.Tests
             Click("btn_Select_Click");
             Assert.Equal("The number you’ve entered is incorrect.", said.Last());
             Assert.Equal(new[] { false, true, true }, Ticks());
+            said.Clear();
+            Answer("range:-", "OK");
+            Click("btn_Select_Click");
+            Assert.Equal("The number you’ve entered is incorrect.", said.Single());
+            Assert.Equal(new[] { false, true, true }, Ticks());
 
             string export = Path.GetFullPath("export.csv");
             Answer("file:" + export);

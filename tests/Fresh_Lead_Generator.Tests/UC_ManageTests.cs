@@ -176,6 +176,11 @@ namespace Fresh_Lead_Generator.Tests
             });
             Call(screen, "btn_Select_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells[0].Value));
+            // Closing the range dialog with its boxes empty is told as a wrong number; no tick changes.
+            Func<bool> told = CloseRangeDialog();
+            Call(screen, "btn_Select_Click", null, EventArgs.Empty);
+            Assert.True(told());
+            Assert.Equal(new[] { false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => (bool)r.Cells[0].Value));
             AnswerFile(Path.GetFullPath("export.csv"));
             Call(screen, "btn_Save_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Li Wei", "Omar Haddad" }, new CCsv().ReadCsv<CCsv.CLinkedinCleanUser>("export.csv").Select(u => u.Username));

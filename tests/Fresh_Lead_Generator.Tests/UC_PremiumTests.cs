@@ -193,6 +193,11 @@ namespace Fresh_Lead_Generator.Tests
             WhenDialog(f => { if (!(f is FrmSelect)) return false; Get<TextBox>(f, "tb_start").Text = "2"; Get<TextBox>(f, "tb_end").Text = "3"; f.DialogResult = DialogResult.OK; return true; });
             Call(screen, "btn_Select_Click", null, EventArgs.Empty);
             Assert.Equal(new[] { "Anna Berg", "Tariq Aziz" }, Ticked);
+            // Closing the range dialog with its boxes empty is told as a wrong number; no tick changes.
+            Func<bool> told = CloseRangeDialog();
+            Call(screen, "btn_Select_Click", null, EventArgs.Empty);
+            Assert.True(told());
+            Assert.Equal(new[] { "Anna Berg", "Tariq Aziz" }, Ticked);
 
             string export = Path.Combine(folder, "export.csv");
             AnswerFile(export);

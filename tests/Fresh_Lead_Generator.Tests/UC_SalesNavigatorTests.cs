@@ -279,6 +279,11 @@ namespace Fresh_Lead_Generator.Tests
             });
             Call(s, "btn_Select_Click", null, EventArgs.Empty);
             Assert.Equal(new object[] { false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            // Closing the range dialog with its boxes empty is told as a wrong number; no tick changes.
+            Func<bool> told = CloseRangeDialog();
+            Call(s, "btn_Select_Click", null, EventArgs.Empty);
+            Assert.True(told());
+            Assert.Equal(new object[] { false, true, true }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
         }
     }
 }

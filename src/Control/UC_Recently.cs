@@ -619,8 +619,8 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Like MessageStart, but the template is taken from the follow-up combo with kind
-        /// "second". Rows whose Reply already holds the chosen message's number are skipped, so a
-        /// rerun does not message them again. A sent follow-up sets Reply to that number in red.
+        /// "second". Rows whose Reply already holds the chosen message's number or a later one are
+        /// skipped, so a rerun does not message them again. A sent follow-up sets Reply to that number in red.
         /// </summary>
         private void SecondStart()
         {
@@ -661,7 +661,8 @@ namespace Fresh_Lead_Generator.Control
                         {
                             type = "4";
                         }
-                        if (dgv_linkedin.Rows[i].Cells[9].Value.ToString() != type)
+                        // Rows whose Reply already holds this number or a later one are skipped.
+                        if (string.CompareOrdinal(dgv_linkedin.Rows[i].Cells[9].Value.ToString(), type) < 0)
                         {
                             secondDriver.Navigate().GoToUrl(url);
                             Thread.Sleep(1000);

@@ -65,7 +65,6 @@ namespace Fresh_Lead_Generator.Classes
         public IWebDriver GoogleChrome()
         {
             var options = new ChromeOptions();
-            var chromeDriverVersion = options.BrowserVersion;
             ChromeArguments(options);
 
             var service = ChromeDriverService.CreateDefaultService();
@@ -82,7 +81,6 @@ namespace Fresh_Lead_Generator.Classes
         public IWebDriver GoogleChromeHide()
         {
             var options = new ChromeOptions();
-            var chromeDriverVersion = options.BrowserVersion;
             ChromeArguments(options);
 
             var service = ChromeDriverService.CreateDefaultService();
@@ -104,20 +102,19 @@ namespace Fresh_Lead_Generator.Classes
                 // Path is the executable's folder, then profile, the username, Default and
                 // Preferences; a username containing path separators would point into a different
                 // folder.
-                string profilePath = @System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\profile\\" + username + "\\Default\\Preferences";
-                string filename = profilePath;
+                string profilePath = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath) + "\\profile\\" + username + "\\Default\\Preferences";
                 string text = "";
-                text = System.IO.File.ReadAllText(filename);
+                text = System.IO.File.ReadAllText(profilePath);
 
                 // An empty Preferences file is deleted instead of being rewritten.
                 if (text == "")
-                    System.IO.File.Delete(filename);
+                    System.IO.File.Delete(profilePath);
                 else
                 {
                     // Only the compact form "exit_type":"Crashed", with no spaces, is matched; a
                     // file written with spaces around the colon stays as it is.
                     text = text.Replace("\"exit_type\":\"Crashed\"", "\"exit_type\":\"normal\"");
-                    System.IO.File.WriteAllText(filename, text);
+                    System.IO.File.WriteAllText(profilePath, text);
                 }
             }
             catch (Exception ex)

@@ -598,15 +598,15 @@ namespace Fresh_Lead_Generator.Classes
         /// </summary>
         public void ScreenSize(IWebDriver driver)
         {
-            int height = Screen.PrimaryScreen.Bounds.Width;
-            int width = Screen.PrimaryScreen.Bounds.Height - 50;
-            if (height > 1600)
-                height = 1600;
-            if (width > 1050)
-                width = 1000;
+            int width = Screen.PrimaryScreen.Bounds.Width;
+            int height = Screen.PrimaryScreen.Bounds.Height - 50;
+            if (width > 1600)
+                width = 1600;
+            if (height > 1050)
+                height = 1000;
             try
             {
-                driver.Manage().Window.Size = new Size(height, width);
+                driver.Manage().Window.Size = new Size(width, height);
             }
             catch (Exception ex)
             {
@@ -725,17 +725,17 @@ namespace Fresh_Lead_Generator.Classes
 
         /// <summary>
         /// Scrolls a scrollable element, not the window, by setting its scrollTop in 21 steps from
-        /// 0 up to about hight, 200 ms apart, and then waits one more second.
+        /// 0 up to about height, 200 ms apart, and then waits one more second.
         /// </summary>
-        public void Scrolldown(IWebDriver driver, IWebElement element, int hight)
+        public void Scrolldown(IWebDriver driver, IWebElement element, int height)
         {
             try
             {
-                // hight / 20 * i is C# integer arithmetic: for hight 250 the step is 12 and the
-                // last position is 240, and any hight below 20 gives 0 on every step.
+                // height / 20 * i is C# integer arithmetic: for height 250 the step is 12 and the
+                // last position is 240, and any height below 20 gives 0 on every step.
                 for (int i = 0; i <= 20; i++)
                 {
-                    ((IJavaScriptExecutor)driver).ExecuteScript("arguments[0].scrollTop = arguments[1];", element, hight / 20 * i);
+                    ((IJavaScriptExecutor)driver).ExecuteScript("arguments[0].scrollTop = arguments[1];", element, height / 20 * i);
                     Thread.Sleep(200);
                 }
                 Thread.Sleep(1000);
@@ -746,13 +746,13 @@ namespace Fresh_Lead_Generator.Classes
         }
 
         /// <summary>
-        /// Scrolls the window to vertical position hight and waits 2 seconds.
+        /// Scrolls the window to vertical position height and waits 2 seconds.
         /// </summary>
-        public void Scrolldown(IWebDriver driver, int hight)
+        public void Scrolldown(IWebDriver driver, int height)
         {
             try
             {
-                ((IJavaScriptExecutor)driver).ExecuteScript("window.scrollTo(0, " + hight.ToString() + ");");
+                ((IJavaScriptExecutor)driver).ExecuteScript("window.scrollTo(0, " + height.ToString() + ");");
                 Thread.Sleep(2000);
             }
             catch (Exception ex)

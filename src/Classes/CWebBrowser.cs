@@ -1998,7 +1998,7 @@ namespace Fresh_Lead_Generator.Classes
 
         /// <summary>
         /// Like SendMessage, but the message is used as given, inmail is passed on to
-        /// OpenMessageBox, and the result of InputServieMessage is returned. Nothing is written to
+        /// OpenMessageBox, and the result of InputServiceMessage is returned. Nothing is written to
         /// the history files.
         /// </summary>
         public bool SendServiceMessage(IWebDriver driver, string name, string message, bool inmail)
@@ -2025,7 +2025,7 @@ namespace Fresh_Lead_Generator.Classes
                 OpenMessageBox(driver, inmail);
                 SetMessageBox(driver);
                 // true here means a send control was clicked, not that delivery was confirmed.
-                messageSent = InputServieMessage(driver, name, message);
+                messageSent = InputServiceMessage(driver, name, message);
                 CloseMessageBox(driver);
                 return messageSent;
             }
@@ -2220,7 +2220,7 @@ namespace Fresh_Lead_Generator.Classes
         /// escapes the typing step, for example when no input was found and element is null, or
         /// when no send control could be clicked within 30 tries.
         /// </summary>
-        public bool InputServieMessage(IWebDriver driver, string name, string message)
+        public bool InputServiceMessage(IWebDriver driver, string name, string message)
         {
             Thread.Sleep(3000);
             IWebElement element = null;
@@ -2550,7 +2550,7 @@ namespace Fresh_Lead_Generator.Classes
 
         /// <summary>
         /// Switches the chat box from Press Enter to Send to Click Send, using the hovercard menu.
-        /// InputMessage and InputServieMessage end each line with Enter, which the hint says would
+        /// InputMessage and InputServiceMessage end each line with Enter, which the hint says would
         /// send in the other mode.
         /// </summary>
         public void SetMessageBox(IWebDriver driver)
@@ -3087,7 +3087,7 @@ namespace Fresh_Lead_Generator.Classes
         /// msg-s-event-listitem ember-view.
         /// FindElement errors are not caught here and reach the caller.
         /// </summary>
-        public bool CheckMessageReplay(IWebDriver driver)
+        public bool CheckMessageReply(IWebDriver driver)
         {
             var l = driver.FindElements(By.XPath("//li[@class='msg-s-message-list__event clearfix ']"));
             if (l.Count > 0)

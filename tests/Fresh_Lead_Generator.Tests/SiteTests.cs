@@ -58,13 +58,13 @@ namespace Fresh_Lead_Generator.Tests
                 // The reply check looks at the last message event, also when there is only one.
                 const string Event = "<li class='msg-s-message-list__event clearfix '><div class='{0}'>{1}</div></li>";
                 Show(driver, "<ul>" + string.Format(Event, "msg-s-event-listitem ember-view", "Thanks!") + "</ul>");
-                Assert.True(wb.CheckMessageReplay(driver));
+                Assert.True(wb.CheckMessageReply(driver));
                 Show(driver, "<ul>" + string.Format(Event, "msg-s-event-listitem ember-view", "Thanks!") + string.Format(Event, "msg-s-event-listitem--other ember-view", "Hello") + "</ul>");
-                Assert.False(wb.CheckMessageReplay(driver));
+                Assert.False(wb.CheckMessageReply(driver));
 
                 // A message page without any send control gives up and reports the message unsent.
                 Show(driver, "<textarea></textarea>");
-                Task<bool> sent = Task.Run(() => wb.InputServieMessage(driver, "Maria Garcia", "Hello"));
+                Task<bool> sent = Task.Run(() => wb.InputServiceMessage(driver, "Maria Garcia", "Hello"));
                 Assert.True(sent.Wait(TimeSpan.FromSeconds(90)));
                 Assert.False(sent.Result);
             }

@@ -41,7 +41,7 @@ namespace Fresh_Lead_Generator.Classes
             {
                 driver.Navigate().GoToUrl("https://aeroleads.com/users/login");
                 Thread.Sleep(1000);
-                new CWebBrowser().WaitElementByXpth(driver, "//input[@type='email']");
+                new CWebBrowser().WaitElementByXpath(driver, "//input[@type='email']");
                 Thread.Sleep(1000);
                 driver.FindElement(By.XPath("//input[@type='email']")).SendKeys("YOUR_AEROLEADS_EMAIL");
                 Thread.Sleep(500);
@@ -89,7 +89,7 @@ namespace Fresh_Lead_Generator.Classes
                     }
                     catch (Exception ex) { }
                 }
-                new CWebBrowser().WaitElementByXpth(driver, "//div[@class='linkedin-result']");
+                new CWebBrowser().WaitElementByXpath(driver, "//div[@class='linkedin-result']");
                 Thread.Sleep(1000);
                 // An alert containing "Found 0" skips the reading, leaving Email and Phone null.
                 string content = driver.FindElement(By.XPath("//div[contains(@class, 'alert')]")).Text;
@@ -156,7 +156,7 @@ namespace Fresh_Lead_Generator.Classes
                     catch (Exception ex) { }
                 }
 
-                new CWebBrowser().WaitElementByXpth(hideBrowser, "//div[@class='linkedin-result']");
+                new CWebBrowser().WaitElementByXpath(hideBrowser, "//div[@class='linkedin-result']");
                 Thread.Sleep(1000);
                 try
                 {

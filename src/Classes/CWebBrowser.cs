@@ -580,7 +580,7 @@ namespace Fresh_Lead_Generator.Classes
             {
                 // Waits up to 10 seconds for the Message button; if the button never appears, the
                 // Click below throws and the method does nothing more.
-                WaitElementByXpth(driver, "//button[text()='Message']", 10);
+                WaitElementByXpath(driver, "//button[text()='Message']", 10);
                 Thread.Sleep(1000);
                 driver.FindElement(By.XPath("//button[text()='Message']")).Click();
                 Thread.Sleep(5000);
@@ -765,11 +765,11 @@ namespace Fresh_Lead_Generator.Classes
         /// stops after one click. No match means no click. An element that goes stale during the
         /// loop throws into the catch, which ends the search.
         /// </summary>
-        public void ButtonClick(IWebDriver driver, string element, string txt)
+        public void ButtonClick(IWebDriver driver, string xpath, string txt)
         {
             try
             {
-                var buttons = driver.FindElements(By.XPath(element));
+                var buttons = driver.FindElements(By.XPath(xpath));
                 foreach (var b in buttons)
                 {
                     // Contains matching means a txt of Connect also hits buttons such as
@@ -792,11 +792,11 @@ namespace Fresh_Lead_Generator.Classes
         /// Same as ButtonClick, except that the lower-cased text must equal txt exactly. Leading or
         /// trailing whitespace in the element's text prevents a match.
         /// </summary>
-        public void ButtonClickSameText(IWebDriver driver, string element, string txt)
+        public void ButtonClickSameText(IWebDriver driver, string xpath, string txt)
         {
             try
             {
-                var buttons = driver.FindElements(By.XPath(element));
+                var buttons = driver.FindElements(By.XPath(xpath));
                 foreach (var b in buttons)
                 {
                     // Both sides are lower-cased with the current culture before comparing.
@@ -1054,7 +1054,7 @@ namespace Fresh_Lead_Generator.Classes
                 IWebElement element = driver.FindElement(By.XPath("//a[@data-control-name='view_interest_details']"));
                 ElementHover(driver, element);
                 element.Click();
-                WaitElementByXpth(driver, "//div[@aria-labelledby='profile-detail']");
+                WaitElementByXpath(driver, "//div[@aria-labelledby='profile-detail']");
                 Thread.Sleep(1000);
                 element = driver.FindElement(By.XPath("//a[@data-control-name='following_groups']"));
                 ElementHover(driver, element);
@@ -1129,7 +1129,7 @@ namespace Fresh_Lead_Generator.Classes
                 IWebElement element = driver.FindElement(By.XPath("//button[contains(@aria-label, 'interests')]"));
                 ElementHover(driver, element);
                 element.Click();
-                WaitElementByXpth(driver, "//div[@role='tablist']");
+                WaitElementByXpath(driver, "//div[@role='tablist']");
                 Thread.Sleep(1000);
                 // Picks the first tab button whose text contains Groups; without one, the panel
                 // that is already active is read.
@@ -2518,7 +2518,7 @@ namespace Fresh_Lead_Generator.Classes
                 {
                     // Waits up to 30 seconds for the profile card's Message label before clicking
                     // it.
-                    WaitElementByXpth(driver, "//section[@id='profile-card-section']//span[text()='Message']");
+                    WaitElementByXpath(driver, "//section[@id='profile-card-section']//span[text()='Message']");
                     Thread.Sleep(1000);
                     driver.FindElement(By.XPath("//section[@id='profile-card-section']//span[text()='Message']")).Click();
                     Thread.Sleep(2000);
@@ -2794,13 +2794,13 @@ namespace Fresh_Lead_Generator.Classes
         /// Tries up to 30 times, one second apart, and returns silently whether or not the element
         /// appeared; callers still have to cope with a missing element.
         /// </summary>
-        public void WaitElementByXpth(IWebDriver driver, string element)
+        public void WaitElementByXpath(IWebDriver driver, string xpath)
         {
             for (int i = 0; i < 30; i++)
             {
                 try //- try to find the element
                 {
-                    driver.FindElement(By.XPath(element));
+                    driver.FindElement(By.XPath(xpath));
                     break;
                 }
                 catch //- element not found, let's wait some time .... 
@@ -2814,13 +2814,13 @@ namespace Fresh_Lead_Generator.Classes
         /// Same polling with a caller-chosen number of one-second attempts; a time of 0 or less
         /// returns at once without checking.
         /// </summary>
-        public void WaitElementByXpth(IWebDriver driver, string element, int time)
+        public void WaitElementByXpath(IWebDriver driver, string xpath, int time)
         {
             for (int i = 0; i < time; i++)
             {
                 try //- try to find the element
                 {
-                    driver.FindElement(By.XPath(element));
+                    driver.FindElement(By.XPath(xpath));
                     break;
                 }
                 catch //- element not found, let's wait some time .... 

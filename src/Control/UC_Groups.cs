@@ -357,7 +357,7 @@ namespace Fresh_Lead_Generator.Control {
                 int iMessagingCount = 0;
                 /*Select Member*/
                 driver.Navigate().GoToUrl(grouplink.EndsWith("/") ? grouplink + "members" : grouplink + "/members");
-                new CWebBrowser().WaitElementByXpth(driver, "//input[@placeholder='Search members']");
+                new CWebBrowser().WaitElementByXpath(driver, "//input[@placeholder='Search members']");
                 Thread.Sleep(1000);
                 driver.FindElement(By.XPath("//input[@placeholder='Search members']")).SendKeys(this.tb_search.Text);
                 Thread.Sleep(3000);

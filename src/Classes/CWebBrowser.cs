@@ -968,16 +968,16 @@ namespace Fresh_Lead_Generator.Classes
             Thread.Sleep(5000);
 
             // Get Profile
-            CLinkedinProfile o = new CLinkedinProfile();
-            o.Image = GetImageOfUser(driver);
+            CLinkedinProfile profile = new CLinkedinProfile();
+            profile.Image = GetImageOfUser(driver);
             // Url is read before FindEmail runs, so it records the profile address and not the
             // overlay address that FindEmail may load afterwards.
-            o.Url = driver.Url;
+            profile.Url = driver.Url;
             // FindEmail's search can open and close extra tabs; focus returns to this profile tab
             // through CloseLastTab.
-            o.Email = FindEmail(driver);
-            o.Phone = "";
-            o.Information = GetProfileOfUser(driver);
+            profile.Email = FindEmail(driver);
+            profile.Phone = "";
+            profile.Information = GetProfileOfUser(driver);
 
             // Get group
             if (group)
@@ -986,7 +986,7 @@ namespace Fresh_Lead_Generator.Classes
             // Find Twitter
             if (twitter)
             {
-                o.Twitter = FindTwitter(driver);
+                profile.Twitter = FindTwitter(driver);
             }
 
             // Group rows are written to the CSV file by GetGroups and not stored in the returned
@@ -994,7 +994,7 @@ namespace Fresh_Lead_Generator.Classes
             fc.FormText("");
             CloseLastTab(driver);
             Thread.Sleep(500);
-            return o;
+            return profile;
         }
 
         /// <summary>
@@ -1040,11 +1040,11 @@ namespace Fresh_Lead_Generator.Classes
             {
                 // The CSV file works as a cache: a connection that already has rows is skipped
                 // entirely, and removing its rows makes the next call scrape it again.
-                List<CMapGroup> oldconnections = (new CCsv()).ReadCsv<CMapGroup>(file);
-                List<CMapGroup> oldconnections1 = oldconnections.FindAll(x => x.Connection == connection);
+                List<CMapGroup> savedGroups = (new CCsv()).ReadCsv<CMapGroup>(file);
+                List<CMapGroup> connectionGroups = savedGroups.FindAll(x => x.Connection == connection);
                 // The check happens before any scrolling or clicking, so a cached connection costs
                 // only one file read.
-                if (oldconnections1.Count != 0)
+                if (connectionGroups.Count != 0)
                     return;
                 fc.FormText("Getting groups");
                 PageDown(driver);
@@ -1061,10 +1061,10 @@ namespace Fresh_Lead_Generator.Classes
                 element.Click();
                 Thread.Sleep(1000);
 
-                // z is the 1-based XPath position of the next entry. It moves on only when all
+                // index is the 1-based XPath position of the next entry. It moves on only when all
                 // three lookups succeed, so an entry that is not loaded yet is tried again on a
                 // later pass. The loop always runs 200 passes, however many groups exist.
-                int z = 1;
+                int index = 1;
                 for (int j = 0; j < 200; j++)
                 {
                     try
@@ -1072,23 +1072,23 @@ namespace Fresh_Lead_Generator.Classes
                         string name = "";
                         string member = "";
                         string link = "";
-                        name = driver.FindElement(By.XPath("(//span[@class='pv-entity__summary-title-text'])[" + z.ToString() + "]")).Text;
-                        member = driver.FindElement(By.XPath("(//p[contains(@class, 'pv-entity__follower-count')])[" + z.ToString() + "]")).Text;
-                        link = driver.FindElement(By.XPath("(//a[contains(@class, 'pv-interest-entity-link')])[" + z.ToString() + "]")).GetAttribute("href");
-                        // Entries whose count text does not mention member are not written, but z
+                        name = driver.FindElement(By.XPath("(//span[@class='pv-entity__summary-title-text'])[" + index.ToString() + "]")).Text;
+                        member = driver.FindElement(By.XPath("(//p[contains(@class, 'pv-entity__follower-count')])[" + index.ToString() + "]")).Text;
+                        link = driver.FindElement(By.XPath("(//a[contains(@class, 'pv-interest-entity-link')])[" + index.ToString() + "]")).GetAttribute("href");
+                        // Entries whose count text does not mention member are not written, but index
                         // still moves past them.
                         if (member.Contains("member"))
                         {
-                            CMapGroup o = new CMapGroup()
+                            CMapGroup groupRow = new CMapGroup()
                             {
                                 Name = name,
                                 Member = member,
                                 Group = link,
                                 Connection = connection
                             };
-                            (new CCsv()).AppendCsv<CMapGroup>(o, file);
+                            (new CCsv()).AppendCsv<CMapGroup>(groupRow, file);
                         }
-                        z++;
+                        index++;
                         var list = driver.FindElement(By.XPath("//div[contains(@class, 'entity-all pv-interests-list')]"));
                         // Scrolldown starts at 0 on every call and ends near j * 100, so each pass
                         // sweeps the list from the top a little further down: pass 3 ends at 300
@@ -1118,10 +1118,10 @@ namespace Fresh_Lead_Generator.Classes
             string file = "data/sales group.csv";
             try
             {
-                List<CMapGroup> oldconnections = (new CCsv()).ReadCsv<CMapGroup>(file);
-                List<CMapGroup> oldconnections1 = oldconnections.FindAll(x => x.Connection == connection);
-                if (oldconnections1.Count != 0)
-                    return oldconnections1.Count.ToString();
+                List<CMapGroup> savedGroups = (new CCsv()).ReadCsv<CMapGroup>(file);
+                List<CMapGroup> connectionGroups = savedGroups.FindAll(x => x.Connection == connection);
+                if (connectionGroups.Count != 0)
+                    return connectionGroups.Count.ToString();
                 NewTab1(driver, connection);
                 fc.FormText("Getting groups");
                 PageDown(driver);
@@ -1157,21 +1157,21 @@ namespace Fresh_Lead_Generator.Classes
                         name = driver.FindElement(By.XPath("(//div[@class='artdeco-tabpanel active ember-view']//h4)[" + i.ToString() + "]")).Text;
                         member = driver.FindElement(By.XPath("(//div[@class='artdeco-tabpanel active ember-view']//p[contains(@class, 'profile-interest-entity__follower-count')])[" + i.ToString() + "]")).Text;
                         link = driver.FindElement(By.XPath("(//div[@class='artdeco-tabpanel active ember-view']//a[contains(@class, 'profile-interests-entity__link')])[" + i.ToString() + "]")).GetAttribute("href");
-                        CMapGroup o = new CMapGroup()
+                        CMapGroup groupRow = new CMapGroup()
                         {
                             Name = name,
                             Member = member,
                             Group = link,
                             Connection = connection
                         };
-                        (new CCsv()).AppendCsv<CMapGroup>(o, file);
+                        (new CCsv()).AppendCsv<CMapGroup>(groupRow, file);
                         i++;
                         count++;
 
                         // Every infinite-scroller container on the page is scrolled, not only the
                         // one in the dialog.
-                        var buttons1 = driver.FindElements(By.XPath("//div[contains(@class, 'infinite-scroller')]"));
-                        foreach (var b in buttons1)
+                        var scrollers = driver.FindElements(By.XPath("//div[contains(@class, 'infinite-scroller')]"));
+                        foreach (var b in scrollers)
                         {
                             Scrolldown(driver, b, j * 100);
                         }
@@ -1348,8 +1348,8 @@ namespace Fresh_Lead_Generator.Classes
                 if (!found)
                 {
                     System.Threading.Thread.Sleep(5000);
-                    var buttons1 = driver.FindElements(By.XPath("//div[@role='button']"));
-                    foreach (var b in buttons1)
+                    var buttonDivs = driver.FindElements(By.XPath("//div[@role='button']"));
+                    foreach (var b in buttonDivs)
                     {
                         if (b.Text.Contains("Locations"))
                         {
@@ -3033,7 +3033,7 @@ namespace Fresh_Lead_Generator.Classes
                 InputMessage(driver, personalizedMessage, name);
                 // The row stores the message as given, without the greeting, and Time holds only
                 // the clock time, in 12-hour form with an AM/PM designator.
-                CMessageHistory o = new CMessageHistory()
+                CMessageHistory historyRow = new CMessageHistory()
                 {
                     Name = name,
                     Message = message,
@@ -3041,7 +3041,7 @@ namespace Fresh_Lead_Generator.Classes
                     Type = type,
                     Account = account
                 };
-                (new CCsv()).AppendCsv<CMessageHistory>(o, ("data/message_history.csv"));
+                (new CCsv()).AppendCsv<CMessageHistory>(historyRow, ("data/message_history.csv"));
                 CloseMessageBox(driver);
             }
             catch (Exception ex)

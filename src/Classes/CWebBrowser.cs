@@ -1011,8 +1011,8 @@ namespace Fresh_Lead_Generator.Classes
                 // PageUp runs first so that the see-more link near the top card can be clicked.
                 driver.FindElement(By.XPath("//a[@data-control-name='contact_see_more']")).Click();
                 Thread.Sleep(5000);
-                var p = driver.FindElements(By.XPath("//section[contains(@class, 'pv-contact-info')]//a"));
-                foreach (var x in p)
+                var contactLinks = driver.FindElements(By.XPath("//section[contains(@class, 'pv-contact-info')]//a"));
+                foreach (var x in contactLinks)
                 {
                     // An anchor without href gives null, and the Contains call on it throws into
                     // the catch, which ends the search with an empty result.
@@ -1448,9 +1448,9 @@ namespace Fresh_Lead_Generator.Classes
             try
             {
                 String text = driver.FindElement(By.Id("profile-content")).Text;
-                string email1 = fc.SearchEmail(text);
-                if (email1 != "")
-                    return email1;
+                string profileEmail = fc.SearchEmail(text);
+                if (profileEmail != "")
+                    return profileEmail;
             }
             catch (Exception ex)
             {
@@ -1461,8 +1461,8 @@ namespace Fresh_Lead_Generator.Classes
                 string url = driver.Url;
                 // Built by plain concatenation, so it assumes the URL ends with a slash: a path
                 // /in/name/ becomes /in/name/overlay/contact-info/.
-                string url1 = url + "overlay/contact-info/";
-                driver.Navigate().GoToUrl(url1);
+                string overlayUrl = url + "overlay/contact-info/";
+                driver.Navigate().GoToUrl(overlayUrl);
                 Thread.Sleep(5000);
                 string mainEmail = "";
                 try
@@ -1475,8 +1475,8 @@ namespace Fresh_Lead_Generator.Classes
                 {
                 }
                 // The hrefs are read while the dialog is still open; the close click comes after.
-                var li = driver.FindElements(By.XPath("//div[@class='artdeco-modal__content ember-view']//a"));
-                foreach (var l in li)
+                var overlayLinks = driver.FindElements(By.XPath("//div[@class='artdeco-modal__content ember-view']//a"));
+                foreach (var l in overlayLinks)
                 {
                     links.Add(l.GetAttribute("href"));
                 }
@@ -1566,13 +1566,13 @@ namespace Fresh_Lead_Generator.Classes
         {
             WebResponse response = null;
             StreamReader reader = null;
-            string sMainPage = "";
+            string responseText = "";
             try
             {
                 // The query values are URL-encoded, so an & or a space in a name stays inside its value.
                 response = WebRequest.Create(("https://api.hunter.io/v2/email-finder?company=" + Uri.EscapeDataString(company) + "&first_name=" + Uri.EscapeDataString(firstname) + "&last_name=" + Uri.EscapeDataString(lastname) + "&api_key=YOUR_HUNTER_API_KEY").Trim()).GetResponse();
                 reader = new StreamReader(response.GetResponseStream());
-                sMainPage = reader.ReadToEnd();
+                responseText = reader.ReadToEnd();
             }
             catch (Exception exc)
             {
@@ -1588,7 +1588,7 @@ namespace Fresh_Lead_Generator.Classes
                     response.Close();
             }
             // Split always returns at least one element, so [0] is valid even for an empty string.
-            return fc.SearchEmail(sMainPage).Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0];
+            return fc.SearchEmail(responseText).Split(new string[] { Environment.NewLine }, StringSplitOptions.None)[0];
         }
 
         /// <summary>
@@ -2100,14 +2100,14 @@ namespace Fresh_Lead_Generator.Classes
             }
 
             // Any textarea found above is replaced by the last role=textbox div when at least one
-            // exists. With none, e[e.Count - 1] throws ArgumentOutOfRangeException, and the
-            // class-based fallbacks run instead.
+            // exists. With none, textboxes[textboxes.Count - 1] throws ArgumentOutOfRangeException,
+            // and the class-based fallbacks run instead.
             try
             {
-                var e = driver.FindElements(By.XPath("//div[@role='textbox']"));
+                var textboxes = driver.FindElements(By.XPath("//div[@role='textbox']"));
                 // The last textbox is taken, so with several chat windows open, the most recently
                 // added one receives the text.
-                element = e[e.Count - 1];
+                element = textboxes[textboxes.Count - 1];
             }
             catch (Exception ex)
             {
@@ -2119,8 +2119,8 @@ namespace Fresh_Lead_Generator.Classes
                 {
                     try
                     {
-                        var e = driver.FindElements(By.XPath("//div[@class='msg-form__contenteditable t-14']"));
-                        element = e[e.Count - 1];
+                        var textboxes = driver.FindElements(By.XPath("//div[@class='msg-form__contenteditable t-14']"));
+                        element = textboxes[textboxes.Count - 1];
                     }
                     catch (Exception ex2)
                     {
@@ -2138,8 +2138,8 @@ namespace Fresh_Lead_Generator.Classes
                     subject.Click();
                     Thread.Sleep(r.Next(5, 10) * 1000);
 
-                    string[] n = name.Split(' ');
-                    subject.SendKeys("Hello " + n[0]);
+                    string[] nameParts = name.Split(' ');
+                    subject.SendKeys("Hello " + nameParts[0]);
                     Thread.Sleep(r.Next(5, 10) * 1000);
                 }
                 catch (Exception ex)
@@ -2379,8 +2379,8 @@ namespace Fresh_Lead_Generator.Classes
                     {
                     }
                 }
-                var elementtttt = driver.FindElements(By.XPath("//button[@data-control-name='overlay.close_conversation_window']"));
-                foreach (var e in elementtttt)
+                var closeButtons = driver.FindElements(By.XPath("//button[@data-control-name='overlay.close_conversation_window']"));
+                foreach (var e in closeButtons)
                 {
                     try
                     {
@@ -2391,8 +2391,8 @@ namespace Fresh_Lead_Generator.Classes
                     {
                     }
                 }
-                var li = driver.FindElements(By.XPath("//li-icon[@type='close']"));
-                foreach (var l in li)
+                var closeIcons = driver.FindElements(By.XPath("//li-icon[@type='close']"));
+                foreach (var l in closeIcons)
                 {
                     try
                     {
@@ -2494,10 +2494,10 @@ namespace Fresh_Lead_Generator.Classes
                 {
                     // The first anchor among the profile actions is followed only when its href
                     // contains /sales.
-                    string url1 = driver.FindElement(By.XPath("//div[@class='pvs-profile-actions ']//a")).GetAttribute("href");
-                    if (url1.Contains("/sales"))
+                    string actionLink = driver.FindElement(By.XPath("//div[@class='pvs-profile-actions ']//a")).GetAttribute("href");
+                    if (actionLink.Contains("/sales"))
                     {
-                        driver.Navigate().GoToUrl(url1);
+                        driver.Navigate().GoToUrl(actionLink);
                     }
                 }
                 catch (Exception ex)
@@ -2534,10 +2534,10 @@ namespace Fresh_Lead_Generator.Classes
             {
                 try
                 {
-                    String url1 = driver.FindElement(By.XPath("//div[@class='pvs-profile-actions ']//a")).GetAttribute("href");
-                    if (url1.Contains("/messaging"))
+                    String actionLink = driver.FindElement(By.XPath("//div[@class='pvs-profile-actions ']//a")).GetAttribute("href");
+                    if (actionLink.Contains("/messaging"))
                     {
-                        driver.Navigate().GoToUrl(url1);
+                        driver.Navigate().GoToUrl(actionLink);
                         Thread.Sleep(1000);
                     }
                 }
@@ -3089,10 +3089,10 @@ namespace Fresh_Lead_Generator.Classes
         /// </summary>
         public bool CheckMessageReply(IWebDriver driver)
         {
-            var l = driver.FindElements(By.XPath("//li[@class='msg-s-message-list__event clearfix ']"));
-            if (l.Count > 0)
+            var events = driver.FindElements(By.XPath("//li[@class='msg-s-message-list__event clearfix ']"));
+            if (events.Count > 0)
             {
-                if (driver.FindElement(By.XPath("(//li[@class='msg-s-message-list__event clearfix '])[" + l.Count.ToString() + "]//div")).GetAttribute("class") == "msg-s-event-listitem ember-view")
+                if (driver.FindElement(By.XPath("(//li[@class='msg-s-message-list__event clearfix '])[" + events.Count.ToString() + "]//div")).GetAttribute("class") == "msg-s-event-listitem ember-view")
                     return true;
             }
             return false;
@@ -3108,18 +3108,18 @@ namespace Fresh_Lead_Generator.Classes
             try
             {
                 message = Personalization(driver, name, message, personalization);
-                string st2_check = "";
+                string history = "";
                 try
                 {
-                    // A missing history file leaves st2_check empty, so everyone counts as not yet
+                    // A missing history file leaves history empty, so everyone counts as not yet
                     // messaged.
-                    st2_check = File.ReadAllText("data/message_history.txt");
+                    history = File.ReadAllText("data/message_history.txt");
                 }
                 catch (Exception ex)
                 {
                 }
                 // The match is a plain substring search over the whole file text.
-                if (!st2_check.Contains(name + " " + account))
+                if (!history.Contains(name + " " + account))
                 {
                     try
                     {

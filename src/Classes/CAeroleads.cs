@@ -58,7 +58,7 @@ namespace Fresh_Lead_Generator.Classes
             CSearchResult result = new CSearchResult();
             // This tab is opened before the try and CloseLastTab sits after it, so the closing
             // call runs even when a step inside throws.
-            new CWebBrowser().NewTab1(driver, url);
+            new CWebBrowser().NewTabNavigate(driver, url);
             try
             {
                 LoginAeroleads(driver);
@@ -122,7 +122,7 @@ namespace Fresh_Lead_Generator.Classes
             CSearchResult result = new CSearchResult();
             try
             {
-                new CWebBrowser().NewTab1(driver, url);
+                new CWebBrowser().NewTabNavigate(driver, url);
                 // The tab's current URL replaces the given one, so the service receives the
                 // address the browser ended on, for example after a redirect.
                 url = driver.Url;

@@ -855,7 +855,7 @@ namespace Fresh_Lead_Generator.Classes
         /// the same url again with GoToUrl. A failed GoToUrl is ignored, so focus stays on the new
         /// tab.
         /// </summary>
-        public void NewTab1(IWebDriver driver, string url)
+        public void NewTabNavigate(IWebDriver driver, string url)
         {
             try
             {
@@ -877,10 +877,10 @@ namespace Fresh_Lead_Generator.Classes
         }
 
         /// <summary>
-        /// Like NewTab1, but after focusing the new window it refreshes instead of navigating
+        /// Like NewTabNavigate, but after focusing the new window it refreshes instead of navigating
         /// again. GetConnections and FindEmail use this to open profiles and external links.
         /// </summary>
-        public void NewTab2(IWebDriver driver, string url)
+        public void NewTabRefresh(IWebDriver driver, string url)
         {
             try
             {
@@ -964,7 +964,7 @@ namespace Fresh_Lead_Generator.Classes
             // FindEmail may navigate this tab to the contact-info overlay and then to external
             // sites.
             fc.FormText("Getting profile");
-            NewTab2(driver, url);
+            NewTabRefresh(driver, url);
             Thread.Sleep(5000);
 
             // Get Profile
@@ -1122,7 +1122,7 @@ namespace Fresh_Lead_Generator.Classes
                 List<CMapGroup> connectionGroups = savedGroups.FindAll(x => x.Connection == connection);
                 if (connectionGroups.Count != 0)
                     return connectionGroups.Count.ToString();
-                NewTab1(driver, connection);
+                NewTabNavigate(driver, connection);
                 fc.FormText("Getting groups");
                 PageDown(driver);
                 Thread.Sleep(1000);
@@ -1497,7 +1497,7 @@ namespace Fresh_Lead_Generator.Classes
             {
             }
 
-            // Each external link is opened with NewTab2 and closed with CloseLastTab, even when
+            // Each external link is opened with NewTabRefresh and closed with CloseLastTab, even when
             // reading it failed, so focus is back on the profile tab before the next link.
             foreach (var url in links)
             {
@@ -1506,7 +1506,7 @@ namespace Fresh_Lead_Generator.Classes
                     string webemail = "";
                     try
                     {
-                        NewTab2(driver, url);
+                        NewTabRefresh(driver, url);
                         Thread.Sleep(1000);
                         string text = driver.FindElement(By.XPath("//body")).Text;
                         webemail = fc.SearchEmail(text);

@@ -464,7 +464,7 @@ namespace Fresh_Lead_Generator.Control
         {
             CWebBrowser wb = new CWebBrowser();
             new CFormControl().FormText("Getting profile");
-            wb.NewTab2(driver, url);
+            wb.NewTabRefresh(driver, url);
             Thread.Sleep(2500);
             // Linkedin takes driver.Url, the address actually reached, rather than the url
             // argument. Email holds whatever FindEmailConnection returns; AddLinkedin later pulls

@@ -707,7 +707,7 @@ namespace Fresh_Lead_Generator.Control
                 // clears the box.
                 if (cb_send.Checked == true)
                 {
-                    wb.NewTab2(driver, cLinkedin.Linkedin);
+                    wb.NewTabRefresh(driver, cLinkedin.Linkedin);
                     Thread.Sleep(5000);
                     try
                     {

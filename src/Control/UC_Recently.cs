@@ -234,7 +234,7 @@ namespace Fresh_Lead_Generator.Control
         {
             CWebBrowser cWebBrowser = new CWebBrowser();
             new CFormControl().FormText("Getting profile");
-            cWebBrowser.NewTab2(driver, url);
+            cWebBrowser.NewTabRefresh(driver, url);
             Thread.Sleep(2500);
             CCsv.CLinkedinRecentlyUser cLinkedinViewUser = new CCsv.CLinkedinRecentlyUser()
             {

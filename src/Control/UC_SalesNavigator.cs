@@ -1396,7 +1396,7 @@ namespace Fresh_Lead_Generator.Control
                                             url = url.Split(',')[0];
                                             url = url.Replace("sales/people", "in");
                                             url = url.Replace("sales/lead", "in");
-                                            wb.NewTab1(driver, url);
+                                            wb.NewTabNavigate(driver, url);
                                             String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
                                             wb.SendServiceMessage(driver, name, messages, cb_inmail.Checked);
                                             wb.CloseLastTab(driver);
@@ -2114,7 +2114,7 @@ namespace Fresh_Lead_Generator.Control
             }
             if (link != "")
             {
-                new Classes.CWebBrowser().NewTab1(driver, link);
+                new Classes.CWebBrowser().NewTabNavigate(driver, link);
                 try
                 {
                     IWebElement element = driver.FindElement(By.XPath("//span[@class='pv-s-profile-actions__label']"));

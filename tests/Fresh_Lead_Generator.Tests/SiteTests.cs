@@ -47,11 +47,11 @@ namespace Fresh_Lead_Generator.Tests
 
                 // A scraped website link with a quote in it still opens in a new tab.
                 string website = "http://127.0.0.1:" + site.PicturePort + "/site/maria-garcia#o'brien";
-                wb.NewTab2(driver, website);
+                wb.NewTabRefresh(driver, website);
                 Assert.Equal(2, driver.WindowHandles.Count);
                 Assert.Contains("maria@umbrella.example", driver.FindElement(By.TagName("body")).Text);
                 wb.CloseLastTab(driver);
-                wb.NewTab1(driver, website);
+                wb.NewTabNavigate(driver, website);
                 Assert.Equal(2, driver.WindowHandles.Count);
                 wb.CloseLastTab(driver);
 

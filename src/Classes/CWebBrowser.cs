@@ -1673,7 +1673,7 @@ namespace Fresh_Lead_Generator.Classes
                 }
                 else
                 {
-                    // 1️⃣ Explicit wait using standard WebDriverWait from Selenium
+                    // Explicit wait using standard WebDriverWait from Selenium
                     WebDriverWait wait = new WebDriverWait(driver, TimeSpan.FromSeconds(40));
                     // Each wait.Until below reruns its script until it yields a non-null value or
                     // 40 seconds pass. A timeout throws WebDriverTimeoutException, which the outer
@@ -2630,17 +2630,16 @@ namespace Fresh_Lead_Generator.Classes
         /// </summary>
         public string FindLinkedinFromWebsite(IWebDriver driver, string url)
         {
-            string l = "";
             try
             {
                 driver.Navigate().GoToUrl(url);
                 Thread.Sleep(5000);
-                var buttons = driver.FindElements(By.XPath("//a"));
-                foreach (var b in buttons)
+                var anchors = driver.FindElements(By.XPath("//a"));
+                foreach (var anchor in anchors)
                 {
                     // An anchor without href gives null, and ToLower then throws into the catch,
                     // which ends the scan with an empty result.
-                    string link = b.GetAttribute("href");
+                    string link = anchor.GetAttribute("href");
                     if (link.ToLower().Contains("linkedin"))
                     {
                         return link;
@@ -2650,7 +2649,7 @@ namespace Fresh_Lead_Generator.Classes
             catch (Exception ex)
             {
             }
-            return l;
+            return "";
         }
 
         /// <summary>
@@ -3041,7 +3040,7 @@ namespace Fresh_Lead_Generator.Classes
                     Type = type,
                     Account = account
                 };
-                (new CCsv()).AppendCsv<CMessageHistory>(historyRow, ("data/message_history.csv"));
+                (new CCsv()).AppendCsv<CMessageHistory>(historyRow, "data/message_history.csv");
                 CloseMessageBox(driver);
             }
             catch (Exception ex)
@@ -3057,7 +3056,7 @@ namespace Fresh_Lead_Generator.Classes
         {
             try
             {
-                List<CMessageHistory> history = (new CCsv()).ReadCsv<CMessageHistory>(("data/message_history.csv"));
+                List<CMessageHistory> history = (new CCsv()).ReadCsv<CMessageHistory>("data/message_history.csv");
                 foreach (CMessageHistory h in history)
                 {
                     if (h.Name == name && h.Account == account)

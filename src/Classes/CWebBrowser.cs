@@ -1244,8 +1244,8 @@ namespace Fresh_Lead_Generator.Classes
 
                 // Every time element in the education section must parse as an integer. A
                 // non-numeric one throws, and the whole education branch is dropped.
-                var allSpans = driver.FindElements(By.XPath("//section[@id='education-section']//time"));
-                foreach (var s in allSpans)
+                var timeElements = driver.FindElements(By.XPath("//section[@id='education-section']//time"));
+                foreach (var s in timeElements)
                 {
                     years.Add(int.Parse(s.Text));
                 }

@@ -20,8 +20,8 @@ namespace Fresh_Lead_Generator.Classes
 {
     class CAeroleads
     {
-        string value = "YOUR_AEROLEADS_TOKEN";
-        string apikey = "YOUR_AEROLEADS_API_KEY";
+        string token = "YOUR_AEROLEADS_TOKEN";
+        string apiKey = "YOUR_AEROLEADS_API_KEY";
 
 
         /// <summary>
@@ -69,8 +69,8 @@ namespace Fresh_Lead_Generator.Classes
 
                 // Each matching select and commit element is tried in turn and its own failure
                 // ignored, so it does not matter which of several matches is the usable one.
-                var selectors = driver.FindElements(By.XPath("//select[@name='upload-to-list']"));
-                foreach (IWebElement e in selectors)
+                var listSelects = driver.FindElements(By.XPath("//select[@name='upload-to-list']"));
+                foreach (IWebElement e in listSelects)
                 {
                     try
                     {
@@ -80,8 +80,8 @@ namespace Fresh_Lead_Generator.Classes
                 }
                 Thread.Sleep(1000);
 
-                var searchs = driver.FindElements(By.XPath("//input[@name='commit']"));
-                foreach (IWebElement e in searchs)
+                var commitButtons = driver.FindElements(By.XPath("//input[@name='commit']"));
+                foreach (IWebElement e in commitButtons)
                 {
                     try
                     {
@@ -117,7 +117,7 @@ namespace Fresh_Lead_Generator.Classes
             return result;
         }
 
-        public CSearchResult UploadAeroleadsNewTab(IWebDriver driver, IWebDriver hideBrowser, String url, String name)
+        public CSearchResult UploadAeroleadsNewTab(IWebDriver driver, IWebDriver hiddenBrowser, String url, String name)
         {
             CSearchResult result = new CSearchResult();
             try
@@ -128,14 +128,14 @@ namespace Fresh_Lead_Generator.Classes
                 url = driver.Url;
                 result.Email = new CWebBrowser().FindEmail(driver);
                 new CWebBrowser().CloseLastTab(driver);
-                LoginAeroleads(hideBrowser);
-            hideBrowser.Navigate().GoToUrl("https://aeroleads.com/upload-linkedin-profiles");
+                LoginAeroleads(hiddenBrowser);
+                hiddenBrowser.Navigate().GoToUrl("https://aeroleads.com/upload-linkedin-profiles");
                 Thread.Sleep(1000);
-                hideBrowser.FindElement(By.XPath("//textarea[@name='linkedin_urls']")).SendKeys(url);
+                hiddenBrowser.FindElement(By.XPath("//textarea[@name='linkedin_urls']")).SendKeys(url);
                 Thread.Sleep(3000);
 
-                var selectors = hideBrowser.FindElements(By.XPath("//select[@name='upload-to-list']"));
-                foreach (IWebElement e in selectors)
+                var listSelects = hiddenBrowser.FindElements(By.XPath("//select[@name='upload-to-list']"));
+                foreach (IWebElement e in listSelects)
                 {
                     try
                     {
@@ -146,8 +146,8 @@ namespace Fresh_Lead_Generator.Classes
 
                 Thread.Sleep(1000);
 
-                var searchs = hideBrowser.FindElements(By.XPath("//input[@name='commit']"));
-                foreach (IWebElement e in searchs)
+                var commitButtons = hiddenBrowser.FindElements(By.XPath("//input[@name='commit']"));
+                foreach (IWebElement e in commitButtons)
                 {
                     try
                     {
@@ -156,18 +156,18 @@ namespace Fresh_Lead_Generator.Classes
                     catch (Exception ex) { }
                 }
 
-                new CWebBrowser().WaitElementByXpth(hideBrowser, "//div[@class='linkedin-result']");
+                new CWebBrowser().WaitElementByXpth(hiddenBrowser, "//div[@class='linkedin-result']");
                 Thread.Sleep(1000);
                 try
                 {
                     // Typing the name into the results search box narrows the table to that person
                     // before the first summary row is read.
-                    hideBrowser.FindElement(By.XPath("//input[@type='search']")).SendKeys(name + Environment.NewLine);
+                    hiddenBrowser.FindElement(By.XPath("//input[@type='search']")).SendKeys(name + Environment.NewLine);
                 }
                 catch (Exception ex) { }
                 Thread.Sleep(5000);
 
-                if (hideBrowser.FindElements(By.XPath("//tr[@class='summary_data']")).Count > 0)
+                if (hiddenBrowser.FindElements(By.XPath("//tr[@class='summary_data']")).Count > 0)
                 {
                     Thread.Sleep(1000);
                     // The service's email is used only when FindEmail returned an empty string,
@@ -177,7 +177,7 @@ namespace Fresh_Lead_Generator.Classes
                     {
                         try
                         {
-                            result.Email = hideBrowser.FindElement(By.XPath("(//tr[@class='summary_data'])[1]//span[@class='email-address mx-1']")).Text;
+                            result.Email = hiddenBrowser.FindElement(By.XPath("(//tr[@class='summary_data'])[1]//span[@class='email-address mx-1']")).Text;
                         }
                         catch (Exception ex) { }
                         if (result.Email.Contains("info@") || result.Email.Contains("admin@") || result.Email.Contains("support@"))
@@ -185,7 +185,7 @@ namespace Fresh_Lead_Generator.Classes
                     }
                     try
                     {
-                        result.Phone = hideBrowser.FindElement(By.XPath("(//tr[@class='summary_data'])[1]//i[@class='fa fa-phone mx-2']//..//..")).Text;
+                        result.Phone = hiddenBrowser.FindElement(By.XPath("(//tr[@class='summary_data'])[1]//i[@class='fa fa-phone mx-2']//..//..")).Text;
                     }
                     catch (Exception ex) { }
                 }
@@ -201,7 +201,7 @@ namespace Fresh_Lead_Generator.Classes
                 // The URL is escaped as a query value, so for example each ':' becomes %3A and
                 // each '/' becomes %2F.
                 string apiUrl = "https://aeroleads.com/api/get_linkedin_details" +
-                                $"?api_Key={apikey}" +
+                                $"?api_Key={apiKey}" +
                                 $"&linkedin_url={Uri.EscapeDataString(linkedInUrl)}";
 
                 HttpResponseMessage response = await _httpClient.GetAsync(apiUrl);

@@ -348,8 +348,7 @@ namespace Fresh_Lead_Generator.Classes
                     // the method returns an empty list.
                     while (csvReader.Read())
                     {
-                        var data = csvReader.GetRecord<T>();
-                        list.Add(data);
+                        list.Add(csvReader.GetRecord<T>());
                     }
                     streamReader.Close();
                 }
@@ -369,28 +368,28 @@ namespace Fresh_Lead_Generator.Classes
         /// file, so each call costs a full read and a full write. A failed read throws an
         /// IOException and the file is not rewritten.
         /// </summary>
-        public void AppendCsv<T>(T val, string path)
+        public void AppendCsv<T>(T record, string path)
         {
             List<T> list = new List<T>();
             list.AddRange(ReadCsv<T>(path));
             if (readError != null)
                 throw new IOException("Could not read " + path + "; it is left as it was.", readError);
-            list.Add(val);
+            list.Add(record);
             SaveCsv<T>(list, path);
         }
 
         /// <summary>
-        /// List form of the append: existing records come first, then val in its own order, and an
-        /// empty val still rewrites the file with its current records. A failed read throws as in
-        /// the one-record form.
+        /// List form of the append: existing records come first, then the given records in their own
+        /// order, and an empty list still rewrites the file with its current records. A failed read
+        /// throws as in the one-record form.
         /// </summary>
-        public void AppendCsv<T>(List<T> val, string path)
+        public void AppendCsv<T>(List<T> records, string path)
         {
             List<T> list = new List<T>();
             list.AddRange(ReadCsv<T>(path));
             if (readError != null)
                 throw new IOException("Could not read " + path + "; it is left as it was.", readError);
-            list.AddRange(val);
+            list.AddRange(records);
             SaveCsv<T>(list, path);
         }
 
@@ -412,9 +411,9 @@ namespace Fresh_Lead_Generator.Classes
                 // expects on the next read.
                 csvWriter.WriteHeader<T>();
                 csvWriter.NextRecord();
-                foreach (T val in list)
+                foreach (T record in list)
                 {
-                    csvWriter.WriteRecord<T>(val);
+                    csvWriter.WriteRecord<T>(record);
                     // NextRecord ends each row; without it the fields of consecutive records would
                     // run together on one line.
                     csvWriter.NextRecord();

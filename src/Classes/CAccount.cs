@@ -5,7 +5,6 @@
  * swallows its own exceptions, so a failure leaves the control partly filled instead of reaching
  * the caller.
  */
-using CsvHelper.TypeConversion;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -126,7 +126,7 @@ namespace Fresh_Lead_Generator.Control {
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new System.Drawing.Size(187, 24);
             this.c_linkedin.TabIndex = 63;
-            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -369,7 +369,7 @@ namespace Fresh_Lead_Generator.Control {
             this.comboBox_Invite.Name = "comboBox_Invite";
             this.comboBox_Invite.Size = new System.Drawing.Size(187, 24);
             this.comboBox_Invite.TabIndex = 63;
-            this.comboBox_Invite.SelectedIndexChanged += new System.EventHandler(this.comboBox_Message_SelectedIndexChanged);
+            this.comboBox_Invite.SelectedIndexChanged += new System.EventHandler(this.comboBox_Invite_SelectedIndexChanged);
             // 
             // checkBox1
             // 
@@ -594,7 +594,7 @@ namespace Fresh_Lead_Generator.Control {
             this.c_message.Name = "c_message";
             this.c_message.Size = new System.Drawing.Size(187, 24);
             this.c_message.TabIndex = 63;
-            this.c_message.SelectedIndexChanged += new System.EventHandler(this.cb_message_SelectedIndexChanged);
+            this.c_message.SelectedIndexChanged += new System.EventHandler(this.c_message_SelectedIndexChanged);
             // 
             // btn_Event
             // 
@@ -814,8 +814,8 @@ namespace Fresh_Lead_Generator.Control {
             this.Controls.Add(this.groupBox4);
             this.Name = "UC_Groups";
             this.Size = new System.Drawing.Size(1060, 633);
-            this.Load += new System.EventHandler(this.CYoutube_Load);
-            this.SizeChanged += new System.EventHandler(this.CYoutube_SizeChanged);
+            this.Load += new System.EventHandler(this.UC_Groups_Load);
+            this.SizeChanged += new System.EventHandler(this.UC_Groups_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btn_Stop)).EndInit();

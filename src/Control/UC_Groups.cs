@@ -164,7 +164,7 @@ namespace Fresh_Lead_Generator.Control {
         /// filter and the image option from the registry, each step in its own try so one failure
         /// does not stop the rest.
         /// </summary>
-        private void CYoutube_Load(object sender, EventArgs e)
+        private void UC_Groups_Load(object sender, EventArgs e)
         {
             try
             {
@@ -216,7 +216,7 @@ namespace Fresh_Lead_Generator.Control {
         /// groups at once, and loads all saved members on a separate thread so a large CSV does not
         /// block the form.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.sLinkedinUsername = this.c_linkedin.Text;
             this.sLinkedinPassword = new CAccount().GetPassword(this.sLinkedinUsername,
@@ -709,7 +709,7 @@ namespace Fresh_Lead_Generator.Control {
         /// On every resize, SearchDriver is handed to BrowserThread on a new thread, even when no
         /// search has started and the field is null.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Groups_SizeChanged(object sender, EventArgs e)
         {
             Thread thread = new Thread(() =>
             {
@@ -722,7 +722,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Copies into tb_invite the text of the first MESSAGEPATH entry whose Subject matches the
         /// chosen invite and whose Social is "invite"; with no match, the box keeps its old text.
         /// </summary>
-        private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_Invite_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messages = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
             foreach (var m in messages)
@@ -1268,7 +1268,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Fills tb_message from the first MESSAGEPATH entry whose Subject matches the chosen
         /// message and whose Social is "message".
         /// </summary>
-        private void cb_message_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messages = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
             foreach (var m in messages)

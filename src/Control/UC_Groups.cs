@@ -76,7 +76,7 @@ namespace Fresh_Lead_Generator.Control {
         /// </summary>
         private ThreadStart msgThread;
         private Thread msgThread_Thread;
-        private IWebDriver message;
+        private IWebDriver msgDriver;
         /// <summary>
         /// Group scraping (Group_Start) keeps its thread and driver in groupThread_Thread and
         /// groupDriver, group messaging (GroupMessage_Start) in groupMessageThread_Thread and
@@ -91,7 +91,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Cleared by GroupMessage_Stop and checked before each row in GroupMessage_Start, so a
         /// stop request also keeps later rows from being messaged.
         /// </summary>
-        private bool MessageStats;
+        private bool messageRunning;
 
         public UC_Groups()
         {
@@ -755,7 +755,7 @@ namespace Fresh_Lead_Generator.Control {
             this.Message_Stop();
         }
         /// <summary>
-        /// Restores buttons, quits the invite browser and aborts its thread; the message and
+        /// Restores buttons, quits the invite browser and aborts its thread; the msgDriver and
         /// msgThread_Thread fields are not cleared.
         /// </summary>
         private void Message_Stop()
@@ -765,7 +765,7 @@ namespace Fresh_Lead_Generator.Control {
             this.btn_Msg_Stop.Visible = false;
             try
             {
-                this.message.Quit();
+                this.msgDriver.Quit();
             }
             catch (Exception)
             {
@@ -790,19 +790,19 @@ namespace Fresh_Lead_Generator.Control {
             {
                 CWebBrowser wb = new CWebBrowser();
                 CFormControl form = new CFormControl();
-                this.message = wb.GoogleChrome();
-                wb.LinkedinLogin(this.message, this.sLinkedinUsername, this.sLinkedinPassword);
+                this.msgDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(this.msgDriver, this.sLinkedinUsername, this.sLinkedinPassword);
                 Thread.Sleep(1000);
                 for (int i = 0; i < this.dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
                         CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
-                        this.message.Navigate().GoToUrl(user.Linkedin);
+                        this.msgDriver.Navigate().GoToUrl(user.Linkedin);
                         Thread.Sleep(5000);
                         // Any exception, including one from a single profile, exits the whole loop
                         // through the outer catch and goes straight to Message_Stop.
-                        wb.PeopleConnect(this.message, user.Username, this.tb_invite.Text);
+                        wb.PeopleConnect(this.msgDriver, user.Username, this.tb_invite.Text);
                         this.dgv_linkedin.Rows[i].Selected = true;
                         new CFormControl().FormWait(30, 40);
 
@@ -1079,7 +1079,7 @@ namespace Fresh_Lead_Generator.Control {
         #endregion
 
         /// <summary>
-        /// Starts group messaging: resets the sent counter label, sets MessageStats and runs
+        /// Starts group messaging: resets the sent counter label, sets messageRunning and runs
         /// GroupMessage_Start on groupMessageThread_Thread.
         /// </summary>
         private void btn_group_start_Click(object sender, EventArgs e)
@@ -1090,7 +1090,7 @@ namespace Fresh_Lead_Generator.Control {
             form.EventClick(this.btn_Event);
             this.btn_group_start.Visible = false;
             this.btn_group_stop.Visible = true;
-            this.MessageStats = true;
+            this.messageRunning = true;
             this.groupThread = new ThreadStart(this.GroupMessage_Start);
             this.groupMessageThread_Thread = new Thread(this.groupThread);
             this.groupMessageThread_Thread.Start();
@@ -1101,7 +1101,7 @@ namespace Fresh_Lead_Generator.Control {
             this.GroupMessage_Stop();
         }
         /// <summary>
-        /// Clears MessageStats, restores buttons, quits groupMessageDriver and aborts
+        /// Clears messageRunning, restores buttons, quits groupMessageDriver and aborts
         /// groupMessageThread_Thread.
         /// </summary>
         private void GroupMessage_Stop()
@@ -1109,7 +1109,7 @@ namespace Fresh_Lead_Generator.Control {
             /*Change Image*/
             this.btn_group_start.Visible = true;
             this.btn_group_stop.Visible = false;
-            this.MessageStats = false;
+            this.messageRunning = false;
             try
             {
                 this.groupMessageDriver.Quit();
@@ -1155,7 +1155,7 @@ namespace Fresh_Lead_Generator.Control {
                     CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
                     // GetLinkedin runs before this test, so a row with a null cell is skipped by
                     // the catch even when unchecked.
-                    if (this.MessageStats && Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
+                    if (this.messageRunning && Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
                         try
                         {

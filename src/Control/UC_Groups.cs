@@ -363,66 +363,66 @@ namespace Fresh_Lead_Generator.Control {
                 Thread.Sleep(3000);
                 // The number of links is read after the search results settle; the loop goes one
                 // past it, so that the missing item makes the catch scroll for more.
-                int mem = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
-                for (int i_mem = 1; i_mem < mem + 2; i_mem++)
+                int memberCount = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
+                for (int memberIndex = 1; memberIndex < memberCount + 2; memberIndex++)
                 {
                     try
                     {
-                        IWebElement member_Selector = driver.FindElement(By.XPath("(//ul[@aria-label='Members']//li//a)[" + i_mem.ToString() + "]"));
-                        new Actions(driver).MoveToElement(member_Selector).Perform();
+                        IWebElement memberLink = driver.FindElement(By.XPath("(//ul[@aria-label='Members']//li//a)[" + memberIndex.ToString() + "]"));
+                        new Actions(driver).MoveToElement(memberLink).Perform();
                         // A member link's text spans several lines, so splitting it gives the name
                         // first and the headline last; for example "Name\nTitle at Firm" gives
                         // Username "Name" and Information "Title at Firm".
-                        string[] splitArray = member_Selector.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
-                        CCsv.CLinkedinMyGroupUser member_Info = new CCsv.CLinkedinMyGroupUser
+                        string[] lines = memberLink.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+                        CCsv.CLinkedinMyGroupUser member = new CCsv.CLinkedinMyGroupUser
                         {
                             Image = "",
-                            Username = splitArray[0],
+                            Username = lines[0],
                             Comment = "",
-                            Information = splitArray.Last(),
+                            Information = lines.Last(),
                             Email = "",
-                            Linkedin = member_Selector.GetAttribute("href"),
+                            Linkedin = memberLink.GetAttribute("href"),
                             GroupName = groupname,
                             GroupLink = grouplink,
                             Account = this.sLinkedinUsername,
                             Message = "",
                         };
 
-                        new CFormControl().FormText(i_mem.ToString() + "   " + member_Info.Username);
+                        new CFormControl().FormText(memberIndex.ToString() + "   " + member.Username);
                         // When the first line is the online badge, the real name is on the second
                         // line; the status text shown above still carries the badge, and
                         // Information is unaffected because it uses the last line.
-                        if (member_Info.Username == "Status is online")
+                        if (member.Username == "Status is online")
                         {
-                            member_Info.Username = splitArray[1];
+                            member.Username = lines[1];
                         }
                         try
                         {
                             // The profile picture is located by an img whose alt equals the
                             // username, given as an XPath concat so an apostrophe in the name
                             // stays text; when none is found, Image stays empty.
-                            member_Info.Image = driver.FindElement(
-                                By.XPath("//img[@alt=concat('" + member_Info.Username.Replace("'", "',\"'\",'") + "', '')]")).GetAttribute("src");
+                            member.Image = driver.FindElement(
+                                By.XPath("//img[@alt=concat('" + member.Username.Replace("'", "',\"'\",'") + "', '')]")).GetAttribute("src");
                         }
                         catch (Exception)
                         {
                         }
                         // Only members not already stored for this account are processed;
                         // CheckLinkedin returns true when there is no match.
-                        if (this.CheckLinkedin(member_Info.Username))
+                        if (this.CheckLinkedin(member.Username))
                         {
                             try
                             {
                                 // The email lookup runs only when cb_email is checked and the
                                 // profile link is not yet in member.txt; on failure the headline
                                 // from the list is kept and Email stays empty.
-                                if (this.cb_email.Checked && !File.ReadAllText(MEMBERHISTORYPATH).Contains(member_Info.Linkedin))
+                                if (this.cb_email.Checked && !File.ReadAllText(MEMBERHISTORYPATH).Contains(member.Linkedin))
                                 {
-                                    CCsv.CLinkedinProfile group = wb.GetConnections(driver,
-                                        member_Info.Linkedin, false, true);
+                                    CCsv.CLinkedinProfile profile = wb.GetConnections(driver,
+                                        member.Linkedin, false, true);
                                    
-                                    member_Info.Information = group.Information;
-                                    member_Info.Email = group.Email;
+                                    member.Information = profile.Information;
+                                    member.Email = profile.Email;
                                     new CFormControl().FormWait(10, 20);
                                 }
 
@@ -434,11 +434,11 @@ namespace Fresh_Lead_Generator.Control {
                             // runs at once on this thread.
                             Thread thread = new Thread(() =>
                             {
-                                this.AddLinkedin(member_Info);
+                                this.AddLinkedin(member);
                             });
                             thread.Start();
                             /*Save data to my users.csv*/
-                            new CCsv().AppendCsv(member_Info, MYUSERSPATH);
+                            new CCsv().AppendCsv(member, MYUSERSPATH);
                             /*Counting for limit*/
                             iCollectedCount++;
                             // Messaging needs cb_message; it then applies the country test below
@@ -448,22 +448,22 @@ namespace Fresh_Lead_Generator.Control {
                                 // This reads as (cb_usa checked and no country word found) or
                                 // cb_usa unchecked: with the box off everyone passes, and with it
                                 // on a headline containing "india" fails.
-                                if (cb_usa.Checked && !countries.Any(member_Info.Information.ToLower().Contains) || cb_usa.Checked==false)
+                                if (cb_usa.Checked && !countries.Any(member.Information.ToLower().Contains) || cb_usa.Checked==false)
                                 {
                                     var titles = tb_title.Text.Split(new string[] { Environment.NewLine },
                                         StringSplitOptions.None);
                                     // Each line of tb_title is a substring test on the headline.
                                     // An empty title box splits into one empty string, which every
                                     // headline contains, so then everyone passes.
-                                    if (titles.Any(member_Info.Information.Contains))
+                                    if (titles.Any(member.Information.Contains))
                                     {
-                                        wb.GroupMessage(driver,member_Info.Username,
+                                        wb.GroupMessage(driver,member.Username,
                                             tb_message.Text, cb_allow.Checked);
                                         /*Change the message field on my users.csv with "YES" value*/
-                                        member_Info.Message = "Yes";
+                                        member.Message = "Yes";
                                         // Writes "Yes" into this member's CSV row, which was just
                                         // appended, so the row exists for UpdateLinkedin to find.
-                                        this.UpdateLinkedin(member_Info);
+                                        this.UpdateLinkedin(member);
                                         iMessagingCount++;
                                         // Every 20th message triggers the longer FormWait(600,
                                         // 900) and resets the counter; every message then also
@@ -480,7 +480,7 @@ namespace Fresh_Lead_Generator.Control {
                             }
                             // Recorded after any email lookup or message, so the history lists
                             // every member processed in this branch.
-                            File.AppendAllText(MEMBERHISTORYPATH, member_Info.Linkedin + Environment.NewLine);
+                            File.AppendAllText(MEMBERHISTORYPATH, member.Linkedin + Environment.NewLine);
                         }
 
                         // The limit check runs after each item, including ones that were skipped
@@ -499,7 +499,7 @@ namespace Fresh_Lead_Generator.Control {
                         wb.PageScrollDown(driver);
                         new CFormControl().FormWait(20, 20);
                         int newCount = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
-                        if (newCount > mem) { mem = newCount; i_mem--; }
+                        if (newCount > memberCount) { memberCount = newCount; memberIndex--; }
                     }
 
                 }

@@ -656,8 +656,8 @@ namespace Fresh_Lead_Generator.Control {
                 {
                     if (Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
-                        CCsv.CLinkedinMyGroupUser group = this.GetLinkedin(i);
-                        load.RemoveAll(x => x.Linkedin == group.Linkedin && x.Account == group.Account);
+                        CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
+                        load.RemoveAll(x => x.Linkedin == user.Linkedin && x.Account == user.Account);
                     }
                 }
                 new CCsv().SaveCsv(load, MYUSERSPATH);
@@ -677,8 +677,8 @@ namespace Fresh_Lead_Generator.Control {
             CFormControl form = new CFormControl();
             form.EventClick(this.btn_Event);
             // Nothing is exported, and no dialog opens, when no rows are checked.
-            int seletedCount = form.CheckCount(this.dgv_linkedin);
-            if (seletedCount == 0)
+            int selectedCount = form.CheckCount(this.dgv_linkedin);
+            if (selectedCount == 0)
             {
                 MessageBox.Show("Please select an profile row first!"); return;
             }
@@ -1382,20 +1382,20 @@ namespace Fresh_Lead_Generator.Control {
                 this.dgv_linkedin.Rows.Clear();
                 
                 string csvName = Path.GetFullPath(open.FileName);
-                foreach (var group in new CCsv().ReadCsv<CCsv.SalesNavigator>(csvName).Where(x=>x.Name!=""))
+                foreach (var lead in new CCsv().ReadCsv<CCsv.SalesNavigator>(csvName).Where(x=>x.Name!=""))
                 {
                     try
                     {
                         // Keeps the text before the first comma of URL and turns a "sales/people"
                         // path into an "in" profile path; the title goes into the Information
                         // column.
-                        string linkedin = group.URL.Split(',')[0].Replace("sales/people", "in");
+                        string linkedin = lead.URL.Split(',')[0].Replace("sales/people", "in");
                         string gn, gl;
                         gn = gl = "";
-                        gn = group.GroupName;
-                        gl = group.GroupLink;
-                        this.dgv_linkedin.Rows.Add(false, (this.dgv_linkedin.RowCount + 1).ToString(), null, "", group.Name, "",
-                            group.Title, "", linkedin, gn, gl, "", "");
+                        gn = lead.GroupName;
+                        gl = lead.GroupLink;
+                        this.dgv_linkedin.Rows.Add(false, (this.dgv_linkedin.RowCount + 1).ToString(), null, "", lead.Name, "",
+                            lead.Title, "", linkedin, gn, gl, "", "");
 
                     }
                     catch (Exception)

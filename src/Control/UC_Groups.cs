@@ -21,9 +21,7 @@ using Fresh_Lead_Generator.Classes;
 using Fresh_Lead_Generator.Dialog;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
-using Application = System.Windows.Forms.Application;
 using By = OpenQA.Selenium.By;
-using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 
 namespace Fresh_Lead_Generator.Control {
     public partial class UC_Groups : UserControl {
@@ -579,7 +577,6 @@ namespace Fresh_Lead_Generator.Control {
         /// </summary>
         private void AddLinkedin(CCsv.CLinkedinMyGroupUser clinkedinMyGroupUser)
         {
-            CFormControl form = new CFormControl();
             System.Drawing.Image img = null;
             // The registry is read on every call, so toggling cb_image affects rows added after
             // that.
@@ -741,8 +738,7 @@ namespace Fresh_Lead_Generator.Control {
         private void btn_Msg_Start_Click(object sender, EventArgs e)
         {
             /*Change image*/
-            CFormControl form = new CFormControl();
-            form.EventClick(this.btn_Event);
+            new CFormControl().EventClick(this.btn_Event);
             this.btn_Msg_Start.Visible = false;
             this.btn_Msg_Stop.Visible = true;
             this.msgThread = new ThreadStart(this.Message_Start);
@@ -789,7 +785,6 @@ namespace Fresh_Lead_Generator.Control {
             try
             {
                 CWebBrowser wb = new CWebBrowser();
-                CFormControl form = new CFormControl();
                 this.msgDriver = wb.GoogleChrome();
                 wb.LinkedinLogin(this.msgDriver, this.sLinkedinUsername, this.sLinkedinPassword);
                 Thread.Sleep(1000);
@@ -1086,8 +1081,7 @@ namespace Fresh_Lead_Generator.Control {
         {
             /*Change image*/
             label_count.Text = "0";
-            CFormControl form = new CFormControl();
-            form.EventClick(this.btn_Event);
+            new CFormControl().EventClick(this.btn_Event);
             this.btn_group_start.Visible = false;
             this.btn_group_stop.Visible = true;
             this.messageRunning = true;
@@ -1390,12 +1384,8 @@ namespace Fresh_Lead_Generator.Control {
                         // path into an "in" profile path; the title goes into the Information
                         // column.
                         string linkedin = lead.URL.Split(',')[0].Replace("sales/people", "in");
-                        string gn, gl;
-                        gn = gl = "";
-                        gn = lead.GroupName;
-                        gl = lead.GroupLink;
                         this.dgv_linkedin.Rows.Add(false, (this.dgv_linkedin.RowCount + 1).ToString(), null, "", lead.Name, "",
-                            lead.Title, "", linkedin, gn, gl, "", "");
+                            lead.Title, "", linkedin, lead.GroupName, lead.GroupLink, "", "");
 
                     }
                     catch (Exception)

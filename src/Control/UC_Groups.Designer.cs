@@ -38,7 +38,7 @@ namespace Fresh_Lead_Generator.Control {
             this.ImagePath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.UserName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Url = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Information = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Email = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -218,7 +218,7 @@ namespace Fresh_Lead_Generator.Control {
             this.ImagePath,
             this.UserName,
             this.Column4,
-            this.Url,
+            this.Information,
             this.Email,
             this.Column1,
             this.Column2,
@@ -290,11 +290,11 @@ namespace Fresh_Lead_Generator.Control {
             this.Column4.Visible = false;
             this.Column4.Width = 300;
             // 
-            // Url
+            // Information
             // 
-            this.Url.HeaderText = "Information";
-            this.Url.Name = "Url";
-            this.Url.Width = 300;
+            this.Information.HeaderText = "Information";
+            this.Information.Name = "Information";
+            this.Information.Width = 300;
             // 
             // Email
             // 
@@ -886,7 +886,7 @@ namespace Fresh_Lead_Generator.Control {
         private System.Windows.Forms.DataGridViewTextBoxColumn ImagePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn UserName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Url;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Information;
         private System.Windows.Forms.DataGridViewTextBoxColumn Email;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;

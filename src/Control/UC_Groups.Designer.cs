@@ -38,7 +38,7 @@ namespace Fresh_Lead_Generator.Control {
             this.ImagePath = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.UserName = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column4 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Url = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Information = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Email = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column2 = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -126,7 +126,7 @@ namespace Fresh_Lead_Generator.Control {
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new System.Drawing.Size(187, 24);
             this.c_linkedin.TabIndex = 63;
-            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -218,7 +218,7 @@ namespace Fresh_Lead_Generator.Control {
             this.ImagePath,
             this.UserName,
             this.Column4,
-            this.Url,
+            this.Information,
             this.Email,
             this.Column1,
             this.Column2,
@@ -290,11 +290,11 @@ namespace Fresh_Lead_Generator.Control {
             this.Column4.Visible = false;
             this.Column4.Width = 300;
             // 
-            // Url
+            // Information
             // 
-            this.Url.HeaderText = "Information";
-            this.Url.Name = "Url";
-            this.Url.Width = 300;
+            this.Information.HeaderText = "Information";
+            this.Information.Name = "Information";
+            this.Information.Width = 300;
             // 
             // Email
             // 
@@ -369,7 +369,7 @@ namespace Fresh_Lead_Generator.Control {
             this.comboBox_Invite.Name = "comboBox_Invite";
             this.comboBox_Invite.Size = new System.Drawing.Size(187, 24);
             this.comboBox_Invite.TabIndex = 63;
-            this.comboBox_Invite.SelectedIndexChanged += new System.EventHandler(this.comboBox_Message_SelectedIndexChanged);
+            this.comboBox_Invite.SelectedIndexChanged += new System.EventHandler(this.comboBox_Invite_SelectedIndexChanged);
             // 
             // checkBox1
             // 
@@ -594,7 +594,7 @@ namespace Fresh_Lead_Generator.Control {
             this.c_message.Name = "c_message";
             this.c_message.Size = new System.Drawing.Size(187, 24);
             this.c_message.TabIndex = 63;
-            this.c_message.SelectedIndexChanged += new System.EventHandler(this.cb_message_SelectedIndexChanged);
+            this.c_message.SelectedIndexChanged += new System.EventHandler(this.c_message_SelectedIndexChanged);
             // 
             // btn_Event
             // 
@@ -814,8 +814,8 @@ namespace Fresh_Lead_Generator.Control {
             this.Controls.Add(this.groupBox4);
             this.Name = "UC_Groups";
             this.Size = new System.Drawing.Size(1060, 633);
-            this.Load += new System.EventHandler(this.CYoutube_Load);
-            this.SizeChanged += new System.EventHandler(this.CYoutube_SizeChanged);
+            this.Load += new System.EventHandler(this.UC_Groups_Load);
+            this.SizeChanged += new System.EventHandler(this.UC_Groups_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btn_Stop)).EndInit();
@@ -886,7 +886,7 @@ namespace Fresh_Lead_Generator.Control {
         private System.Windows.Forms.DataGridViewTextBoxColumn ImagePath;
         private System.Windows.Forms.DataGridViewTextBoxColumn UserName;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Url;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Information;
         private System.Windows.Forms.DataGridViewTextBoxColumn Email;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;

@@ -21,9 +21,7 @@ using Fresh_Lead_Generator.Classes;
 using Fresh_Lead_Generator.Dialog;
 using OpenQA.Selenium;
 using OpenQA.Selenium.Interactions;
-using Application = System.Windows.Forms.Application;
 using By = OpenQA.Selenium.By;
-using DataGridViewColumn = System.Windows.Forms.DataGridViewColumn;
 
 namespace Fresh_Lead_Generator.Control {
     public partial class UC_Groups : UserControl {
@@ -76,7 +74,7 @@ namespace Fresh_Lead_Generator.Control {
         /// </summary>
         private ThreadStart msgThread;
         private Thread msgThread_Thread;
-        private IWebDriver message;
+        private IWebDriver msgDriver;
         /// <summary>
         /// Group scraping (Group_Start) keeps its thread and driver in groupThread_Thread and
         /// groupDriver, group messaging (GroupMessage_Start) in groupMessageThread_Thread and
@@ -91,7 +89,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Cleared by GroupMessage_Stop and checked before each row in GroupMessage_Start, so a
         /// stop request also keeps later rows from being messaged.
         /// </summary>
-        private bool MessageStats;
+        private bool messageRunning;
 
         public UC_Groups()
         {
@@ -164,7 +162,7 @@ namespace Fresh_Lead_Generator.Control {
         /// filter and the image option from the registry, each step in its own try so one failure
         /// does not stop the rest.
         /// </summary>
-        private void CYoutube_Load(object sender, EventArgs e)
+        private void UC_Groups_Load(object sender, EventArgs e)
         {
             try
             {
@@ -216,7 +214,7 @@ namespace Fresh_Lead_Generator.Control {
         /// groups at once, and loads all saved members on a separate thread so a large CSV does not
         /// block the form.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             this.sLinkedinUsername = this.c_linkedin.Text;
             this.sLinkedinPassword = new CAccount().GetPassword(this.sLinkedinUsername,
@@ -363,66 +361,66 @@ namespace Fresh_Lead_Generator.Control {
                 Thread.Sleep(3000);
                 // The number of links is read after the search results settle; the loop goes one
                 // past it, so that the missing item makes the catch scroll for more.
-                int mem = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
-                for (int i_mem = 1; i_mem < mem + 2; i_mem++)
+                int memberCount = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
+                for (int memberIndex = 1; memberIndex < memberCount + 2; memberIndex++)
                 {
                     try
                     {
-                        IWebElement member_Selector = driver.FindElement(By.XPath("(//ul[@aria-label='Members']//li//a)[" + i_mem.ToString() + "]"));
-                        new Actions(driver).MoveToElement(member_Selector).Perform();
+                        IWebElement memberLink = driver.FindElement(By.XPath("(//ul[@aria-label='Members']//li//a)[" + memberIndex.ToString() + "]"));
+                        new Actions(driver).MoveToElement(memberLink).Perform();
                         // A member link's text spans several lines, so splitting it gives the name
                         // first and the headline last; for example "Name\nTitle at Firm" gives
                         // Username "Name" and Information "Title at Firm".
-                        string[] splitArray = member_Selector.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
-                        CCsv.CLinkedinMyGroupUser member_Info = new CCsv.CLinkedinMyGroupUser
+                        string[] lines = memberLink.Text.Split(new string[] { "\r\n", "\n" }, StringSplitOptions.None);
+                        CCsv.CLinkedinMyGroupUser member = new CCsv.CLinkedinMyGroupUser
                         {
                             Image = "",
-                            Username = splitArray[0],
+                            Username = lines[0],
                             Comment = "",
-                            Information = splitArray.Last(),
+                            Information = lines.Last(),
                             Email = "",
-                            Linkedin = member_Selector.GetAttribute("href"),
+                            Linkedin = memberLink.GetAttribute("href"),
                             GroupName = groupname,
                             GroupLink = grouplink,
                             Account = this.sLinkedinUsername,
                             Message = "",
                         };
 
-                        new CFormControl().FormText(i_mem.ToString() + "   " + member_Info.Username);
+                        new CFormControl().FormText(memberIndex.ToString() + "   " + member.Username);
                         // When the first line is the online badge, the real name is on the second
                         // line; the status text shown above still carries the badge, and
                         // Information is unaffected because it uses the last line.
-                        if (member_Info.Username == "Status is online")
+                        if (member.Username == "Status is online")
                         {
-                            member_Info.Username = splitArray[1];
+                            member.Username = lines[1];
                         }
                         try
                         {
                             // The profile picture is located by an img whose alt equals the
                             // username, given as an XPath concat so an apostrophe in the name
                             // stays text; when none is found, Image stays empty.
-                            member_Info.Image = driver.FindElement(
-                                By.XPath("//img[@alt=concat('" + member_Info.Username.Replace("'", "',\"'\",'") + "', '')]")).GetAttribute("src");
+                            member.Image = driver.FindElement(
+                                By.XPath("//img[@alt=concat('" + member.Username.Replace("'", "',\"'\",'") + "', '')]")).GetAttribute("src");
                         }
                         catch (Exception)
                         {
                         }
                         // Only members not already stored for this account are processed;
                         // CheckLinkedin returns true when there is no match.
-                        if (this.CheckLinkedin(member_Info.Username))
+                        if (this.CheckLinkedin(member.Username))
                         {
                             try
                             {
                                 // The email lookup runs only when cb_email is checked and the
                                 // profile link is not yet in member.txt; on failure the headline
                                 // from the list is kept and Email stays empty.
-                                if (this.cb_email.Checked && !File.ReadAllText(MEMBERHISTORYPATH).Contains(member_Info.Linkedin))
+                                if (this.cb_email.Checked && !File.ReadAllText(MEMBERHISTORYPATH).Contains(member.Linkedin))
                                 {
-                                    CCsv.CLinkedinProfile group = wb.GetConnections(driver,
-                                        member_Info.Linkedin, false, true);
+                                    CCsv.CLinkedinProfile profile = wb.GetConnections(driver,
+                                        member.Linkedin, false, true);
                                    
-                                    member_Info.Information = group.Information;
-                                    member_Info.Email = group.Email;
+                                    member.Information = profile.Information;
+                                    member.Email = profile.Email;
                                     new CFormControl().FormWait(10, 20);
                                 }
 
@@ -434,11 +432,11 @@ namespace Fresh_Lead_Generator.Control {
                             // runs at once on this thread.
                             Thread thread = new Thread(() =>
                             {
-                                this.AddLinkedin(member_Info);
+                                this.AddLinkedin(member);
                             });
                             thread.Start();
                             /*Save data to my users.csv*/
-                            new CCsv().AppendCsv(member_Info, MYUSERSPATH);
+                            new CCsv().AppendCsv(member, MYUSERSPATH);
                             /*Counting for limit*/
                             iCollectedCount++;
                             // Messaging needs cb_message; it then applies the country test below
@@ -448,22 +446,22 @@ namespace Fresh_Lead_Generator.Control {
                                 // This reads as (cb_usa checked and no country word found) or
                                 // cb_usa unchecked: with the box off everyone passes, and with it
                                 // on a headline containing "india" fails.
-                                if (cb_usa.Checked && !countries.Any(member_Info.Information.ToLower().Contains) || cb_usa.Checked==false)
+                                if (cb_usa.Checked && !countries.Any(member.Information.ToLower().Contains) || cb_usa.Checked==false)
                                 {
                                     var titles = tb_title.Text.Split(new string[] { Environment.NewLine },
                                         StringSplitOptions.None);
                                     // Each line of tb_title is a substring test on the headline.
                                     // An empty title box splits into one empty string, which every
                                     // headline contains, so then everyone passes.
-                                    if (titles.Any(member_Info.Information.Contains))
+                                    if (titles.Any(member.Information.Contains))
                                     {
-                                        wb.GroupMessage(driver,member_Info.Username,
+                                        wb.GroupMessage(driver,member.Username,
                                             tb_message.Text, cb_allow.Checked);
                                         /*Change the message field on my users.csv with "YES" value*/
-                                        member_Info.Message = "Yes";
+                                        member.Message = "Yes";
                                         // Writes "Yes" into this member's CSV row, which was just
                                         // appended, so the row exists for UpdateLinkedin to find.
-                                        this.UpdateLinkedin(member_Info);
+                                        this.UpdateLinkedin(member);
                                         iMessagingCount++;
                                         // Every 20th message triggers the longer FormWait(600,
                                         // 900) and resets the counter; every message then also
@@ -480,7 +478,7 @@ namespace Fresh_Lead_Generator.Control {
                             }
                             // Recorded after any email lookup or message, so the history lists
                             // every member processed in this branch.
-                            File.AppendAllText(MEMBERHISTORYPATH, member_Info.Linkedin + Environment.NewLine);
+                            File.AppendAllText(MEMBERHISTORYPATH, member.Linkedin + Environment.NewLine);
                         }
 
                         // The limit check runs after each item, including ones that were skipped
@@ -499,7 +497,7 @@ namespace Fresh_Lead_Generator.Control {
                         wb.PageScrollDown(driver);
                         new CFormControl().FormWait(20, 20);
                         int newCount = driver.FindElements(By.XPath("//ul[@aria-label='Members']//li//a")).Count;
-                        if (newCount > mem) { mem = newCount; i_mem--; }
+                        if (newCount > memberCount) { memberCount = newCount; memberIndex--; }
                     }
 
                 }
@@ -579,7 +577,6 @@ namespace Fresh_Lead_Generator.Control {
         /// </summary>
         private void AddLinkedin(CCsv.CLinkedinMyGroupUser clinkedinMyGroupUser)
         {
-            CFormControl form = new CFormControl();
             System.Drawing.Image img = null;
             // The registry is read on every call, so toggling cb_image affects rows added after
             // that.
@@ -656,8 +653,8 @@ namespace Fresh_Lead_Generator.Control {
                 {
                     if (Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
-                        CCsv.CLinkedinMyGroupUser group = this.GetLinkedin(i);
-                        load.RemoveAll(x => x.Linkedin == group.Linkedin && x.Account == group.Account);
+                        CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
+                        load.RemoveAll(x => x.Linkedin == user.Linkedin && x.Account == user.Account);
                     }
                 }
                 new CCsv().SaveCsv(load, MYUSERSPATH);
@@ -677,8 +674,8 @@ namespace Fresh_Lead_Generator.Control {
             CFormControl form = new CFormControl();
             form.EventClick(this.btn_Event);
             // Nothing is exported, and no dialog opens, when no rows are checked.
-            int seletedCount = form.CheckCount(this.dgv_linkedin);
-            if (seletedCount == 0)
+            int selectedCount = form.CheckCount(this.dgv_linkedin);
+            if (selectedCount == 0)
             {
                 MessageBox.Show("Please select an profile row first!"); return;
             }
@@ -709,7 +706,7 @@ namespace Fresh_Lead_Generator.Control {
         /// On every resize, SearchDriver is handed to BrowserThread on a new thread, even when no
         /// search has started and the field is null.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Groups_SizeChanged(object sender, EventArgs e)
         {
             Thread thread = new Thread(() =>
             {
@@ -722,7 +719,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Copies into tb_invite the text of the first MESSAGEPATH entry whose Subject matches the
         /// chosen invite and whose Social is "invite"; with no match, the box keeps its old text.
         /// </summary>
-        private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_Invite_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messages = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
             foreach (var m in messages)
@@ -741,8 +738,7 @@ namespace Fresh_Lead_Generator.Control {
         private void btn_Msg_Start_Click(object sender, EventArgs e)
         {
             /*Change image*/
-            CFormControl form = new CFormControl();
-            form.EventClick(this.btn_Event);
+            new CFormControl().EventClick(this.btn_Event);
             this.btn_Msg_Start.Visible = false;
             this.btn_Msg_Stop.Visible = true;
             this.msgThread = new ThreadStart(this.Message_Start);
@@ -755,7 +751,7 @@ namespace Fresh_Lead_Generator.Control {
             this.Message_Stop();
         }
         /// <summary>
-        /// Restores buttons, quits the invite browser and aborts its thread; the message and
+        /// Restores buttons, quits the invite browser and aborts its thread; the msgDriver and
         /// msgThread_Thread fields are not cleared.
         /// </summary>
         private void Message_Stop()
@@ -765,7 +761,7 @@ namespace Fresh_Lead_Generator.Control {
             this.btn_Msg_Stop.Visible = false;
             try
             {
-                this.message.Quit();
+                this.msgDriver.Quit();
             }
             catch (Exception)
             {
@@ -789,20 +785,19 @@ namespace Fresh_Lead_Generator.Control {
             try
             {
                 CWebBrowser wb = new CWebBrowser();
-                CFormControl form = new CFormControl();
-                this.message = wb.GoogleChrome();
-                wb.LinkedinLogin(this.message, this.sLinkedinUsername, this.sLinkedinPassword);
+                this.msgDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(this.msgDriver, this.sLinkedinUsername, this.sLinkedinPassword);
                 Thread.Sleep(1000);
                 for (int i = 0; i < this.dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
                         CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
-                        this.message.Navigate().GoToUrl(user.Linkedin);
+                        this.msgDriver.Navigate().GoToUrl(user.Linkedin);
                         Thread.Sleep(5000);
                         // Any exception, including one from a single profile, exits the whole loop
                         // through the outer catch and goes straight to Message_Stop.
-                        wb.PeopleConnect(this.message, user.Username, this.tb_invite.Text);
+                        wb.PeopleConnect(this.msgDriver, user.Username, this.tb_invite.Text);
                         this.dgv_linkedin.Rows[i].Selected = true;
                         new CFormControl().FormWait(30, 40);
 
@@ -1079,18 +1074,17 @@ namespace Fresh_Lead_Generator.Control {
         #endregion
 
         /// <summary>
-        /// Starts group messaging: resets the sent counter label, sets MessageStats and runs
+        /// Starts group messaging: resets the sent counter label, sets messageRunning and runs
         /// GroupMessage_Start on groupMessageThread_Thread.
         /// </summary>
         private void btn_group_start_Click(object sender, EventArgs e)
         {
             /*Change image*/
             label_count.Text = "0";
-            CFormControl form = new CFormControl();
-            form.EventClick(this.btn_Event);
+            new CFormControl().EventClick(this.btn_Event);
             this.btn_group_start.Visible = false;
             this.btn_group_stop.Visible = true;
-            this.MessageStats = true;
+            this.messageRunning = true;
             this.groupThread = new ThreadStart(this.GroupMessage_Start);
             this.groupMessageThread_Thread = new Thread(this.groupThread);
             this.groupMessageThread_Thread.Start();
@@ -1101,7 +1095,7 @@ namespace Fresh_Lead_Generator.Control {
             this.GroupMessage_Stop();
         }
         /// <summary>
-        /// Clears MessageStats, restores buttons, quits groupMessageDriver and aborts
+        /// Clears messageRunning, restores buttons, quits groupMessageDriver and aborts
         /// groupMessageThread_Thread.
         /// </summary>
         private void GroupMessage_Stop()
@@ -1109,7 +1103,7 @@ namespace Fresh_Lead_Generator.Control {
             /*Change Image*/
             this.btn_group_start.Visible = true;
             this.btn_group_stop.Visible = false;
-            this.MessageStats = false;
+            this.messageRunning = false;
             try
             {
                 this.groupMessageDriver.Quit();
@@ -1155,7 +1149,7 @@ namespace Fresh_Lead_Generator.Control {
                     CCsv.CLinkedinMyGroupUser user = this.GetLinkedin(i);
                     // GetLinkedin runs before this test, so a row with a null cell is skipped by
                     // the catch even when unchecked.
-                    if (this.MessageStats && Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
+                    if (this.messageRunning && Convert.ToBoolean(this.dgv_linkedin.Rows[i].Cells[0].Value))
                     {
                         try
                         {
@@ -1268,7 +1262,7 @@ namespace Fresh_Lead_Generator.Control {
         /// Fills tb_message from the first MESSAGEPATH entry whose Subject matches the chosen
         /// message and whose Social is "message".
         /// </summary>
-        private void cb_message_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messages = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
             foreach (var m in messages)
@@ -1382,20 +1376,16 @@ namespace Fresh_Lead_Generator.Control {
                 this.dgv_linkedin.Rows.Clear();
                 
                 string csvName = Path.GetFullPath(open.FileName);
-                foreach (var group in new CCsv().ReadCsv<CCsv.SalesNavigator>(csvName).Where(x=>x.Name!=""))
+                foreach (var lead in new CCsv().ReadCsv<CCsv.SalesNavigator>(csvName).Where(x=>x.Name!=""))
                 {
                     try
                     {
                         // Keeps the text before the first comma of URL and turns a "sales/people"
                         // path into an "in" profile path; the title goes into the Information
                         // column.
-                        string linkedin = group.URL.Split(',')[0].Replace("sales/people", "in");
-                        string gn, gl;
-                        gn = gl = "";
-                        gn = group.GroupName;
-                        gl = group.GroupLink;
-                        this.dgv_linkedin.Rows.Add(false, (this.dgv_linkedin.RowCount + 1).ToString(), null, "", group.Name, "",
-                            group.Title, "", linkedin, gn, gl, "", "");
+                        string linkedin = lead.URL.Split(',')[0].Replace("sales/people", "in");
+                        this.dgv_linkedin.Rows.Add(false, (this.dgv_linkedin.RowCount + 1).ToString(), null, "", lead.Name, "",
+                            lead.Title, "", linkedin, lead.GroupName, lead.GroupLink, "", "");
 
                     }
                     catch (Exception)

@@ -111,7 +111,7 @@ namespace Fresh_Lead_Generator.Control
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new System.Drawing.Size(248, 28);
             this.c_linkedin.TabIndex = 63;
-            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new System.EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -206,7 +206,7 @@ namespace Fresh_Lead_Generator.Control
             this.cb_linkedin.Size = new System.Drawing.Size(18, 17);
             this.cb_linkedin.TabIndex = 375;
             this.cb_linkedin.UseVisualStyleBackColor = true;
-            this.cb_linkedin.CheckedChanged += new System.EventHandler(this.cb_youtube_CheckedChanged);
+            this.cb_linkedin.CheckedChanged += new System.EventHandler(this.cb_linkedin_CheckedChanged);
             // 
             // dgv_linkedin
             // 
@@ -790,7 +790,7 @@ namespace Fresh_Lead_Generator.Control
             this.Name = "UC_Linkedin";
             this.Size = new System.Drawing.Size(1413, 779);
             this.Load += new System.EventHandler(this.UC_Linkedin_Load);
-            this.SizeChanged += new System.EventHandler(this.CYoutube_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.UC_Linkedin_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.btn_Stop)).EndInit();

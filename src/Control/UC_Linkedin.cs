@@ -173,7 +173,7 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to c_linkedin. It stores the chosen account and its password, then reloads the
         /// grid with only that account's saved rows.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, Account.Linkedin.Instance._Account);
@@ -280,7 +280,7 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to cb_linkedin, the header checkbox; CheckAll applies its state to the grid's
         /// checkbox column.
         /// </summary>
-        private void cb_youtube_CheckedChanged(object sender, EventArgs e)
+        private void cb_linkedin_CheckedChanged(object sender, EventArgs e)
         {
             new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
         }
@@ -1333,7 +1333,7 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to the control's SizeChanged event; each resize passes the search driver to
         /// BrowserThread on a new thread.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Linkedin_SizeChanged(object sender, EventArgs e)
         {
             Thread imageThread = new Thread(() =>
             {

@@ -537,8 +537,9 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Runs the keyword people search, applies each location line, jumps to the saved page,
-        /// then picks a scraper by page layout. It uses GetFunctionCANADA when listitem divs exist,
-        /// GetFunction1 when they do not, and GetFunction2 when the check itself throws.
+        /// then picks a scraper by page layout. It uses GetUsersFromListItemDivs when listitem divs
+        /// exist, GetUsersFromListItems when they do not, and GetUsersFromListItemsFallback when the
+        /// check itself throws.
         /// </summary>
         private void GetUsersOnPeopleSearch(IWebDriver driver)
         {
@@ -566,18 +567,18 @@ namespace Fresh_Lead_Generator.Control
                 {
                     new CFormControl().FormText("Outside List..");
                     System.Threading.Thread.Sleep(3000);
-                    GetFunctionCANADA(driver);
+                    GetUsersFromListItemDivs(driver);
                 }
                 else
                 {
                     new CFormControl().FormText("inside List..");
                     System.Threading.Thread.Sleep(3000);
-                    GetFunction1(driver);
+                    GetUsersFromListItems(driver);
                 }
             }
             catch (Exception)
             {
-                GetFunction2(driver);
+                GetUsersFromListItemsFallback(driver);
             }
         }
         /// <summary>
@@ -585,7 +586,7 @@ namespace Fresh_Lead_Generator.Control
         /// its 1-based XPath position and sends new people to NewLinkedin until the user count
         /// (default 100) is reached or paging fails.
         /// </summary>
-        private void GetFunctionCANADA(IWebDriver driver)
+        private void GetUsersFromListItemDivs(IWebDriver driver)
         {
             int count = 0;
             int row = 1;
@@ -726,7 +727,7 @@ namespace Fresh_Lead_Generator.Control
         /// and image inside each item's display-flex block, and uses the item's artdeco button text
         /// to skip "Pending" and "Message" entries.
         /// </summary>
-        private void GetFunction1(IWebDriver driver)
+        private void GetUsersFromListItems(IWebDriver driver)
         {
             int count = 0;
             int row = 1;
@@ -822,9 +823,9 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Used when the layout check in GetUsersOnPeopleSearch throws. Its scraping and paging
-        /// steps are the same as GetFunction1's.
+        /// steps are the same as those of GetUsersFromListItems.
         /// </summary>
-        private void GetFunction2(IWebDriver driver)
+        private void GetUsersFromListItemsFallback(IWebDriver driver)
         {
             int count = 0;
             int row = 1;

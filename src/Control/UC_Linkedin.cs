@@ -68,7 +68,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         public ThreadStart msgThread;
         public Thread msgThread_Thread;
-        public IWebDriver message;
+        public IWebDriver MessageDriver;
         /// <summary>
         /// Group-message workflow state, created by btn_group_start_Click and torn down by
         /// Group_Stop.
@@ -1450,7 +1450,7 @@ namespace Fresh_Lead_Generator.Control
         {
             btn_Msg_Start.Visible = true;
             btn_Msg_Stop.Visible = false;
-            try { message.Quit(); } catch (Exception) { }
+            try { MessageDriver.Quit(); } catch (Exception) { }
             try
             {
                 msgThread_Thread.Abort();
@@ -1468,8 +1468,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 CWebBrowser bw = new CWebBrowser();
                 CFormControl cForm = new CFormControl();
-                message = bw.GoogleChrome();
-                bw.LinkedinLogin(message, sLinkedinUsername, sLinkedinPassword);
+                MessageDriver = bw.GoogleChrome();
+                bw.LinkedinLogin(MessageDriver, sLinkedinUsername, sLinkedinPassword);
                 Thread.Sleep(1000);
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
@@ -1479,7 +1479,7 @@ namespace Fresh_Lead_Generator.Control
                     // "already sent" status and waits two seconds.
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) && CheckHistoryConnect(profile))
                     {
-                        message.Navigate().GoToUrl(profile);
+                        MessageDriver.Navigate().GoToUrl(profile);
                         Thread.Sleep(500);
                         // The message is the selected template, a newline, then the text of the
                         // attach-link box; the box's value is included even when it is empty.
@@ -1488,11 +1488,11 @@ namespace Fresh_Lead_Generator.Control
                         // without a note.
                         if (!cb_message.Checked)
                         {
-                            bw.PeopleConnect(message, name, my_message);
+                            bw.PeopleConnect(MessageDriver, name, my_message);
                         }
                         else
                         {
-                            bw.PeopleConnectNoMessage(message);
+                            bw.PeopleConnectNoMessage(MessageDriver);
                         }
                         // The history row stores only the time of day, and it is written whether
                         // or not the request actually went through.
@@ -1635,8 +1635,8 @@ namespace Fresh_Lead_Generator.Control
                         // The text is the "Varioation" registry value, a space, the first word of
                         // the name, a comma, then the message box text. Example: "Hi" and "Ann
                         // Lee" give "Hi Ann," followed by the message.
-                        string var = new CRegistry().GetRegistry("Varioation") + " " + name.Split(' ')[0] + "," + tb_message.Text;
-                        GroupDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(var);
+                        string messageText = new CRegistry().GetRegistry("Varioation") + " " + name.Split(' ')[0] + "," + tb_message.Text;
+                        GroupDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(messageText);
                         Thread.Sleep(1000);
                         GroupDriver.FindElement(By.XPath("//button[@class='msg-form__send-button button-primary-small']")).Click();
                         dgv_linkedin.Rows[i].Selected = true;

@@ -1413,7 +1413,6 @@ namespace Fresh_Lead_Generator.Control
         private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> list = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox item = new CCsv.Inbox();
             foreach (CCsv.Inbox message in list)
             {
                 if (message.Subject == comboBox_Message.Text && message.Social == "invite")

@@ -161,11 +161,11 @@ namespace Fresh_Lead_Generator.Control
             catch (Exception) { }
             // LoadLinkedin rereads the whole CSV. It runs on a new thread so the click returns at
             // once.
-            Thread imageThread = new Thread(() =>
+            Thread loadThread = new Thread(() =>
             {
                 LoadLinkedin();
             });
-            imageThread.Start();
+            loadThread.Start();
             new CAccount().LoadMessage(comboBox_Message, MESSAGEPATH, "invite");
         }
 
@@ -177,11 +177,11 @@ namespace Fresh_Lead_Generator.Control
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, Account.Linkedin.Instance._Account);
-            Thread imageThread = new Thread(() =>
+            Thread loadThread = new Thread(() =>
             {
                 LoadLinkedin();
             });
-            imageThread.Start();
+            loadThread.Start();
         }
 
         /// <summary>
@@ -1336,11 +1336,11 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void UC_Linkedin_SizeChanged(object sender, EventArgs e)
         {
-            Thread imageThread = new Thread(() =>
+            Thread browserThread = new Thread(() =>
             {
                 new CWebBrowser().BrowserThread(SearchDriver);
             });
-            imageThread.Start();
+            browserThread.Start();
         }
 
         /// <summary>

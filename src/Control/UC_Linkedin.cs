@@ -251,7 +251,7 @@ namespace Fresh_Lead_Generator.Control
         /// using integer division. Example: 19 matching rows give mycount 20, which displays 2. Any
         /// mycount below 10 displays 0.
         /// </summary>
-        private void GetpageVistedihistory()
+        private void GetPageVisitedHistory()
         {
             try
             {

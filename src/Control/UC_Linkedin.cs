@@ -313,21 +313,21 @@ namespace Fresh_Lead_Generator.Control
             // before any thread starts.
             if (prequestion == "false")
             {
-                double my_minute = int.Parse(tb_users.Text) * int.Parse(tb_limit.Text);
+                double minutes = int.Parse(tb_users.Text) * int.Parse(tb_limit.Text);
                 if (question == "true")
                 {
-                    my_minute = int.Parse(tb_users.Text) * 2 * int.Parse(tb_limit.Text);
+                    minutes = int.Parse(tb_users.Text) * 2 * int.Parse(tb_limit.Text);
                 }
-                MessageBox.Show("It will take " + my_minute.ToString() + " minutes");
+                MessageBox.Show("It will take " + minutes.ToString() + " minutes");
             }
             else
             {
-                double inner_minute = int.Parse(tb_users.Text);
+                double minutes = int.Parse(tb_users.Text);
                 if (question == "true")
                 {
-                    inner_minute = int.Parse(tb_users.Text) * 2;
+                    minutes = int.Parse(tb_users.Text) * 2;
                 }
-                MessageBox.Show("It will take " + inner_minute.ToString() + " minutes");
+                MessageBox.Show("It will take " + minutes.ToString() + " minutes");
             }
             // The buttons are toggled before the Yes/No prompt, so either answer starts a run.
             btn_Start.Visible = false;
@@ -429,11 +429,11 @@ namespace Fresh_Lead_Generator.Control
                     try
                     {
                         List<string> list = searchGroupList.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
-                        int save = 0;
+                        int startIndex = 0;
                         string groupSave = new CRegistry().GetRegistry("linkedin_group_save");
                         if (groupSave == "")
                         {
-                            save = 0;
+                            startIndex = 0;
                         }
                         else
                         {
@@ -441,11 +441,11 @@ namespace Fresh_Lead_Generator.Control
                             // B saved, FindIndex returns 1 and the loop starts at index 2, which
                             // is C. A saved value missing from the list gives -1 + 1 = 0, so every
                             // group is revisited.
-                            save = list.FindIndex(x => x == groupSave) + 1;
+                            startIndex = list.FindIndex(x => x == groupSave) + 1;
                         }
                         // The list text ends with a newline, so Split leaves a trailing empty
                         // entry, and that entry is passed on as well.
-                        for (int i = save; i < list.Count; i++)
+                        for (int i = startIndex; i < list.Count; i++)
                         {
                             GetLinkedinUsers(SearchDriver, list[i]);
                             // The progress marker is written after each group, so a later continue
@@ -468,10 +468,10 @@ namespace Fresh_Lead_Generator.Control
         private void SearchGroups(IWebDriver driver)
         {
             int groups_count = 0;
-            int scrase_count = 10;
+            int groups_limit = 10;
             try
             {
-                scrase_count = int.Parse(tb_limit.Text);
+                groups_limit = int.Parse(tb_limit.Text);
             }
             catch (Exception) { }
             driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/groups/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
@@ -494,14 +494,14 @@ namespace Fresh_Lead_Generator.Control
                                 groups_count++;
                                 // The inner break leaves only the foreach; the same test just
                                 // below also ends the while loop.
-                                if (groups_count >= scrase_count)
+                                if (groups_count >= groups_limit)
                                 {
                                     break;
                                 }
                             }
                         }
                     }
-                    if (groups_count >= scrase_count)
+                    if (groups_count >= groups_limit)
                     {
                         break;
                     }
@@ -590,10 +590,10 @@ namespace Fresh_Lead_Generator.Control
         {
             int count = 0;
             int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -668,7 +668,7 @@ namespace Fresh_Lead_Generator.Control
                             }
                             // This break leaves only the for loop; the matching check after the
                             // loop ends the page loop too.
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -677,7 +677,7 @@ namespace Fresh_Lead_Generator.Control
                     }
                     catch (Exception) { }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -731,10 +731,10 @@ namespace Fresh_Lead_Generator.Control
         {
             int count = 0;
             int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -791,7 +791,7 @@ namespace Fresh_Lead_Generator.Control
                             {
                                 count++;
                             }
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -800,7 +800,7 @@ namespace Fresh_Lead_Generator.Control
                     }
                     catch (Exception) { }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -829,10 +829,10 @@ namespace Fresh_Lead_Generator.Control
         {
             int count = 0;
             int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -885,7 +885,7 @@ namespace Fresh_Lead_Generator.Control
                             {
                                 count++;
                             }
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -896,7 +896,7 @@ namespace Fresh_Lead_Generator.Control
                     {
                     }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -931,11 +931,11 @@ namespace Fresh_Lead_Generator.Control
             driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/content/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
             Thread.Sleep(3000);
             int count = 0;
-            int person = 100;
+            int maxUsers = 100;
             int row = 1;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             // Authors are addressed by 1-based position in the set of actor_picture anchors; row
@@ -978,7 +978,7 @@ namespace Fresh_Lead_Generator.Control
                     {
                         count++;
                     }
-                    if (count >= person)
+                    if (count >= maxUsers)
                     {
                         break;
                     }
@@ -1089,8 +1089,8 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     // l_view counts profile visits; a non-numeric label is ignored.
-                    int num = int.Parse(l_view.Text) + 1;
-                    l_view.Text = num.ToString();
+                    int visits = int.Parse(l_view.Text) + 1;
+                    l_view.Text = visits.ToString();
                 }
                 catch (Exception) { }
                 cLinkedin.Image = profile.Image;
@@ -1138,10 +1138,10 @@ namespace Fresh_Lead_Generator.Control
                     foreach (string item in ages)
                     {
                         int minAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[0]);
-                        int MaxAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[1]);
+                        int maxAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[1]);
                         // Bounds are inclusive. An Old value that does not parse throws, which
                         // jumps to the outer catch and rejects the record.
-                        if (int.Parse(cLinkedin.Old) >= minAge && int.Parse(cLinkedin.Old) <= MaxAge)
+                        if (int.Parse(cLinkedin.Old) >= minAge && int.Parse(cLinkedin.Old) <= maxAge)
                         {
                             // AddLinkedin marshals onto the UI thread with Invoke, so starting it
                             // on a new thread keeps this scraping thread from waiting on the UI.

@@ -690,18 +690,18 @@ namespace Fresh_Lead_Generator.Control
                     // First looks for a span whose text is exactly "Next". When none is found it
                     // falls back to any element with that text, and if that is also missing the
                     // exception ends paging.
-                    var li = driver.FindElements(By.XPath("//span"));
-                    Boolean boo = false;
-                    foreach (IWebElement item in li)
+                    var spans = driver.FindElements(By.XPath("//span"));
+                    Boolean clicked = false;
+                    foreach (IWebElement item in spans)
                     {
                         if (item.Text == "Next")
                         {
                             item.Click();
-                            boo = true;
+                            clicked = true;
                             break;
                         }
                     }
-                    if (boo == false)
+                    if (clicked == false)
                     {
                         driver.FindElement(By.XPath("//*[text()='Next']")).Click();
                     }
@@ -1109,9 +1109,9 @@ namespace Fresh_Lead_Generator.Control
                     // Age is taken from the first Information line containing "old", as the text
                     // after its first colon and up to the next one. Example: the line "old:34"
                     // gives Old = "34". A line without a colon ends the search with Old unchanged.
-                    string[] lists = cLinkedin.Information.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                    string[] lines = cLinkedin.Information.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
-                    foreach (string item in lists)
+                    foreach (string item in lines)
                     {
                         if (item.Contains("old"))
                         {
@@ -1729,8 +1729,8 @@ namespace Fresh_Lead_Generator.Control
                 dgv_linkedin.Rows.Clear();
                 string filepath = Path.GetFullPath(openFileDialog.FileName);
 
-                CCsv.SalesNavigator[] Results = new CCsv().ReadCsv<CCsv.SalesNavigator>(filepath).Where(x => x.Name != "").ToArray();
-                foreach (CCsv.SalesNavigator item in Results)
+                CCsv.SalesNavigator[] records = new CCsv().ReadCsv<CCsv.SalesNavigator>(filepath).Where(x => x.Name != "").ToArray();
+                foreach (CCsv.SalesNavigator item in records)
                 {
                     // Only the first comma-separated part of the URL is kept, and "sales/people"
                     // is rewritten to "in".

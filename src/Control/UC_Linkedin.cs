@@ -589,7 +589,6 @@ namespace Fresh_Lead_Generator.Control
         private void GetUsersFromListItemDivs(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
             int maxUsers = 100;
             try
             {
@@ -655,7 +654,6 @@ namespace Fresh_Lead_Generator.Control
                             }
                         }
                         catch (Exception) { }
-                        row++;
                         // Rows without a name, or whose name is already in the grid
                         // (CheckLinkedin), never reach NewLinkedin.
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
@@ -730,7 +728,6 @@ namespace Fresh_Lead_Generator.Control
         private void GetUsersFromListItems(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
             int maxUsers = 100;
             try
             {
@@ -784,7 +781,6 @@ namespace Fresh_Lead_Generator.Control
 
                         }
                         catch (Exception) { }
-                        row++;
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
                         {
                             if (NewLinkedin(driver, result))
@@ -828,7 +824,6 @@ namespace Fresh_Lead_Generator.Control
         private void GetUsersFromListItemsFallback(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
             int maxUsers = 100;
             try
             {
@@ -878,7 +873,6 @@ namespace Fresh_Lead_Generator.Control
 
                         }
                         catch (Exception) { }
-                        row++;
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
                         {
                             if (NewLinkedin(driver, result))

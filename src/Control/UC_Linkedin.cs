@@ -131,7 +131,7 @@ namespace Fresh_Lead_Generator.Control
             tb_users.Text = "10";
             // Restores the page number that the pagination loops persist under "Page View Total",
             // so a new search starts on the page where the last one stopped.
-            tb_page.Text = new CRegistry().GetRegistry("Page View Total").ToString();
+            tb_page.Text = new CRegistry().GetRegistry("Page View Total");
             try
             {
                 if (registry.GetRegistry("linkedin_image") == "true")
@@ -1185,7 +1185,6 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void AddLinkedin(CCsv.CLinkedinUser cLinkedin)
         {
-            CFormControl cFormControl = new CFormControl();
             Image img = null;
             if (new CRegistry().GetRegistry("linkedin_image") == "true")
             {

@@ -305,16 +305,16 @@ namespace Fresh_Lead_Generator.Control
             {
                 tb_users.Text = "50";
             }
-            string prequestion = new CRegistry().GetRegistry("question_500");
-            string question = new CRegistry().GetRegistry("question_visit");
+            string question500 = new CRegistry().GetRegistry("question_500");
+            string questionVisit = new CRegistry().GetRegistry("question_visit");
             // When question_500 is "false" the estimate is users × limit minutes, doubled when
             // question_visit is "true". Example: 10 users and a limit of 10 give 100, or 200.
             // Otherwise it is the user count, or twice that. A non-numeric field throws here,
             // before any thread starts.
-            if (prequestion == "false")
+            if (question500 == "false")
             {
                 double minutes = int.Parse(tb_users.Text) * int.Parse(tb_limit.Text);
-                if (question == "true")
+                if (questionVisit == "true")
                 {
                     minutes = int.Parse(tb_users.Text) * 2 * int.Parse(tb_limit.Text);
                 }
@@ -323,7 +323,7 @@ namespace Fresh_Lead_Generator.Control
             else
             {
                 double minutes = int.Parse(tb_users.Text);
-                if (question == "true")
+                if (questionVisit == "true")
                 {
                     minutes = int.Parse(tb_users.Text) * 2;
                 }
@@ -1030,11 +1030,11 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 string xpath = "(//artdeco-typeahead-result)";
                 // A non-numeric user count throws here and the outer catch skips the group.
-                int tUsers = int.Parse(tb_users.Text);
+                int maxUsers = int.Parse(tb_users.Text);
                 int count = 0;
                 // Up to 1000 extra positions are tried because many positions can fail or be
                 // rejected. A missing element skips only that position.
-                for (int i = 1; i <= tUsers + 1000; i++)
+                for (int i = 1; i <= maxUsers + 1000; i++)
                 {
                     try
                     {
@@ -1057,7 +1057,7 @@ namespace Fresh_Lead_Generator.Control
                         {
                             count++;
                         }
-                        if (count >= tUsers)
+                        if (count >= maxUsers)
                         {
                             break;
                         }
@@ -1475,12 +1475,12 @@ namespace Fresh_Lead_Generator.Control
                         Thread.Sleep(500);
                         // The message is the selected template, a newline, then the text of the
                         // attach-link box; the box's value is included even when it is empty.
-                        string my_message = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
+                        string messageText = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
                         // When "No Message" is ticked, PeopleConnectNoMessage sends the request
                         // without a note.
                         if (!cb_message.Checked)
                         {
-                            bw.PeopleConnect(MessageDriver, name, my_message);
+                            bw.PeopleConnect(MessageDriver, name, messageText);
                         }
                         else
                         {

@@ -68,7 +68,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         public ThreadStart msgThread;
         public Thread msgThread_Thread;
-        public IWebDriver message;
+        public IWebDriver MessageDriver;
         /// <summary>
         /// Group-message workflow state, created by btn_group_start_Click and torn down by
         /// Group_Stop.
@@ -131,7 +131,7 @@ namespace Fresh_Lead_Generator.Control
             tb_users.Text = "10";
             // Restores the page number that the pagination loops persist under "Page View Total",
             // so a new search starts on the page where the last one stopped.
-            tb_page.Text = new CRegistry().GetRegistry("Page View Total").ToString();
+            tb_page.Text = new CRegistry().GetRegistry("Page View Total");
             try
             {
                 if (registry.GetRegistry("linkedin_image") == "true")
@@ -161,11 +161,11 @@ namespace Fresh_Lead_Generator.Control
             catch (Exception) { }
             // LoadLinkedin rereads the whole CSV. It runs on a new thread so the click returns at
             // once.
-            Thread imageThread = new Thread(() =>
+            Thread loadThread = new Thread(() =>
             {
                 LoadLinkedin();
             });
-            imageThread.Start();
+            loadThread.Start();
             new CAccount().LoadMessage(comboBox_Message, MESSAGEPATH, "invite");
         }
 
@@ -173,15 +173,15 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to c_linkedin. It stores the chosen account and its password, then reloads the
         /// grid with only that account's saved rows.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, Account.Linkedin.Instance._Account);
-            Thread imageThread = new Thread(() =>
+            Thread loadThread = new Thread(() =>
             {
                 LoadLinkedin();
             });
-            imageThread.Start();
+            loadThread.Start();
         }
 
         /// <summary>
@@ -251,7 +251,7 @@ namespace Fresh_Lead_Generator.Control
         /// using integer division. Example: 19 matching rows give mycount 20, which displays 2. Any
         /// mycount below 10 displays 0.
         /// </summary>
-        private void GetpageVistedihistory()
+        private void GetPageVisitedHistory()
         {
             try
             {
@@ -280,7 +280,7 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to cb_linkedin, the header checkbox; CheckAll applies its state to the grid's
         /// checkbox column.
         /// </summary>
-        private void cb_youtube_CheckedChanged(object sender, EventArgs e)
+        private void cb_linkedin_CheckedChanged(object sender, EventArgs e)
         {
             new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
         }
@@ -305,29 +305,29 @@ namespace Fresh_Lead_Generator.Control
             {
                 tb_users.Text = "50";
             }
-            string prequestion = new CRegistry().GetRegistry("question_500");
-            string question = new CRegistry().GetRegistry("question_visit");
+            string question500 = new CRegistry().GetRegistry("question_500");
+            string questionVisit = new CRegistry().GetRegistry("question_visit");
             // When question_500 is "false" the estimate is users × limit minutes, doubled when
             // question_visit is "true". Example: 10 users and a limit of 10 give 100, or 200.
             // Otherwise it is the user count, or twice that. A non-numeric field throws here,
             // before any thread starts.
-            if (prequestion == "false")
+            if (question500 == "false")
             {
-                double my_minute = int.Parse(tb_users.Text) * int.Parse(tb_limit.Text);
-                if (question == "true")
+                double minutes = int.Parse(tb_users.Text) * int.Parse(tb_limit.Text);
+                if (questionVisit == "true")
                 {
-                    my_minute = int.Parse(tb_users.Text) * 2 * int.Parse(tb_limit.Text);
+                    minutes = int.Parse(tb_users.Text) * 2 * int.Parse(tb_limit.Text);
                 }
-                MessageBox.Show("It will take " + my_minute.ToString() + " minutes");
+                MessageBox.Show("It will take " + minutes.ToString() + " minutes");
             }
             else
             {
-                double inner_minute = int.Parse(tb_users.Text);
-                if (question == "true")
+                double minutes = int.Parse(tb_users.Text);
+                if (questionVisit == "true")
                 {
-                    inner_minute = int.Parse(tb_users.Text) * 2;
+                    minutes = int.Parse(tb_users.Text) * 2;
                 }
-                MessageBox.Show("It will take " + inner_minute.ToString() + " minutes");
+                MessageBox.Show("It will take " + minutes.ToString() + " minutes");
             }
             // The buttons are toggled before the Yes/No prompt, so either answer starts a run.
             btn_Start.Visible = false;
@@ -429,11 +429,11 @@ namespace Fresh_Lead_Generator.Control
                     try
                     {
                         List<string> list = searchGroupList.Split(new[] { Environment.NewLine }, StringSplitOptions.None).ToList();
-                        int save = 0;
+                        int startIndex = 0;
                         string groupSave = new CRegistry().GetRegistry("linkedin_group_save");
                         if (groupSave == "")
                         {
-                            save = 0;
+                            startIndex = 0;
                         }
                         else
                         {
@@ -441,11 +441,11 @@ namespace Fresh_Lead_Generator.Control
                             // B saved, FindIndex returns 1 and the loop starts at index 2, which
                             // is C. A saved value missing from the list gives -1 + 1 = 0, so every
                             // group is revisited.
-                            save = list.FindIndex(x => x == groupSave) + 1;
+                            startIndex = list.FindIndex(x => x == groupSave) + 1;
                         }
                         // The list text ends with a newline, so Split leaves a trailing empty
                         // entry, and that entry is passed on as well.
-                        for (int i = save; i < list.Count; i++)
+                        for (int i = startIndex; i < list.Count; i++)
                         {
                             GetLinkedinUsers(SearchDriver, list[i]);
                             // The progress marker is written after each group, so a later continue
@@ -468,10 +468,10 @@ namespace Fresh_Lead_Generator.Control
         private void SearchGroups(IWebDriver driver)
         {
             int groups_count = 0;
-            int scrase_count = 10;
+            int groups_limit = 10;
             try
             {
-                scrase_count = int.Parse(tb_limit.Text);
+                groups_limit = int.Parse(tb_limit.Text);
             }
             catch (Exception) { }
             driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/groups/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
@@ -494,14 +494,14 @@ namespace Fresh_Lead_Generator.Control
                                 groups_count++;
                                 // The inner break leaves only the foreach; the same test just
                                 // below also ends the while loop.
-                                if (groups_count >= scrase_count)
+                                if (groups_count >= groups_limit)
                                 {
                                     break;
                                 }
                             }
                         }
                     }
-                    if (groups_count >= scrase_count)
+                    if (groups_count >= groups_limit)
                     {
                         break;
                     }
@@ -537,8 +537,9 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Runs the keyword people search, applies each location line, jumps to the saved page,
-        /// then picks a scraper by page layout. It uses GetFunctionCANADA when listitem divs exist,
-        /// GetFunction1 when they do not, and GetFunction2 when the check itself throws.
+        /// then picks a scraper by page layout. It uses GetUsersFromListItemDivs when listitem divs
+        /// exist, GetUsersFromListItems when they do not, and GetUsersFromListItemsFallback when the
+        /// check itself throws.
         /// </summary>
         private void GetUsersOnPeopleSearch(IWebDriver driver)
         {
@@ -566,18 +567,18 @@ namespace Fresh_Lead_Generator.Control
                 {
                     new CFormControl().FormText("Outside List..");
                     System.Threading.Thread.Sleep(3000);
-                    GetFunctionCANADA(driver);
+                    GetUsersFromListItemDivs(driver);
                 }
                 else
                 {
                     new CFormControl().FormText("inside List..");
                     System.Threading.Thread.Sleep(3000);
-                    GetFunction1(driver);
+                    GetUsersFromListItems(driver);
                 }
             }
             catch (Exception)
             {
-                GetFunction2(driver);
+                GetUsersFromListItemsFallback(driver);
             }
         }
         /// <summary>
@@ -585,14 +586,13 @@ namespace Fresh_Lead_Generator.Control
         /// its 1-based XPath position and sends new people to NewLinkedin until the user count
         /// (default 100) is reached or paging fails.
         /// </summary>
-        private void GetFunctionCANADA(IWebDriver driver)
+        private void GetUsersFromListItemDivs(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -654,7 +654,6 @@ namespace Fresh_Lead_Generator.Control
                             }
                         }
                         catch (Exception) { }
-                        row++;
                         // Rows without a name, or whose name is already in the grid
                         // (CheckLinkedin), never reach NewLinkedin.
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
@@ -667,7 +666,7 @@ namespace Fresh_Lead_Generator.Control
                             }
                             // This break leaves only the for loop; the matching check after the
                             // loop ends the page loop too.
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -676,7 +675,7 @@ namespace Fresh_Lead_Generator.Control
                     }
                     catch (Exception) { }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -689,18 +688,18 @@ namespace Fresh_Lead_Generator.Control
                     // First looks for a span whose text is exactly "Next". When none is found it
                     // falls back to any element with that text, and if that is also missing the
                     // exception ends paging.
-                    var li = driver.FindElements(By.XPath("//span"));
-                    Boolean boo = false;
-                    foreach (IWebElement item in li)
+                    var spans = driver.FindElements(By.XPath("//span"));
+                    Boolean clicked = false;
+                    foreach (IWebElement item in spans)
                     {
                         if (item.Text == "Next")
                         {
                             item.Click();
-                            boo = true;
+                            clicked = true;
                             break;
                         }
                     }
-                    if (boo == false)
+                    if (clicked == false)
                     {
                         driver.FindElement(By.XPath("//*[text()='Next']")).Click();
                     }
@@ -726,14 +725,13 @@ namespace Fresh_Lead_Generator.Control
         /// and image inside each item's display-flex block, and uses the item's artdeco button text
         /// to skip "Pending" and "Message" entries.
         /// </summary>
-        private void GetFunction1(IWebDriver driver)
+        private void GetUsersFromListItems(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -783,14 +781,13 @@ namespace Fresh_Lead_Generator.Control
 
                         }
                         catch (Exception) { }
-                        row++;
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
                         {
                             if (NewLinkedin(driver, result))
                             {
                                 count++;
                             }
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -799,7 +796,7 @@ namespace Fresh_Lead_Generator.Control
                     }
                     catch (Exception) { }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -822,16 +819,15 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Used when the layout check in GetUsersOnPeopleSearch throws. Its scraping and paging
-        /// steps are the same as GetFunction1's.
+        /// steps are the same as those of GetUsersFromListItems.
         /// </summary>
-        private void GetFunction2(IWebDriver driver)
+        private void GetUsersFromListItemsFallback(IWebDriver driver)
         {
             int count = 0;
-            int row = 1;
-            int person = 100;
+            int maxUsers = 100;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             while (true)
@@ -877,14 +873,13 @@ namespace Fresh_Lead_Generator.Control
 
                         }
                         catch (Exception) { }
-                        row++;
                         if (connect != "Pending" && connect != "Message" && result.Username != "" && CheckLinkedin(result))
                         {
                             if (NewLinkedin(driver, result))
                             {
                                 count++;
                             }
-                            if (count >= person)
+                            if (count >= maxUsers)
                             {
                                 break;
                             }
@@ -895,7 +890,7 @@ namespace Fresh_Lead_Generator.Control
                     {
                     }
                 }
-                if (count >= person)
+                if (count >= maxUsers)
                 {
                     break;
                 }
@@ -930,11 +925,11 @@ namespace Fresh_Lead_Generator.Control
             driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/content/?keywords=" + Uri.EscapeDataString(tb_keyword.Text));
             Thread.Sleep(3000);
             int count = 0;
-            int person = 100;
+            int maxUsers = 100;
             int row = 1;
             try
             {
-                person = int.Parse(tb_users.Text);
+                maxUsers = int.Parse(tb_users.Text);
             }
             catch (Exception) { }
             // Authors are addressed by 1-based position in the set of actor_picture anchors; row
@@ -977,7 +972,7 @@ namespace Fresh_Lead_Generator.Control
                     {
                         count++;
                     }
-                    if (count >= person)
+                    if (count >= maxUsers)
                     {
                         break;
                     }
@@ -1035,11 +1030,11 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 string xpath = "(//artdeco-typeahead-result)";
                 // A non-numeric user count throws here and the outer catch skips the group.
-                int tUsers = int.Parse(tb_users.Text);
+                int maxUsers = int.Parse(tb_users.Text);
                 int count = 0;
                 // Up to 1000 extra positions are tried because many positions can fail or be
                 // rejected. A missing element skips only that position.
-                for (int i = 1; i <= tUsers + 1000; i++)
+                for (int i = 1; i <= maxUsers + 1000; i++)
                 {
                     try
                     {
@@ -1062,7 +1057,7 @@ namespace Fresh_Lead_Generator.Control
                         {
                             count++;
                         }
-                        if (count >= tUsers)
+                        if (count >= maxUsers)
                         {
                             break;
                         }
@@ -1088,8 +1083,8 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     // l_view counts profile visits; a non-numeric label is ignored.
-                    int num = int.Parse(l_view.Text) + 1;
-                    l_view.Text = num.ToString();
+                    int visits = int.Parse(l_view.Text) + 1;
+                    l_view.Text = visits.ToString();
                 }
                 catch (Exception) { }
                 cLinkedin.Image = profile.Image;
@@ -1108,9 +1103,9 @@ namespace Fresh_Lead_Generator.Control
                     // Age is taken from the first Information line containing "old", as the text
                     // after its first colon and up to the next one. Example: the line "old:34"
                     // gives Old = "34". A line without a colon ends the search with Old unchanged.
-                    string[] lists = cLinkedin.Information.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                    string[] lines = cLinkedin.Information.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
 
-                    foreach (string item in lists)
+                    foreach (string item in lines)
                     {
                         if (item.Contains("old"))
                         {
@@ -1137,10 +1132,10 @@ namespace Fresh_Lead_Generator.Control
                     foreach (string item in ages)
                     {
                         int minAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[0]);
-                        int MaxAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[1]);
+                        int maxAge = int.Parse(item.Split(new[] { "to" }, StringSplitOptions.None)[1]);
                         // Bounds are inclusive. An Old value that does not parse throws, which
                         // jumps to the outer catch and rejects the record.
-                        if (int.Parse(cLinkedin.Old) >= minAge && int.Parse(cLinkedin.Old) <= MaxAge)
+                        if (int.Parse(cLinkedin.Old) >= minAge && int.Parse(cLinkedin.Old) <= maxAge)
                         {
                             // AddLinkedin marshals onto the UI thread with Invoke, so starting it
                             // on a new thread keeps this scraping thread from waiting on the UI.
@@ -1190,7 +1185,6 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void AddLinkedin(CCsv.CLinkedinUser cLinkedin)
         {
-            CFormControl cFormControl = new CFormControl();
             Image img = null;
             if (new CRegistry().GetRegistry("linkedin_image") == "true")
             {
@@ -1333,13 +1327,13 @@ namespace Fresh_Lead_Generator.Control
         /// Wired to the control's SizeChanged event; each resize passes the search driver to
         /// BrowserThread on a new thread.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Linkedin_SizeChanged(object sender, EventArgs e)
         {
-            Thread imageThread = new Thread(() =>
+            Thread browserThread = new Thread(() =>
             {
                 new CWebBrowser().BrowserThread(SearchDriver);
             });
-            imageThread.Start();
+            browserThread.Start();
         }
 
         /// <summary>
@@ -1412,7 +1406,6 @@ namespace Fresh_Lead_Generator.Control
         private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> list = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox item = new CCsv.Inbox();
             foreach (CCsv.Inbox message in list)
             {
                 if (message.Subject == comboBox_Message.Text && message.Social == "invite")
@@ -1449,7 +1442,7 @@ namespace Fresh_Lead_Generator.Control
         {
             btn_Msg_Start.Visible = true;
             btn_Msg_Stop.Visible = false;
-            try { message.Quit(); } catch (Exception) { }
+            try { MessageDriver.Quit(); } catch (Exception) { }
             try
             {
                 msgThread_Thread.Abort();
@@ -1467,8 +1460,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 CWebBrowser bw = new CWebBrowser();
                 CFormControl cForm = new CFormControl();
-                message = bw.GoogleChrome();
-                bw.LinkedinLogin(message, sLinkedinUsername, sLinkedinPassword);
+                MessageDriver = bw.GoogleChrome();
+                bw.LinkedinLogin(MessageDriver, sLinkedinUsername, sLinkedinPassword);
                 Thread.Sleep(1000);
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
@@ -1478,20 +1471,20 @@ namespace Fresh_Lead_Generator.Control
                     // "already sent" status and waits two seconds.
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) && CheckHistoryConnect(profile))
                     {
-                        message.Navigate().GoToUrl(profile);
+                        MessageDriver.Navigate().GoToUrl(profile);
                         Thread.Sleep(500);
                         // The message is the selected template, a newline, then the text of the
                         // attach-link box; the box's value is included even when it is empty.
-                        string my_message = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
+                        string messageText = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
                         // When "No Message" is ticked, PeopleConnectNoMessage sends the request
                         // without a note.
                         if (!cb_message.Checked)
                         {
-                            bw.PeopleConnect(message, name, my_message);
+                            bw.PeopleConnect(MessageDriver, name, messageText);
                         }
                         else
                         {
-                            bw.PeopleConnectNoMessage(message);
+                            bw.PeopleConnectNoMessage(MessageDriver);
                         }
                         // The history row stores only the time of day, and it is written whether
                         // or not the request actually went through.
@@ -1634,8 +1627,8 @@ namespace Fresh_Lead_Generator.Control
                         // The text is the "Varioation" registry value, a space, the first word of
                         // the name, a comma, then the message box text. Example: "Hi" and "Ann
                         // Lee" give "Hi Ann," followed by the message.
-                        string var = new CRegistry().GetRegistry("Varioation") + " " + name.Split(' ')[0] + "," + tb_message.Text;
-                        GroupDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(var);
+                        string messageText = new CRegistry().GetRegistry("Varioation") + " " + name.Split(' ')[0] + "," + tb_message.Text;
+                        GroupDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(messageText);
                         Thread.Sleep(1000);
                         GroupDriver.FindElement(By.XPath("//button[@class='msg-form__send-button button-primary-small']")).Click();
                         dgv_linkedin.Rows[i].Selected = true;
@@ -1729,8 +1722,8 @@ namespace Fresh_Lead_Generator.Control
                 dgv_linkedin.Rows.Clear();
                 string filepath = Path.GetFullPath(openFileDialog.FileName);
 
-                CCsv.SalesNavigator[] Results = new CCsv().ReadCsv<CCsv.SalesNavigator>(filepath).Where(x => x.Name != "").ToArray();
-                foreach (CCsv.SalesNavigator item in Results)
+                CCsv.SalesNavigator[] records = new CCsv().ReadCsv<CCsv.SalesNavigator>(filepath).Where(x => x.Name != "").ToArray();
+                foreach (CCsv.SalesNavigator item in records)
                 {
                     // Only the first comma-separated part of the URL is kept, and "sales/people"
                     // is rewritten to "in".

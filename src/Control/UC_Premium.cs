@@ -192,7 +192,7 @@ namespace Fresh_Lead_Generator.Control
         /// filter fields and both template lists. Each restore has its own try block, so one
         /// failing step does not stop the others.
         /// </summary>
-        private void UC_Linkedin_Load(object sender, EventArgs e)
+        private void UC_Premium_Load(object sender, EventArgs e)
         {
             try
             {
@@ -265,7 +265,7 @@ namespace Fresh_Lead_Generator.Control
         /// On an account change, fetches that account's password and reloads the grid so it shows
         /// only rows tagged with the new username.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, Linkedin.Instance._Account);
@@ -279,7 +279,7 @@ namespace Fresh_Lead_Generator.Control
         /// <summary>
         /// The header checkbox sets or clears the checkbox column of every row through CheckAll.
         /// </summary>
-        private void cb_youtube_CheckedChanged(object sender, EventArgs e)
+        private void cb_linkedin_CheckedChanged(object sender, EventArgs e)
         {
             new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
         }
@@ -909,7 +909,7 @@ namespace Fresh_Lead_Generator.Control
         /// Every resize starts a new thread that passes the current SearchDriver, which is null
         /// before the first search, to BrowserThread.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Premium_SizeChanged(object sender, EventArgs e)
         {
             Thread thr = new Thread(() =>
             {
@@ -922,7 +922,7 @@ namespace Fresh_Lead_Generator.Control
         /// Fills tb_message with the first template whose Subject equals the selected text and
         /// whose Social is "message". With no match, the previous text stays.
         /// </summary>
-        private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messageList = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
             CCsv.Inbox Inbox_Login = new CCsv.Inbox();
@@ -1409,10 +1409,10 @@ namespace Fresh_Lead_Generator.Control
             }
         }
         /// <summary>
-        /// Each edit saves the field immediately, and UC_Linkedin_Load restores it. The same
+        /// Each edit saves the field immediately, and UC_Premium_Load restores it. The same
         /// applies to the keyword, location, category and industry boxes below.
         /// </summary>
-        private void tb_users_TextChanged(object sender, EventArgs e)
+        private void tb_limit_TextChanged(object sender, EventArgs e)
         {
             registry.SetRegistry("premium_limit", tb_limit.Text);
         }
@@ -1686,7 +1686,7 @@ namespace Fresh_Lead_Generator.Control
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new Size(187, 24);
             this.c_linkedin.TabIndex = 63;
-            this.c_linkedin.SelectedIndexChanged += new EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -1764,7 +1764,7 @@ namespace Fresh_Lead_Generator.Control
             this.cb_linkedin.Size = new Size(15, 14);
             this.cb_linkedin.TabIndex = 375;
             this.cb_linkedin.UseVisualStyleBackColor = true;
-            this.cb_linkedin.CheckedChanged += new EventHandler(this.cb_youtube_CheckedChanged);
+            this.cb_linkedin.CheckedChanged += new EventHandler(this.cb_linkedin_CheckedChanged);
             // 
             // dgv_linkedin
             // 
@@ -1904,7 +1904,7 @@ namespace Fresh_Lead_Generator.Control
             this.tb_limit.Size = new Size(54, 20);
             this.tb_limit.TabIndex = 404;
             this.tb_limit.Text = "1000";
-            this.tb_limit.TextChanged += new EventHandler(this.tb_users_TextChanged);
+            this.tb_limit.TextChanged += new EventHandler(this.tb_limit_TextChanged);
             // 
             // tb_keyword
             // 
@@ -1953,7 +1953,7 @@ namespace Fresh_Lead_Generator.Control
             this.cb_message.Name = "cb_message";
             this.cb_message.Size = new Size(94, 24);
             this.cb_message.TabIndex = 63;
-            this.cb_message.SelectedIndexChanged += new EventHandler(this.comboBox_Message_SelectedIndexChanged);
+            this.cb_message.SelectedIndexChanged += new EventHandler(this.cb_message_SelectedIndexChanged);
             // 
             // btn_group_stop
             // 
@@ -2399,8 +2399,8 @@ namespace Fresh_Lead_Generator.Control
             this.Controls.Add(this.groupBox4);
             this.Name = "UC_Premium";
             this.Size = new Size(1060, 633);
-            this.Load += new EventHandler(this.UC_Linkedin_Load);
-            this.SizeChanged += new EventHandler(this.CYoutube_SizeChanged);
+            this.Load += new EventHandler(this.UC_Premium_Load);
+            this.SizeChanged += new EventHandler(this.UC_Premium_SizeChanged);
             ((ISupportInitialize)this.pictureBox5).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((ISupportInitialize)this.btn_Stop).EndInit();

@@ -669,9 +669,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 CCsv.CLinkedinProfile output = wb.GetConnections(driver, cLinkedin.Linkedin,false,false);
 
-                CRegistry rb = new CRegistry();
                 // Increments the persisted page-view counter once per profile opened.
-                rb.SetCountRegistry("Page View Total");
+                new CRegistry().SetCountRegistry("Page View Total");
                 cLinkedin.Image = output.Image;
                 cLinkedin.Email = output.Email;
                 cLinkedin.Linkedin = output.Url;
@@ -925,7 +924,6 @@ namespace Fresh_Lead_Generator.Control
         private void cb_message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messageList = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox Inbox_Login = new CCsv.Inbox();
             foreach (var item in messageList)
             {
                 if (item.Subject == cb_message.Text && item.Social == "message")
@@ -1547,7 +1545,6 @@ namespace Fresh_Lead_Generator.Control
         private void cb_invite_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messageList = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox Inbox_Login = new CCsv.Inbox();
             foreach (var item in messageList)
             {
                 if (item.Subject == cb_invite.Text && item.Social == "invite")

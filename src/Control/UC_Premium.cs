@@ -690,9 +690,9 @@ namespace Fresh_Lead_Generator.Control
                 {
                     // The visible counter is bumped separately from the registry. At 300,
                     // Search_Stop quits the driver this method is using.
-                    int x = int.Parse(l_view.Text) + 1;
-                    l_view.Text = x.ToString();
-                    if (x >= 300)
+                    int views = int.Parse(l_view.Text) + 1;
+                    l_view.Text = views.ToString();
+                    if (views >= 300)
                     {
                         Search_Stop();
                     }
@@ -812,8 +812,8 @@ namespace Fresh_Lead_Generator.Control
                 {
                     AddLinkedin(cLinkedin);
                 }
-                int countKeyword = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Account == sLinkedinUsername && x.Influencers == "True").Count();
-                lb_message.Text = countKeyword.ToString();
+                int sentCount = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Account == sLinkedinUsername && x.Influencers == "True").Count();
+                lb_message.Text = sentCount.ToString();
             }
             catch (Exception)
             {
@@ -859,12 +859,12 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CPremiumUser> works = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername || !x.Information.ToLower().Contains(tb_search.Text.ToLower())).ToList();
+                List<CCsv.CPremiumUser> users = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername || !x.Information.ToLower().Contains(tb_search.Text.ToLower())).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
-                    works.Add(GetLinkedin(i));
+                    users.Add(GetLinkedin(i));
                 }
-                new CCsv().SaveCsv<CCsv.CPremiumUser>(works, FILEPATH);
+                new CCsv().SaveCsv<CCsv.CPremiumUser>(users, FILEPATH);
             }
             catch (Exception ex)
             {
@@ -892,15 +892,15 @@ namespace Fresh_Lead_Generator.Control
             if (sfd.ShowDialog() == DialogResult.OK)
             {
                 filePath = System.IO.Path.GetFullPath(sfd.FileName);
-                List<CCsv.CPremiumUser> works = new List<CCsv.CPremiumUser>();
+                List<CCsv.CPremiumUser> users = new List<CCsv.CPremiumUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
-                        works.Add(GetLinkedin(i));
+                        users.Add(GetLinkedin(i));
                     }
                 }
-                new CCsv().SaveCsv<CCsv.CPremiumUser>(works, filePath);
+                new CCsv().SaveCsv<CCsv.CPremiumUser>(users, filePath);
             }
         }
 

@@ -1068,13 +1068,13 @@ namespace Fresh_Lead_Generator.Control
                                         // Types the body line by line, pressing Enter after each
                                         // line. A line followed by a blank one also gets a
                                         // newline, and the blank is skipped. On the last line,
-                                        // words[z + 1] is out of range, so the inner catch types
+                                        // messageLines[z + 1] is out of range, so the inner catch types
                                         // it with Enter. For example, "Hi\r\n\r\nThanks" splits
                                         // into ["Hi","","Thanks"]: "Hi" is sent with newline and
                                         // Enter, z jumps to 2, and "Thanks" is sent through the
                                         // catch.
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1083,19 +1083,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);
@@ -1131,8 +1131,8 @@ namespace Fresh_Lead_Generator.Control
                                     IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                     inputMessage.Clear();
                                     inputMessage.Click();
-                                    string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                    for (int z = 0; z < words.Length; z++)
+                                    string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                    for (int z = 0; z < messageLines.Length; z++)
                                     {
                                         try
                                         {
@@ -1141,19 +1141,19 @@ namespace Fresh_Lead_Generator.Control
                                             Thread.Sleep(500);
                                             try
                                             {
-                                                if (words[z + 1] == "")
+                                                if (messageLines[z + 1] == "")
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                     z = z + 1;
                                                 }
                                                 else
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
                                             }
                                             catch (Exception)
                                             {
-                                                inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                             }
 
                                             Thread.Sleep(500);
@@ -1198,8 +1198,8 @@ namespace Fresh_Lead_Generator.Control
                                         IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                         inputMessage.Clear();
                                         inputMessage.Click();
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1208,19 +1208,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);
@@ -1255,8 +1255,8 @@ namespace Fresh_Lead_Generator.Control
                                         IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                         inputMessage.Clear();
                                         inputMessage.Click();
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1265,19 +1265,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);

@@ -286,7 +286,7 @@ namespace Fresh_Lead_Generator.Control
 
         /// <summary>
         /// Only the keyword is required. Limit, location, category and industry may be empty, and
-        /// GetFunction falls back to 100 when the limit is not a number.
+        /// CollectResults falls back to 100 when the limit is not a number.
         /// </summary>
         private void btn_Start_Click(object sender, EventArgs e)
         {
@@ -369,7 +369,7 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Opens the results page, applies the optional filters, selects each location line, then
-        /// hands the driver to GetFunction.
+        /// hands the driver to CollectResults.
         /// </summary>
         private void GetUsersOnServiceSearch(IWebDriver driver)
         {
@@ -461,7 +461,7 @@ namespace Fresh_Lead_Generator.Control
                 new CFormControl().FormWait(10, 10);
                 // Scraping starts from whatever results page the driver shows after the filters
                 // and locations.
-                GetFunction(driver);
+                CollectResults(driver);
             }
             catch (Exception)
             {
@@ -474,7 +474,7 @@ namespace Fresh_Lead_Generator.Control
         /// names already in the grid. Accepted profiles go to the grid on a new thread and to
         /// FILEPATH directly. totalUserCount counts accepted profiles across all pages.
         /// </summary>
-        private void GetFunction(IWebDriver driver)
+        private void CollectResults(IWebDriver driver)
         {
             int totalUserCount = 0;
             // Fallback when tb_limit does not parse. For example, "abc" gives 100. The check

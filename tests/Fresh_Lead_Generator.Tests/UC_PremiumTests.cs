@@ -281,7 +281,7 @@ namespace Fresh_Lead_Generator.Tests
             {
                 wb.LinkedinLogin(driver, "alice@example.com", "alice-pass");
                 driver.Navigate().GoToUrl("https://www.linkedin.com/search/results/services/?keywords=web+design&origin=SWITCH_SEARCH_VERTICAL&serviceCategory=Web+Design");
-                Call(screen, "GetFunction", driver);
+                Call(screen, "CollectResults", driver);
             }
             finally { driver.Quit(); }
             // tariq has no premium badge; the limit stops before lucy, whose button is not Message.

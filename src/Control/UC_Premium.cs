@@ -825,8 +825,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private CCsv.CPremiumUser GetLinkedin(int i)
         {
-            CCsv.CPremiumUser cLinkedin = new CCsv.CPremiumUser() { Image = dgv_linkedin.Rows[i].Cells[3].Value.ToString(), Username = dgv_linkedin.Rows[i].Cells[4].Value.ToString(), Information = dgv_linkedin.Rows[i].Cells[5].Value.ToString(), Email = dgv_linkedin.Rows[i].Cells[6].Value.ToString(), Phone = dgv_linkedin.Rows[i].Cells[7].Value.ToString(), Linkedin = dgv_linkedin.Rows[i].Cells[8].Value.ToString(), Influencers = dgv_linkedin.Rows[i].Cells[9].Value.ToString(), Account = dgv_linkedin.Rows[i].Cells[10].Value.ToString() };
-            return cLinkedin;
+            return new CCsv.CPremiumUser() { Image = dgv_linkedin.Rows[i].Cells[3].Value.ToString(), Username = dgv_linkedin.Rows[i].Cells[4].Value.ToString(), Information = dgv_linkedin.Rows[i].Cells[5].Value.ToString(), Email = dgv_linkedin.Rows[i].Cells[6].Value.ToString(), Phone = dgv_linkedin.Rows[i].Cells[7].Value.ToString(), Linkedin = dgv_linkedin.Rows[i].Cells[8].Value.ToString(), Influencers = dgv_linkedin.Rows[i].Cells[9].Value.ToString(), Account = dgv_linkedin.Rows[i].Cells[10].Value.ToString() };
         }
         /// <summary>
         /// Replaces the stored row whose name and account match. If none matches, FindIndex returns
@@ -885,13 +884,11 @@ namespace Fresh_Lead_Generator.Control
                 return;
             }
             SaveFileDialog sfd = new SaveFileDialog();
-            string d = DateTime.Now.ToString("yyyy-MM-dd");
-            sfd.FileName = d + "- linkedin (LI Rapid Group Builder).csv";
+            sfd.FileName = DateTime.Now.ToString("yyyy-MM-dd") + "- linkedin (LI Rapid Group Builder).csv";
             sfd.Filter = "csv files|*.csv";
-            string filePath = "";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                filePath = System.IO.Path.GetFullPath(sfd.FileName);
+                string filePath = System.IO.Path.GetFullPath(sfd.FileName);
                 List<CCsv.CPremiumUser> users = new List<CCsv.CPremiumUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
@@ -983,8 +980,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_group_start_Click(object sender, EventArgs e)
         {
-            CFormControl cForm = new CFormControl();
-            cForm.EventClick(btn_Event);
+            new CFormControl().EventClick(btn_Event);
             btn_group_start.Visible = false;
             btn_group_stop.Visible = true;
             groupThread = new ThreadStart(Group_Start);
@@ -1459,8 +1455,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_invite_start_Click(object sender, EventArgs e)
         {
-            CFormControl cForm = new CFormControl();
-            cForm.EventClick(btn_Event);
+            new CFormControl().EventClick(btn_Event);
             btn_invite_start.Visible = false;
             btn_invite_stop.Visible = true;
             inviteThread = new ThreadStart(Invite_Start);

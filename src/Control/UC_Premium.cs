@@ -102,12 +102,12 @@ namespace Fresh_Lead_Generator.Control
         private DataGridViewImageColumn Image;
         private DataGridViewTextBoxColumn ImagePath;
         private DataGridViewTextBoxColumn UserName;
-        private DataGridViewTextBoxColumn Column5;
+        private DataGridViewTextBoxColumn Information;
         private DataGridViewTextBoxColumn Email;
-        private DataGridViewTextBoxColumn Column2;
+        private DataGridViewTextBoxColumn Phone;
         private DataGridViewTextBoxColumn Url;
-        private DataGridViewTextBoxColumn Column4;
-        private DataGridViewTextBoxColumn Column7;
+        private DataGridViewTextBoxColumn Influencers;
+        private DataGridViewTextBoxColumn Account;
         private Bunifu.Framework.UI.BunifuCustomLabel bunifuCustomLabel4;
         private TextBox tb_industry;
         private Bunifu.Framework.UI.BunifuTileButton btn_invite_stop;
@@ -1593,12 +1593,12 @@ namespace Fresh_Lead_Generator.Control
             this.Image = new DataGridViewImageColumn();
             this.ImagePath = new DataGridViewTextBoxColumn();
             this.UserName = new DataGridViewTextBoxColumn();
-            this.Column5 = new DataGridViewTextBoxColumn();
+            this.Information = new DataGridViewTextBoxColumn();
             this.Email = new DataGridViewTextBoxColumn();
-            this.Column2 = new DataGridViewTextBoxColumn();
+            this.Phone = new DataGridViewTextBoxColumn();
             this.Url = new DataGridViewTextBoxColumn();
-            this.Column4 = new DataGridViewTextBoxColumn();
-            this.Column7 = new DataGridViewTextBoxColumn();
+            this.Influencers = new DataGridViewTextBoxColumn();
+            this.Account = new DataGridViewTextBoxColumn();
             this.btn_Event = new Button();
             this.tb_limit = new TextBox();
             this.tb_keyword = new TextBox();
@@ -1780,12 +1780,12 @@ namespace Fresh_Lead_Generator.Control
             this.Image,
             this.ImagePath,
             this.UserName,
-            this.Column5,
+            this.Information,
             this.Email,
-            this.Column2,
+            this.Phone,
             this.Url,
-            this.Column4,
-            this.Column7});
+            this.Influencers,
+            this.Account});
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -1845,21 +1845,21 @@ namespace Fresh_Lead_Generator.Control
             this.UserName.Name = "UserName";
             this.UserName.Width = 120;
             // 
-            // Column5
+            // Information
             // 
-            this.Column5.HeaderText = "Information";
-            this.Column5.Name = "Column5";
-            this.Column5.Width = 360;
+            this.Information.HeaderText = "Information";
+            this.Information.Name = "Information";
+            this.Information.Width = 360;
             // 
             // Email
             // 
             this.Email.HeaderText = "Email";
             this.Email.Name = "Email";
             // 
-            // Column2
+            // Phone
             // 
-            this.Column2.HeaderText = "Phone";
-            this.Column2.Name = "Column2";
+            this.Phone.HeaderText = "Phone";
+            this.Phone.Name = "Phone";
             // 
             // Url
             // 
@@ -1867,17 +1867,17 @@ namespace Fresh_Lead_Generator.Control
             this.Url.Name = "Url";
             this.Url.Width = 400;
             // 
-            // Column4
+            // Influencers
             // 
-            this.Column4.HeaderText = "Influencers";
-            this.Column4.Name = "Column4";
-            this.Column4.Visible = false;
+            this.Influencers.HeaderText = "Influencers";
+            this.Influencers.Name = "Influencers";
+            this.Influencers.Visible = false;
             // 
-            // Column7
+            // Account
             // 
-            this.Column7.HeaderText = "Account";
-            this.Column7.Name = "Column7";
-            this.Column7.Visible = false;
+            this.Account.HeaderText = "Account";
+            this.Account.Name = "Account";
+            this.Account.Visible = false;
             // 
             // btn_Event
             // 

@@ -102,12 +102,12 @@ namespace Fresh_Lead_Generator.Control
         private DataGridViewImageColumn Image;
         private DataGridViewTextBoxColumn ImagePath;
         private DataGridViewTextBoxColumn UserName;
-        private DataGridViewTextBoxColumn Column5;
+        private DataGridViewTextBoxColumn Information;
         private DataGridViewTextBoxColumn Email;
-        private DataGridViewTextBoxColumn Column2;
+        private DataGridViewTextBoxColumn Phone;
         private DataGridViewTextBoxColumn Url;
-        private DataGridViewTextBoxColumn Column4;
-        private DataGridViewTextBoxColumn Column7;
+        private DataGridViewTextBoxColumn Influencers;
+        private DataGridViewTextBoxColumn Account;
         private Bunifu.Framework.UI.BunifuCustomLabel bunifuCustomLabel4;
         private TextBox tb_industry;
         private Bunifu.Framework.UI.BunifuTileButton btn_invite_stop;
@@ -192,7 +192,7 @@ namespace Fresh_Lead_Generator.Control
         /// filter fields and both template lists. Each restore has its own try block, so one
         /// failing step does not stop the others.
         /// </summary>
-        private void UC_Linkedin_Load(object sender, EventArgs e)
+        private void UC_Premium_Load(object sender, EventArgs e)
         {
             try
             {
@@ -265,7 +265,7 @@ namespace Fresh_Lead_Generator.Control
         /// On an account change, fetches that account's password and reloads the grid so it shows
         /// only rows tagged with the new username.
         /// </summary>
-        private void c_gmail_SelectedIndexChanged(object sender, EventArgs e)
+        private void c_linkedin_SelectedIndexChanged(object sender, EventArgs e)
         {
             sLinkedinUsername = c_linkedin.Text;
             sLinkedinPassword = new CAccount().GetPassword(sLinkedinUsername, Linkedin.Instance._Account);
@@ -279,14 +279,14 @@ namespace Fresh_Lead_Generator.Control
         /// <summary>
         /// The header checkbox sets or clears the checkbox column of every row through CheckAll.
         /// </summary>
-        private void cb_youtube_CheckedChanged(object sender, EventArgs e)
+        private void cb_linkedin_CheckedChanged(object sender, EventArgs e)
         {
             new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
         }
 
         /// <summary>
         /// Only the keyword is required. Limit, location, category and industry may be empty, and
-        /// GetFunction falls back to 100 when the limit is not a number.
+        /// CollectResults falls back to 100 when the limit is not a number.
         /// </summary>
         private void btn_Start_Click(object sender, EventArgs e)
         {
@@ -369,7 +369,7 @@ namespace Fresh_Lead_Generator.Control
         }
         /// <summary>
         /// Opens the results page, applies the optional filters, selects each location line, then
-        /// hands the driver to GetFunction.
+        /// hands the driver to CollectResults.
         /// </summary>
         private void GetUsersOnServiceSearch(IWebDriver driver)
         {
@@ -461,7 +461,7 @@ namespace Fresh_Lead_Generator.Control
                 new CFormControl().FormWait(10, 10);
                 // Scraping starts from whatever results page the driver shows after the filters
                 // and locations.
-                GetFunction(driver);
+                CollectResults(driver);
             }
             catch (Exception)
             {
@@ -474,7 +474,7 @@ namespace Fresh_Lead_Generator.Control
         /// names already in the grid. Accepted profiles go to the grid on a new thread and to
         /// FILEPATH directly. totalUserCount counts accepted profiles across all pages.
         /// </summary>
-        private void GetFunction(IWebDriver driver)
+        private void CollectResults(IWebDriver driver)
         {
             int totalUserCount = 0;
             // Fallback when tb_limit does not parse. For example, "abc" gives 100. The check
@@ -669,9 +669,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 CCsv.CLinkedinProfile output = wb.GetConnections(driver, cLinkedin.Linkedin,false,false);
 
-                CRegistry rb = new CRegistry();
                 // Increments the persisted page-view counter once per profile opened.
-                rb.SetCountRegistry("Page View Total");
+                new CRegistry().SetCountRegistry("Page View Total");
                 cLinkedin.Image = output.Image;
                 cLinkedin.Email = output.Email;
                 cLinkedin.Linkedin = output.Url;
@@ -691,9 +690,9 @@ namespace Fresh_Lead_Generator.Control
                 {
                     // The visible counter is bumped separately from the registry. At 300,
                     // Search_Stop quits the driver this method is using.
-                    int x = int.Parse(l_view.Text) + 1;
-                    l_view.Text = x.ToString();
-                    if (x >= 300)
+                    int views = int.Parse(l_view.Text) + 1;
+                    l_view.Text = views.ToString();
+                    if (views >= 300)
                     {
                         Search_Stop();
                     }
@@ -813,8 +812,8 @@ namespace Fresh_Lead_Generator.Control
                 {
                     AddLinkedin(cLinkedin);
                 }
-                int countKeyword = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Account == sLinkedinUsername && x.Influencers == "True").Count();
-                lb_message.Text = countKeyword.ToString();
+                int sentCount = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Account == sLinkedinUsername && x.Influencers == "True").Count();
+                lb_message.Text = sentCount.ToString();
             }
             catch (Exception)
             {
@@ -826,8 +825,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private CCsv.CPremiumUser GetLinkedin(int i)
         {
-            CCsv.CPremiumUser cLinkedin = new CCsv.CPremiumUser() { Image = dgv_linkedin.Rows[i].Cells[3].Value.ToString(), Username = dgv_linkedin.Rows[i].Cells[4].Value.ToString(), Information = dgv_linkedin.Rows[i].Cells[5].Value.ToString(), Email = dgv_linkedin.Rows[i].Cells[6].Value.ToString(), Phone = dgv_linkedin.Rows[i].Cells[7].Value.ToString(), Linkedin = dgv_linkedin.Rows[i].Cells[8].Value.ToString(), Influencers = dgv_linkedin.Rows[i].Cells[9].Value.ToString(), Account = dgv_linkedin.Rows[i].Cells[10].Value.ToString() };
-            return cLinkedin;
+            return new CCsv.CPremiumUser() { Image = dgv_linkedin.Rows[i].Cells[3].Value.ToString(), Username = dgv_linkedin.Rows[i].Cells[4].Value.ToString(), Information = dgv_linkedin.Rows[i].Cells[5].Value.ToString(), Email = dgv_linkedin.Rows[i].Cells[6].Value.ToString(), Phone = dgv_linkedin.Rows[i].Cells[7].Value.ToString(), Linkedin = dgv_linkedin.Rows[i].Cells[8].Value.ToString(), Influencers = dgv_linkedin.Rows[i].Cells[9].Value.ToString(), Account = dgv_linkedin.Rows[i].Cells[10].Value.ToString() };
         }
         /// <summary>
         /// Replaces the stored row whose name and account match. If none matches, FindIndex returns
@@ -860,12 +858,12 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().DeleteRowsNumber(dgv_linkedin);
             try
             {
-                List<CCsv.CPremiumUser> works = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername || !x.Information.ToLower().Contains(tb_search.Text.ToLower())).ToList();
+                List<CCsv.CPremiumUser> users = new CCsv().ReadCsv<CCsv.CPremiumUser>(FILEPATH).Where(x => x.Username == "" || x.Account != sLinkedinUsername || !x.Information.ToLower().Contains(tb_search.Text.ToLower())).ToList();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
-                    works.Add(GetLinkedin(i));
+                    users.Add(GetLinkedin(i));
                 }
-                new CCsv().SaveCsv<CCsv.CPremiumUser>(works, FILEPATH);
+                new CCsv().SaveCsv<CCsv.CPremiumUser>(users, FILEPATH);
             }
             catch (Exception ex)
             {
@@ -886,22 +884,20 @@ namespace Fresh_Lead_Generator.Control
                 return;
             }
             SaveFileDialog sfd = new SaveFileDialog();
-            string d = DateTime.Now.ToString("yyyy-MM-dd");
-            sfd.FileName = d + "- linkedin (LI Rapid Group Builder).csv";
+            sfd.FileName = DateTime.Now.ToString("yyyy-MM-dd") + "- linkedin (LI Rapid Group Builder).csv";
             sfd.Filter = "csv files|*.csv";
-            string filePath = "";
             if (sfd.ShowDialog() == DialogResult.OK)
             {
-                filePath = System.IO.Path.GetFullPath(sfd.FileName);
-                List<CCsv.CPremiumUser> works = new List<CCsv.CPremiumUser>();
+                string filePath = System.IO.Path.GetFullPath(sfd.FileName);
+                List<CCsv.CPremiumUser> users = new List<CCsv.CPremiumUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
-                        works.Add(GetLinkedin(i));
+                        users.Add(GetLinkedin(i));
                     }
                 }
-                new CCsv().SaveCsv<CCsv.CPremiumUser>(works, filePath);
+                new CCsv().SaveCsv<CCsv.CPremiumUser>(users, filePath);
             }
         }
 
@@ -909,7 +905,7 @@ namespace Fresh_Lead_Generator.Control
         /// Every resize starts a new thread that passes the current SearchDriver, which is null
         /// before the first search, to BrowserThread.
         /// </summary>
-        private void CYoutube_SizeChanged(object sender, EventArgs e)
+        private void UC_Premium_SizeChanged(object sender, EventArgs e)
         {
             Thread thr = new Thread(() =>
             {
@@ -922,10 +918,9 @@ namespace Fresh_Lead_Generator.Control
         /// Fills tb_message with the first template whose Subject equals the selected text and
         /// whose Social is "message". With no match, the previous text stays.
         /// </summary>
-        private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
+        private void cb_message_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messageList = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox Inbox_Login = new CCsv.Inbox();
             foreach (var item in messageList)
             {
                 if (item.Subject == cb_message.Text && item.Social == "message")
@@ -985,8 +980,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_group_start_Click(object sender, EventArgs e)
         {
-            CFormControl cForm = new CFormControl();
-            cForm.EventClick(btn_Event);
+            new CFormControl().EventClick(btn_Event);
             btn_group_start.Visible = false;
             btn_group_stop.Visible = true;
             groupThread = new ThreadStart(Group_Start);
@@ -1070,13 +1064,13 @@ namespace Fresh_Lead_Generator.Control
                                         // Types the body line by line, pressing Enter after each
                                         // line. A line followed by a blank one also gets a
                                         // newline, and the blank is skipped. On the last line,
-                                        // words[z + 1] is out of range, so the inner catch types
+                                        // messageLines[z + 1] is out of range, so the inner catch types
                                         // it with Enter. For example, "Hi\r\n\r\nThanks" splits
                                         // into ["Hi","","Thanks"]: "Hi" is sent with newline and
                                         // Enter, z jumps to 2, and "Thanks" is sent through the
                                         // catch.
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1085,19 +1079,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);
@@ -1133,8 +1127,8 @@ namespace Fresh_Lead_Generator.Control
                                     IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                     inputMessage.Clear();
                                     inputMessage.Click();
-                                    string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                    for (int z = 0; z < words.Length; z++)
+                                    string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                    for (int z = 0; z < messageLines.Length; z++)
                                     {
                                         try
                                         {
@@ -1143,19 +1137,19 @@ namespace Fresh_Lead_Generator.Control
                                             Thread.Sleep(500);
                                             try
                                             {
-                                                if (words[z + 1] == "")
+                                                if (messageLines[z + 1] == "")
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                     z = z + 1;
                                                 }
                                                 else
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
                                             }
                                             catch (Exception)
                                             {
-                                                inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                             }
 
                                             Thread.Sleep(500);
@@ -1200,8 +1194,8 @@ namespace Fresh_Lead_Generator.Control
                                         IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                         inputMessage.Clear();
                                         inputMessage.Click();
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1210,19 +1204,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);
@@ -1257,8 +1251,8 @@ namespace Fresh_Lead_Generator.Control
                                         IWebElement inputMessage = GroupDriver.FindElement(By.XPath("//div[@aria-label='Write a message…']"));
                                         inputMessage.Clear();
                                         inputMessage.Click();
-                                        string[] words = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
-                                        for (int z = 0; z < words.Length; z++)
+                                        string[] messageLines = tb_message.Text.Split(new[] { Environment.NewLine }, StringSplitOptions.None);
+                                        for (int z = 0; z < messageLines.Length; z++)
                                         {
                                             try
                                             {
@@ -1267,19 +1261,19 @@ namespace Fresh_Lead_Generator.Control
                                                 Thread.Sleep(500);
                                                 try
                                                 {
-                                                    if (words[z + 1] == "")
+                                                    if (messageLines[z + 1] == "")
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Environment.NewLine + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Environment.NewLine + Keys.Enter);
                                                         z = z + 1;
                                                     }
                                                     else
                                                     {
-                                                        inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                        inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                     }
                                                 }
                                                 catch (Exception)
                                                 {
-                                                    inputMessage.SendKeys(words[z] + Keys.Enter);
+                                                    inputMessage.SendKeys(messageLines[z] + Keys.Enter);
                                                 }
 
                                                 Thread.Sleep(500);
@@ -1409,10 +1403,10 @@ namespace Fresh_Lead_Generator.Control
             }
         }
         /// <summary>
-        /// Each edit saves the field immediately, and UC_Linkedin_Load restores it. The same
+        /// Each edit saves the field immediately, and UC_Premium_Load restores it. The same
         /// applies to the keyword, location, category and industry boxes below.
         /// </summary>
-        private void tb_users_TextChanged(object sender, EventArgs e)
+        private void tb_limit_TextChanged(object sender, EventArgs e)
         {
             registry.SetRegistry("premium_limit", tb_limit.Text);
         }
@@ -1461,8 +1455,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_invite_start_Click(object sender, EventArgs e)
         {
-            CFormControl cForm = new CFormControl();
-            cForm.EventClick(btn_Event);
+            new CFormControl().EventClick(btn_Event);
             btn_invite_start.Visible = false;
             btn_invite_stop.Visible = true;
             inviteThread = new ThreadStart(Invite_Start);
@@ -1547,7 +1540,6 @@ namespace Fresh_Lead_Generator.Control
         private void cb_invite_SelectedIndexChanged(object sender, EventArgs e)
         {
             List<CCsv.Inbox> messageList = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox Inbox_Login = new CCsv.Inbox();
             foreach (var item in messageList)
             {
                 if (item.Subject == cb_invite.Text && item.Social == "invite")
@@ -1601,12 +1593,12 @@ namespace Fresh_Lead_Generator.Control
             this.Image = new DataGridViewImageColumn();
             this.ImagePath = new DataGridViewTextBoxColumn();
             this.UserName = new DataGridViewTextBoxColumn();
-            this.Column5 = new DataGridViewTextBoxColumn();
+            this.Information = new DataGridViewTextBoxColumn();
             this.Email = new DataGridViewTextBoxColumn();
-            this.Column2 = new DataGridViewTextBoxColumn();
+            this.Phone = new DataGridViewTextBoxColumn();
             this.Url = new DataGridViewTextBoxColumn();
-            this.Column4 = new DataGridViewTextBoxColumn();
-            this.Column7 = new DataGridViewTextBoxColumn();
+            this.Influencers = new DataGridViewTextBoxColumn();
+            this.Account = new DataGridViewTextBoxColumn();
             this.btn_Event = new Button();
             this.tb_limit = new TextBox();
             this.tb_keyword = new TextBox();
@@ -1686,7 +1678,7 @@ namespace Fresh_Lead_Generator.Control
             this.c_linkedin.Name = "c_linkedin";
             this.c_linkedin.Size = new Size(187, 24);
             this.c_linkedin.TabIndex = 63;
-            this.c_linkedin.SelectedIndexChanged += new EventHandler(this.c_gmail_SelectedIndexChanged);
+            this.c_linkedin.SelectedIndexChanged += new EventHandler(this.c_linkedin_SelectedIndexChanged);
             // 
             // btn_Stop
             // 
@@ -1764,7 +1756,7 @@ namespace Fresh_Lead_Generator.Control
             this.cb_linkedin.Size = new Size(15, 14);
             this.cb_linkedin.TabIndex = 375;
             this.cb_linkedin.UseVisualStyleBackColor = true;
-            this.cb_linkedin.CheckedChanged += new EventHandler(this.cb_youtube_CheckedChanged);
+            this.cb_linkedin.CheckedChanged += new EventHandler(this.cb_linkedin_CheckedChanged);
             // 
             // dgv_linkedin
             // 
@@ -1788,12 +1780,12 @@ namespace Fresh_Lead_Generator.Control
             this.Image,
             this.ImagePath,
             this.UserName,
-            this.Column5,
+            this.Information,
             this.Email,
-            this.Column2,
+            this.Phone,
             this.Url,
-            this.Column4,
-            this.Column7});
+            this.Influencers,
+            this.Account});
             dataGridViewCellStyle3.Alignment = DataGridViewContentAlignment.MiddleCenter;
             dataGridViewCellStyle3.BackColor = SystemColors.Window;
             dataGridViewCellStyle3.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
@@ -1853,21 +1845,21 @@ namespace Fresh_Lead_Generator.Control
             this.UserName.Name = "UserName";
             this.UserName.Width = 120;
             // 
-            // Column5
+            // Information
             // 
-            this.Column5.HeaderText = "Information";
-            this.Column5.Name = "Column5";
-            this.Column5.Width = 360;
+            this.Information.HeaderText = "Information";
+            this.Information.Name = "Information";
+            this.Information.Width = 360;
             // 
             // Email
             // 
             this.Email.HeaderText = "Email";
             this.Email.Name = "Email";
             // 
-            // Column2
+            // Phone
             // 
-            this.Column2.HeaderText = "Phone";
-            this.Column2.Name = "Column2";
+            this.Phone.HeaderText = "Phone";
+            this.Phone.Name = "Phone";
             // 
             // Url
             // 
@@ -1875,17 +1867,17 @@ namespace Fresh_Lead_Generator.Control
             this.Url.Name = "Url";
             this.Url.Width = 400;
             // 
-            // Column4
+            // Influencers
             // 
-            this.Column4.HeaderText = "Influencers";
-            this.Column4.Name = "Column4";
-            this.Column4.Visible = false;
+            this.Influencers.HeaderText = "Influencers";
+            this.Influencers.Name = "Influencers";
+            this.Influencers.Visible = false;
             // 
-            // Column7
+            // Account
             // 
-            this.Column7.HeaderText = "Account";
-            this.Column7.Name = "Column7";
-            this.Column7.Visible = false;
+            this.Account.HeaderText = "Account";
+            this.Account.Name = "Account";
+            this.Account.Visible = false;
             // 
             // btn_Event
             // 
@@ -1904,7 +1896,7 @@ namespace Fresh_Lead_Generator.Control
             this.tb_limit.Size = new Size(54, 20);
             this.tb_limit.TabIndex = 404;
             this.tb_limit.Text = "1000";
-            this.tb_limit.TextChanged += new EventHandler(this.tb_users_TextChanged);
+            this.tb_limit.TextChanged += new EventHandler(this.tb_limit_TextChanged);
             // 
             // tb_keyword
             // 
@@ -1953,7 +1945,7 @@ namespace Fresh_Lead_Generator.Control
             this.cb_message.Name = "cb_message";
             this.cb_message.Size = new Size(94, 24);
             this.cb_message.TabIndex = 63;
-            this.cb_message.SelectedIndexChanged += new EventHandler(this.comboBox_Message_SelectedIndexChanged);
+            this.cb_message.SelectedIndexChanged += new EventHandler(this.cb_message_SelectedIndexChanged);
             // 
             // btn_group_stop
             // 
@@ -2399,8 +2391,8 @@ namespace Fresh_Lead_Generator.Control
             this.Controls.Add(this.groupBox4);
             this.Name = "UC_Premium";
             this.Size = new Size(1060, 633);
-            this.Load += new EventHandler(this.UC_Linkedin_Load);
-            this.SizeChanged += new EventHandler(this.CYoutube_SizeChanged);
+            this.Load += new EventHandler(this.UC_Premium_Load);
+            this.SizeChanged += new EventHandler(this.UC_Premium_SizeChanged);
             ((ISupportInitialize)this.pictureBox5).EndInit();
             this.groupBox4.ResumeLayout(false);
             ((ISupportInitialize)this.btn_Stop).EndInit();

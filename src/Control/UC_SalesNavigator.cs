@@ -550,16 +550,16 @@ namespace Fresh_Lead_Generator.Control
         /// Clicks the first descendant of the matched element that accepts a click and then waits
         /// 1s; descendants that throw on Click are passed over.
         /// </summary>
-        private void salesbuttonClick(IWebDriver driver, string element)
+        private void salesbuttonClick(IWebDriver driver, string xpath)
         {
             try
             {
-                IReadOnlyCollection<IWebElement> monthniow = navigator.FindElements(By.XPath(element + "//*"));
-                foreach (var element1 in monthniow)
+                IReadOnlyCollection<IWebElement> descendants = navigator.FindElements(By.XPath(xpath + "//*"));
+                foreach (var descendant in descendants)
                 {
                     try
                     {
-                        element1.Click();
+                        descendant.Click();
                         Thread.Sleep(1000);
                         break;
                     }

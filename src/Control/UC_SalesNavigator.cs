@@ -1166,7 +1166,7 @@ namespace Fresh_Lead_Generator.Control
                                 // The grid add and CSV append run on a new thread per lead, so
                                 // scraping does not wait for them, and count grows before that
                                 // thread finishes.
-                                Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, url, "", mapGroup.Name, mapGroup.Group));
+                                Thread peopleThread = new Thread(() => PeopleGridThread(name, title, email, phone, location, conn, url, "", mapGroup.Name, mapGroup.Group));
                                 peopleThread.Start();
                                 count = count + 1;
                             }
@@ -1209,7 +1209,7 @@ namespace Fresh_Lead_Generator.Control
         /// Current scraper. It collapses the filter panel, then loops over result pages. For each
         /// of up to 25 positions it reads the card, derives the title, filters by checkName and the
         /// premium box, optionally records group membership, looks up contact details in a second
-        /// driver, hands the lead to PeopleGirdThread and, with cb_message on, sends a message. The
+        /// driver, hands the lead to PeopleGridThread and, with cb_message on, sends a message. The
         /// loop has no exit of its own; Search_Stop ends it.
         /// </summary>
         private void getConnection(IWebDriver driver)
@@ -1376,7 +1376,7 @@ namespace Fresh_Lead_Generator.Control
 
                                     //Main
                                     string leadUrl = url;
-                                    Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, leadUrl, "", mapGroup.Name, mapGroup.Group));
+                                    Thread peopleThread = new Thread(() => PeopleGridThread(name, title, email, phone, location, conn, leadUrl, "", mapGroup.Name, mapGroup.Group));
                                     // Started after the lookup, so the grid row and CSV record
                                     // carry the looked-up email and phone. leadUrl keeps the
                                     // URL that the message step below rewrites.
@@ -1681,7 +1681,7 @@ namespace Fresh_Lead_Generator.Control
         /// shows it in the grid and appends it to Navigator.csv. Both scrapers pass an empty
         /// invite, so new leads start with no status words.
         /// </summary>
-        private void PeopleGirdThread(string name, string title, string email, string phone, string location, string conn, string url, string invite, string group, string link)
+        private void PeopleGridThread(string name, string title, string email, string phone, string location, string conn, string url, string invite, string group, string link)
         {
             try
             {
@@ -2023,10 +2023,10 @@ namespace Fresh_Lead_Generator.Control
                                 if (!invite.Contains("Success"))
                                 {
                                     string messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                    string[] resulet = wb.SalesConnect(message, username, name, messages, url);
+                                    string[] result = wb.SalesConnect(message, username, name, messages, url);
                                     // lb_invite_send is bumped here for immediate feedback;
                                     // setSentNumber later recomputes it from the grid.
-                                    if (resulet[0] == "Success")
+                                    if (result[0] == "Success")
                                     {
                                         try
                                         {
@@ -2036,10 +2036,10 @@ namespace Fresh_Lead_Generator.Control
                                         {
                                         }
                                     }
-                                    invite += resulet[0];
+                                    invite += result[0];
                                     dataGridView_Contact.Rows[i].Cells[9].Value = invite;
                                     //Update CSV
-                                    updateCSV(name, invite, resulet[1]);
+                                    updateCSV(name, invite, result[1]);
                                     // fc.FormWait(90, 90) follows each attempted send, but not the
                                     // first-degree skips.
                                     new Classes.CFormControl().FormWait(90, 90);

@@ -63,7 +63,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private ThreadStart msgThread;
         private Thread msgThread_Thread;
-        private IWebDriver message;
+        private IWebDriver messageDriver;
 
         /// <summary>
         /// Relative paths resolve against the process working directory, so the data folder has to
@@ -282,7 +282,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {
@@ -1956,7 +1956,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {
@@ -1982,8 +1982,8 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < dataGridView_Contact.RowCount; i++)
@@ -1998,18 +1998,18 @@ namespace Fresh_Lead_Generator.Control
                             string invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString();
                             if (!invite.Contains("Success"))
                             {
-                                message.Navigate().GoToUrl(url);
+                                messageDriver.Navigate().GoToUrl(url);
                                 Thread.Sleep(5000);
                                 string typeconn = "";
                                 try
                                 {
-                                    typeconn = message.FindElement(By.XPath("//div[@class='info-container']//div//div//abbr")).Text;
+                                    typeconn = messageDriver.FindElement(By.XPath("//div[@class='info-container']//div//div//abbr")).Text;
                                 }
                                 catch (Exception ep)
                                 {
                                     try
                                     {
-                                        typeconn = message.FindElement(By.XPath("//span[@class='label-16dp block']")).Text;
+                                        typeconn = messageDriver.FindElement(By.XPath("//span[@class='label-16dp block']")).Text;
                                     }
                                     catch (Exception ex)
                                     {
@@ -2023,7 +2023,7 @@ namespace Fresh_Lead_Generator.Control
                                 if (!invite.Contains("Success"))
                                 {
                                     string messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                    string[] result = wb.SalesConnect(message, username, name, messages, url);
+                                    string[] result = wb.SalesConnect(messageDriver, username, name, messages, url);
                                     // lb_invite_send is bumped here for immediate feedback;
                                     // setSentNumber later recomputes it from the grid.
                                     if (result[0] == "Success")
@@ -2068,10 +2068,10 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
-                message.Navigate().GoToUrl("https://www.linkedin.com/mynetwork/import-contacts/iwe/");
+                messageDriver.Navigate().GoToUrl("https://www.linkedin.com/mynetwork/import-contacts/iwe/");
                 Thread.Sleep(1000);
                 string allmail = "";
                 for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
@@ -2083,9 +2083,9 @@ namespace Fresh_Lead_Generator.Control
                             allmail += sales.Email + ",";
                     }
                 }
-                message.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(allmail);
+                messageDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(allmail);
                 Thread.Sleep(1000);
-                message.FindElement(By.Id("send-iwe")).Click();
+                messageDriver.FindElement(By.Id("send-iwe")).Click();
                 new Classes.CFormControl().FormWait(20, 20);
             }
             catch (Exception ep)
@@ -2293,8 +2293,8 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < dataGridView_Contact.RowCount; i++)
@@ -2328,7 +2328,7 @@ namespace Fresh_Lead_Generator.Control
                                             // the public profile form, cut at the first comma.
                                             url = url.Split(',')[0].Replace("sales/people", "in");
                                             url = url.Split(',')[0].Replace("sales/lead", "in");
-                                            message.Navigate().GoToUrl(url);
+                                            messageDriver.Navigate().GoToUrl(url);
                                             Thread.Sleep(1000);
                                             //find email
                                             if (cb_email.Checked)
@@ -2336,7 +2336,7 @@ namespace Fresh_Lead_Generator.Control
                                                 // Without an email in cell 4, the one FindEmail
                                                 // finds on the profile is used.
                                                 if (email == "")
-                                                    email = wb.FindEmail(message);
+                                                    email = wb.FindEmail(messageDriver);
                                                 if (email != "")
                                                 {
                                                     dataGridView_Contact.Rows[i].Cells[4].Value = email;
@@ -2344,12 +2344,12 @@ namespace Fresh_Lead_Generator.Control
                                                 }
                                             }
                                             String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                            wb.SendServiceMessage(message, name, messages, cb_inmail.Checked);
+                                            wb.SendServiceMessage(messageDriver, name, messages, cb_inmail.Checked);
                                         }
                                         else
                                         {
                                             string messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                            wb.GroupMessage(message, grouplink, name, messages);
+                                            wb.GroupMessage(messageDriver, grouplink, name, messages);
                                         }
                                         // Message is appended only when the send calls return
                                         // without throwing; for example a status of Success
@@ -2404,7 +2404,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {

@@ -330,7 +330,6 @@ namespace Fresh_Lead_Generator.Control
             // Invite, message rows for Group Message and Open Profiles. When nothing matches,
             // tb_message keeps its previous text.
             List<Fresh_Lead_Generator.Classes.CCsv.Inbox> collection = new Classes.CCsv().ReadCsv<Fresh_Lead_Generator.Classes.CCsv.Inbox>(MESSAGEPATH);
-            Fresh_Lead_Generator.Classes.CCsv.Inbox csvManager = new Classes.CCsv.Inbox();
             foreach (Fresh_Lead_Generator.Classes.CCsv.Inbox inbox in collection)
             {
                 if (inbox.Subject == comboBox_Message.Text && inbox.Social == "invite" && cb_type.Text == "Invite")

@@ -1580,10 +1580,10 @@ namespace Fresh_Lead_Generator.Control
         /// match, or the name in the do-not-contact text. The archive and contact files are read
         /// again on every call, and a read failure skips that rule instead of rejecting the lead.
         /// </summary>
-        private bool checkName(string url, string name, string checkstr)
+        private bool checkName(string url, string name, string cardText)
         {
             //Check Viewed
-            if (checkstr.Contains("Viewed") && !checkBox_view.Checked)
+            if (cardText.Contains("Viewed") && !checkBox_view.Checked)
                 return false;
 
             //Check Grid
@@ -1598,8 +1598,8 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 // Compares each archived record's Name field with the lead's name.
-                var res1 = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Name == name).ToList();
-                if (res1.Count > 0)
+                var archivedByName = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Name == name).ToList();
+                if (archivedByName.Count > 0)
                     return false;
             }
             catch (Exception ep)
@@ -1609,8 +1609,8 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 // Rejects when any archived record's URL equals the scraped url exactly.
-                var res = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.URL == url).ToList();
-                if (res.Count > 0)
+                var archivedByUrl = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.URL == url).ToList();
+                if (archivedByUrl.Count > 0)
                     return false;
             }
             catch (Exception ep)
@@ -1621,8 +1621,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 // Plain case-insensitive substring test on the whole file, which needs no
                 // particular format: a file containing ann lee anywhere rejects the name Ann Lee.
-                var msg = File.ReadAllText(_ContactPath);
-                if (msg.ToLower().Contains(name.ToLower()))
+                var doNotContact = File.ReadAllText(_ContactPath);
+                if (doNotContact.ToLower().Contains(name.ToLower()))
                     return false;
             }
             catch (Exception ep)

@@ -1239,26 +1239,26 @@ namespace Fresh_Lead_Generator.Control
                             // Cards are addressed by 1-based XPath position among the flex-column
                             // divs.
                             string xpath = "(//div[@class='flex flex-column'])[" + i.ToString() + "]";
-                            IWebElement cssname = null;
+                            IWebElement nameLink = null;
                             // Two link markups for the lead name are tried, and the second wins
-                            // when both exist. When neither exists, cssname stays null, the name
+                            // when both exist. When neither exists, nameLink stays null, the name
                             // read below throws, and this position is skipped.
                             try
                             {
-                                cssname = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_profile_via_result_name']"));
+                                nameLink = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_profile_via_result_name']"));
                             }
                             catch (Exception ep)
                             {
                             }
                             try
                             {
-                                cssname = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_lead_panel_via_search_lead_name']"));
+                                nameLink = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_lead_panel_via_search_lead_name']"));
                             }
                             catch (Exception ep)
                             {
                             }
-                            string name = cssname.Text;
-                            string url = cssname.GetAttribute("href");
+                            string name = nameLink.Text;
+                            string url = nameLink.GetAttribute("href");
                             string title = "";
                             string location = "";
                             try
@@ -1297,8 +1297,8 @@ namespace Fresh_Lead_Generator.Control
                             // lines are name, degree, badge, VP Sales, Acme yields VP Sales and
                             // Acme joined by a newline. checkName receives this title, so its
                             // Viewed test only sees lines from the fourth onward.
-                            String[] tmp = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Skip(3).ToArray();
-                            title = string.Join(Environment.NewLine, tmp);
+                            String[] titleLines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Skip(3).ToArray();
+                            title = string.Join(Environment.NewLine, titleLines);
                             
                             try
                             {
@@ -1659,8 +1659,8 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(2000);
                 driver.FindElement(By.XPath("//button[@class='contact-info-button']")).Click();
                 Thread.Sleep(2000);
-                var email1 = driver.FindElement(By.XPath("//div[@class='more-info-tray']")).Text;
-                email = new Classes.CFormControl().SearchEmail(email1);
+                var trayText = driver.FindElement(By.XPath("//div[@class='more-info-tray']")).Text;
+                email = new Classes.CFormControl().SearchEmail(trayText);
             }
             catch (Exception ep)
             {

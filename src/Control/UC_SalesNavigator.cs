@@ -1061,7 +1061,7 @@ namespace Fresh_Lead_Generator.Control
         /// position. The loop ends only through Search_Stop, which is called when the limit is
         /// reached or the next-page button cannot be clicked.
         /// </summary>
-        private void getConnection1(IWebDriver driver)
+        private void getConnectionFromLockups(IWebDriver driver)
         {
             int count = 0;
             int limit_count = int.Parse(textBox_Limit.Text);
@@ -1092,7 +1092,7 @@ namespace Fresh_Lead_Generator.Control
                 {
                     wb.PageScrollDown(driver);
                     Thread.Sleep(1000);
-                    var iwelements = driver.FindElements(By.XPath("//section[@class='result-lockup']"));
+                    var lockups = driver.FindElements(By.XPath("//section[@class='result-lockup']"));
                     // Cards are addressed by 1-based XPath position, so i runs from 1 to 25.
                     // Positions beyond the cards on the page throw, and the exception message is
                     // written to the console.
@@ -1447,7 +1447,7 @@ namespace Fresh_Lead_Generator.Control
                 catch (Exception ep)
                 {
                     // Any page-level error also ends the search here, whereas the outer catch of
-                    // getConnection1 keeps looping.
+                    // getConnectionFromLockups keeps looping.
                     Search_Stop();
                 }
             }

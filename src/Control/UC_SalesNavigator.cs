@@ -1342,16 +1342,16 @@ namespace Fresh_Lead_Generator.Control
                                         // after the first comma is dropped, and sales/people or
                                         // sales/lead becomes in. For example, a path like
                                         // sales/lead/ABC,NAME,xyz becomes in/ABC.
-                                        var linkedin = url.Split(',')[0];
-                                        linkedin = linkedin.Replace("sales/people", "in");
-                                        linkedin = linkedin.Replace("sales/lead", "in");
+                                        var profileUrl = url.Split(',')[0];
+                                        profileUrl = profileUrl.Replace("sales/people", "in");
+                                        profileUrl = profileUrl.Replace("sales/lead", "in");
                                         // A separate driver is created for every kept lead and
                                         // quit once the lookup call returns or is cut short.
                                         hideNavigator = wb.GoogleChromeHide();
                                         Classes.CCsv.CSearchResult info;
                                         try
                                         {
-                                            info = ae.UploadAeroleadsNewTab(driver, hideNavigator, linkedin, name);
+                                            info = ae.UploadAeroleadsNewTab(driver, hideNavigator, profileUrl, name);
                                         }
                                         finally
                                         {
@@ -1794,25 +1794,25 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     path = System.IO.Path.GetFullPath(save.FileName);
-                    List<Classes.CCsv.SalesNavigator> salesNavigator = new List<Classes.CCsv.SalesNavigator>();
+                    List<Classes.CCsv.SalesNavigator> leads = new List<Classes.CCsv.SalesNavigator>();
                     for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dataGridView_Contact.Rows[i].Cells[0].Value))
                         {
                             try
                             {
-                                var linkedin = GetSalesNavigator(i);
-                                linkedin.URL = linkedin.URL.Split(',')[0];
-                                linkedin.URL = linkedin.URL.Replace("sales/people", "in");
-                                linkedin.URL = linkedin.URL.Replace("sales/lead", "in");
-                                salesNavigator.Add(linkedin);
+                                var lead = GetSalesNavigator(i);
+                                lead.URL = lead.URL.Split(',')[0];
+                                lead.URL = lead.URL.Replace("sales/people", "in");
+                                lead.URL = lead.URL.Replace("sales/lead", "in");
+                                leads.Add(lead);
                             }
                             catch (Exception ep)
                             {
                             }
                         }
                     }
-                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(salesNavigator, path);
+                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(leads, path);
                 }
                 catch (Exception ep)
                 {
@@ -1827,7 +1827,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private Classes.CCsv.SalesNavigator GetSalesNavigator(int i)
         {
-            Classes.CCsv.SalesNavigator linkedin = new Classes.CCsv.SalesNavigator
+            Classes.CCsv.SalesNavigator lead = new Classes.CCsv.SalesNavigator
             {
                 Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                 Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
@@ -1841,7 +1841,7 @@ namespace Fresh_Lead_Generator.Control
                 GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                 Username = username
             };
-            return linkedin;
+            return lead;
         }
 
         private void btn_Delete_Click(object sender, EventArgs e)
@@ -2447,14 +2447,14 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     path = System.IO.Path.GetFullPath(save.FileName);
-                    List<Classes.CCsv.SalesNavigator> salesNavigator = new List<Classes.CCsv.SalesNavigator>();
+                    List<Classes.CCsv.SalesNavigator> leads = new List<Classes.CCsv.SalesNavigator>();
                     for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dataGridView_Contact.Rows[i].Cells[0].Value))
                         {
                             try
                             {
-                                Classes.CCsv.SalesNavigator linkedin = new Classes.CCsv.SalesNavigator
+                                Classes.CCsv.SalesNavigator lead = new Classes.CCsv.SalesNavigator
                                 {
                                     Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                                     Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
@@ -2468,16 +2468,16 @@ namespace Fresh_Lead_Generator.Control
                                     GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                                     Username = username
                                 };
-                                salesNavigator.Add(linkedin);
+                                leads.Add(lead);
                             }
                             catch (Exception ep)
                             {
                             }
                         }
                     }
-                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(salesNavigator, path);
+                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(leads, path);
                     //Save contact list
-                    new Classes.CCsv().AppendCsv<Classes.CCsv.SalesNavigator>(salesNavigator, archivePath);
+                    new Classes.CCsv().AppendCsv<Classes.CCsv.SalesNavigator>(leads, archivePath);
                 }
                 catch (Exception ep)
                 {

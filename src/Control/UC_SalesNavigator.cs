@@ -1463,25 +1463,25 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                SmtpClient s = new SmtpClient();
+                SmtpClient client = new SmtpClient();
                 //The port used by the smtp server
-                s.Port = int.Parse(smtp.Port);
+                client.Port = int.Parse(smtp.Port);
                 //Your mail smtp server host or IP
-                s.Host = smtp.SMTP;
+                client.Host = smtp.SMTP;
                 // SSL is switched on only when Encrypted is exactly SSL; any other value leaves
                 // EnableSsl false.
                 if (smtp.Encrypted == "SSL")
-                    s.EnableSsl = true;
+                    client.EnableSsl = true;
                 // Auth must read True or False, or Convert.ToBoolean throws and nothing is sent.
                 // Credentials is assigned after UseDefaultCredentials, so the account's email and
                 // password are the credentials in effect either way.
-                s.UseDefaultCredentials = Convert.ToBoolean(smtp.Auth);
-                s.Credentials = new NetworkCredential(smtp.Email, smtp.Password);
+                client.UseDefaultCredentials = Convert.ToBoolean(smtp.Auth);
+                client.Credentials = new NetworkCredential(smtp.Email, smtp.Password);
                 String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
                 MailMessage mailMessage = new MailMessage(smtp.Email, email, comboBox_Message.Text, messages);
                 mailMessage.BodyEncoding = UTF8Encoding.UTF8;
                 mailMessage.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
-                s.Send(mailMessage);
+                client.Send(mailMessage);
             }
             catch (Exception ep)
             {

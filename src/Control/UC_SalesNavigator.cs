@@ -869,13 +869,13 @@ namespace Fresh_Lead_Generator.Control
                     {
                         try
                         {
-                            var count = dataGridView_Company.Rows[i].Cells[1].Value.ToString();
+                            var headcount = dataGridView_Company.Rows[i].Cells[1].Value.ToString();
                             var list = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Company headcount filter')]"));
                             foreach (var element in list)
                             {
                                 try
                                 {
-                                    if (element.Text.Contains(count))
+                                    if (element.Text.Contains(headcount))
                                     {
                                         element.Click();
                                         Thread.Sleep(500);
@@ -1906,11 +1906,11 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private bool checkFemale(string name)
         {
-            string[] names = System.IO.File.ReadAllLines("data/female.txt");
+            string[] femaleNames = System.IO.File.ReadAllLines("data/female.txt");
             var firstname = name.ToLower().Split(' ')[0];
-            foreach (var check in names)
+            foreach (var femaleName in femaleNames)
             {
-                if (check == firstname)
+                if (femaleName == firstname)
                     return true;
             }
             return false;

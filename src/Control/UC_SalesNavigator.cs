@@ -795,11 +795,11 @@ namespace Fresh_Lead_Generator.Control
                             // list is read again for every checked row and the label is matched
                             // case-insensitively; for example the row Manager clicks the first
                             // option whose lowercased text contains manager.
-                            var lists = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Seniority level filter')]"));
-                            for (int e = 0; e < lists.Count; e++)
-                                if (lists[e].Text.ToLower().Contains(dataGridView_Seniority.Rows[i].Cells[1].Value.ToString().ToLower()))
+                            var options = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Seniority level filter')]"));
+                            for (int j = 0; j < options.Count; j++)
+                                if (options[j].Text.ToLower().Contains(dataGridView_Seniority.Rows[i].Cells[1].Value.ToString().ToLower()))
                                 {
-                                    lists[e].Click();
+                                    options[j].Click();
                                     break;
                                 }
                             Thread.Sleep(500);
@@ -975,12 +975,12 @@ namespace Fresh_Lead_Generator.Control
                         Thread.Sleep(500);
                     }
                     Thread.Sleep(2000);
-                    var lists = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Groups filter')]"));
-                    for (int i = 0; i < lists.Count; i++)
+                    var options = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Groups filter')]"));
+                    for (int i = 0; i < options.Count; i++)
                     {
-                        if (lists[i].Text == mapGroup.Name)
+                        if (options[i].Text == mapGroup.Name)
                         {
-                            lists[i].Click();
+                            options[i].Click();
                             break;
                         }
                     }

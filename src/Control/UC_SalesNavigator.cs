@@ -63,7 +63,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private ThreadStart msgThread;
         private Thread msgThread_Thread;
-        private IWebDriver message;
+        private IWebDriver messageDriver;
 
         /// <summary>
         /// Relative paths resolve against the process working directory, so the data folder has to
@@ -282,7 +282,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {
@@ -330,7 +330,6 @@ namespace Fresh_Lead_Generator.Control
             // Invite, message rows for Group Message and Open Profiles. When nothing matches,
             // tb_message keeps its previous text.
             List<Fresh_Lead_Generator.Classes.CCsv.Inbox> collection = new Classes.CCsv().ReadCsv<Fresh_Lead_Generator.Classes.CCsv.Inbox>(MESSAGEPATH);
-            Fresh_Lead_Generator.Classes.CCsv.Inbox csvManager = new Classes.CCsv.Inbox();
             foreach (Fresh_Lead_Generator.Classes.CCsv.Inbox inbox in collection)
             {
                 if (inbox.Subject == comboBox_Message.Text && inbox.Social == "invite" && cb_type.Text == "Invite")
@@ -550,16 +549,16 @@ namespace Fresh_Lead_Generator.Control
         /// Clicks the first descendant of the matched element that accepts a click and then waits
         /// 1s; descendants that throw on Click are passed over.
         /// </summary>
-        private void salesbuttonClick(IWebDriver driver, string element)
+        private void salesbuttonClick(IWebDriver driver, string xpath)
         {
             try
             {
-                IReadOnlyCollection<IWebElement> monthniow = navigator.FindElements(By.XPath(element + "//*"));
-                foreach (var element1 in monthniow)
+                IReadOnlyCollection<IWebElement> descendants = navigator.FindElements(By.XPath(xpath + "//*"));
+                foreach (var descendant in descendants)
                 {
                     try
                     {
-                        element1.Click();
+                        descendant.Click();
                         Thread.Sleep(1000);
                         break;
                     }
@@ -796,11 +795,11 @@ namespace Fresh_Lead_Generator.Control
                             // list is read again for every checked row and the label is matched
                             // case-insensitively; for example the row Manager clicks the first
                             // option whose lowercased text contains manager.
-                            var lists = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Seniority level filter')]"));
-                            for (int e = 0; e < lists.Count; e++)
-                                if (lists[e].Text.ToLower().Contains(dataGridView_Seniority.Rows[i].Cells[1].Value.ToString().ToLower()))
+                            var options = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Seniority level filter')]"));
+                            for (int j = 0; j < options.Count; j++)
+                                if (options[j].Text.ToLower().Contains(dataGridView_Seniority.Rows[i].Cells[1].Value.ToString().ToLower()))
                                 {
-                                    lists[e].Click();
+                                    options[j].Click();
                                     break;
                                 }
                             Thread.Sleep(500);
@@ -870,13 +869,13 @@ namespace Fresh_Lead_Generator.Control
                     {
                         try
                         {
-                            var count = dataGridView_Company.Rows[i].Cells[1].Value.ToString();
+                            var headcount = dataGridView_Company.Rows[i].Cells[1].Value.ToString();
                             var list = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Company headcount filter')]"));
                             foreach (var element in list)
                             {
                                 try
                                 {
-                                    if (element.Text.Contains(count))
+                                    if (element.Text.Contains(headcount))
                                     {
                                         element.Click();
                                         Thread.Sleep(500);
@@ -976,12 +975,12 @@ namespace Fresh_Lead_Generator.Control
                         Thread.Sleep(500);
                     }
                     Thread.Sleep(2000);
-                    var lists = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Groups filter')]"));
-                    for (int i = 0; i < lists.Count; i++)
+                    var options = navigator.FindElements(By.XPath("//li[contains(@aria-label, 'in Groups filter')]"));
+                    for (int i = 0; i < options.Count; i++)
                     {
-                        if (lists[i].Text == mapGroup.Name)
+                        if (options[i].Text == mapGroup.Name)
                         {
-                            lists[i].Click();
+                            options[i].Click();
                             break;
                         }
                     }
@@ -1062,7 +1061,7 @@ namespace Fresh_Lead_Generator.Control
         /// position. The loop ends only through Search_Stop, which is called when the limit is
         /// reached or the next-page button cannot be clicked.
         /// </summary>
-        private void getConnection1(IWebDriver driver)
+        private void getConnectionFromLockups(IWebDriver driver)
         {
             int count = 0;
             int limit_count = int.Parse(textBox_Limit.Text);
@@ -1093,7 +1092,7 @@ namespace Fresh_Lead_Generator.Control
                 {
                     wb.PageScrollDown(driver);
                     Thread.Sleep(1000);
-                    var iwelements = driver.FindElements(By.XPath("//section[@class='result-lockup']"));
+                    var lockups = driver.FindElements(By.XPath("//section[@class='result-lockup']"));
                     // Cards are addressed by 1-based XPath position, so i runs from 1 to 25.
                     // Positions beyond the cards on the page throw, and the exception message is
                     // written to the console.
@@ -1166,7 +1165,7 @@ namespace Fresh_Lead_Generator.Control
                                 // The grid add and CSV append run on a new thread per lead, so
                                 // scraping does not wait for them, and count grows before that
                                 // thread finishes.
-                                Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, url, "", mapGroup.Name, mapGroup.Group));
+                                Thread peopleThread = new Thread(() => PeopleGridThread(name, title, email, phone, location, conn, url, "", mapGroup.Name, mapGroup.Group));
                                 peopleThread.Start();
                                 count = count + 1;
                             }
@@ -1209,7 +1208,7 @@ namespace Fresh_Lead_Generator.Control
         /// Current scraper. It collapses the filter panel, then loops over result pages. For each
         /// of up to 25 positions it reads the card, derives the title, filters by checkName and the
         /// premium box, optionally records group membership, looks up contact details in a second
-        /// driver, hands the lead to PeopleGirdThread and, with cb_message on, sends a message. The
+        /// driver, hands the lead to PeopleGridThread and, with cb_message on, sends a message. The
         /// loop has no exit of its own; Search_Stop ends it.
         /// </summary>
         private void getConnection(IWebDriver driver)
@@ -1240,26 +1239,26 @@ namespace Fresh_Lead_Generator.Control
                             // Cards are addressed by 1-based XPath position among the flex-column
                             // divs.
                             string xpath = "(//div[@class='flex flex-column'])[" + i.ToString() + "]";
-                            IWebElement cssname = null;
+                            IWebElement nameLink = null;
                             // Two link markups for the lead name are tried, and the second wins
-                            // when both exist. When neither exists, cssname stays null, the name
+                            // when both exist. When neither exists, nameLink stays null, the name
                             // read below throws, and this position is skipped.
                             try
                             {
-                                cssname = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_profile_via_result_name']"));
+                                nameLink = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_profile_via_result_name']"));
                             }
                             catch (Exception ep)
                             {
                             }
                             try
                             {
-                                cssname = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_lead_panel_via_search_lead_name']"));
+                                nameLink = driver.FindElement(By.XPath(xpath + "//a[@data-control-name='view_lead_panel_via_search_lead_name']"));
                             }
                             catch (Exception ep)
                             {
                             }
-                            string name = cssname.Text;
-                            string url = cssname.GetAttribute("href");
+                            string name = nameLink.Text;
+                            string url = nameLink.GetAttribute("href");
                             string title = "";
                             string location = "";
                             try
@@ -1298,8 +1297,8 @@ namespace Fresh_Lead_Generator.Control
                             // lines are name, degree, badge, VP Sales, Acme yields VP Sales and
                             // Acme joined by a newline. checkName receives this title, so its
                             // Viewed test only sees lines from the fourth onward.
-                            String[] tmp = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Skip(3).ToArray();
-                            title = string.Join(Environment.NewLine, tmp);
+                            String[] titleLines = text.Split(new string[] { Environment.NewLine }, StringSplitOptions.None).Skip(3).ToArray();
+                            title = string.Join(Environment.NewLine, titleLines);
                             
                             try
                             {
@@ -1343,16 +1342,16 @@ namespace Fresh_Lead_Generator.Control
                                         // after the first comma is dropped, and sales/people or
                                         // sales/lead becomes in. For example, a path like
                                         // sales/lead/ABC,NAME,xyz becomes in/ABC.
-                                        var linkedin = url.Split(',')[0];
-                                        linkedin = linkedin.Replace("sales/people", "in");
-                                        linkedin = linkedin.Replace("sales/lead", "in");
+                                        var profileUrl = url.Split(',')[0];
+                                        profileUrl = profileUrl.Replace("sales/people", "in");
+                                        profileUrl = profileUrl.Replace("sales/lead", "in");
                                         // A separate driver is created for every kept lead and
                                         // quit once the lookup call returns or is cut short.
                                         hideNavigator = wb.GoogleChromeHide();
                                         Classes.CCsv.CSearchResult info;
                                         try
                                         {
-                                            info = ae.UploadAeroleadsNewTab(driver, hideNavigator, linkedin, name);
+                                            info = ae.UploadAeroleadsNewTab(driver, hideNavigator, profileUrl, name);
                                         }
                                         finally
                                         {
@@ -1376,7 +1375,7 @@ namespace Fresh_Lead_Generator.Control
 
                                     //Main
                                     string leadUrl = url;
-                                    Thread peopleThread = new Thread(() => PeopleGirdThread(name, title, email, phone, location, conn, leadUrl, "", mapGroup.Name, mapGroup.Group));
+                                    Thread peopleThread = new Thread(() => PeopleGridThread(name, title, email, phone, location, conn, leadUrl, "", mapGroup.Name, mapGroup.Group));
                                     // Started after the lookup, so the grid row and CSV record
                                     // carry the looked-up email and phone. leadUrl keeps the
                                     // URL that the message step below rewrites.
@@ -1448,7 +1447,7 @@ namespace Fresh_Lead_Generator.Control
                 catch (Exception ep)
                 {
                     // Any page-level error also ends the search here, whereas the outer catch of
-                    // getConnection1 keeps looping.
+                    // getConnectionFromLockups keeps looping.
                     Search_Stop();
                 }
             }
@@ -1464,25 +1463,25 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                SmtpClient s = new SmtpClient();
+                SmtpClient client = new SmtpClient();
                 //The port used by the smtp server
-                s.Port = int.Parse(smtp.Port);
+                client.Port = int.Parse(smtp.Port);
                 //Your mail smtp server host or IP
-                s.Host = smtp.SMTP;
+                client.Host = smtp.SMTP;
                 // SSL is switched on only when Encrypted is exactly SSL; any other value leaves
                 // EnableSsl false.
                 if (smtp.Encrypted == "SSL")
-                    s.EnableSsl = true;
+                    client.EnableSsl = true;
                 // Auth must read True or False, or Convert.ToBoolean throws and nothing is sent.
                 // Credentials is assigned after UseDefaultCredentials, so the account's email and
                 // password are the credentials in effect either way.
-                s.UseDefaultCredentials = Convert.ToBoolean(smtp.Auth);
-                s.Credentials = new NetworkCredential(smtp.Email, smtp.Password);
+                client.UseDefaultCredentials = Convert.ToBoolean(smtp.Auth);
+                client.Credentials = new NetworkCredential(smtp.Email, smtp.Password);
                 String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
                 MailMessage mailMessage = new MailMessage(smtp.Email, email, comboBox_Message.Text, messages);
                 mailMessage.BodyEncoding = UTF8Encoding.UTF8;
                 mailMessage.DeliveryNotificationOptions = DeliveryNotificationOptions.OnFailure;
-                s.Send(mailMessage);
+                client.Send(mailMessage);
             }
             catch (Exception ep)
             {
@@ -1581,10 +1580,10 @@ namespace Fresh_Lead_Generator.Control
         /// match, or the name in the do-not-contact text. The archive and contact files are read
         /// again on every call, and a read failure skips that rule instead of rejecting the lead.
         /// </summary>
-        private bool checkName(string url, string name, string checkstr)
+        private bool checkName(string url, string name, string cardText)
         {
             //Check Viewed
-            if (checkstr.Contains("Viewed") && !checkBox_view.Checked)
+            if (cardText.Contains("Viewed") && !checkBox_view.Checked)
                 return false;
 
             //Check Grid
@@ -1599,8 +1598,8 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 // Compares each archived record's Name field with the lead's name.
-                var res1 = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Name == name).ToList();
-                if (res1.Count > 0)
+                var archivedByName = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.Name == name).ToList();
+                if (archivedByName.Count > 0)
                     return false;
             }
             catch (Exception ep)
@@ -1610,8 +1609,8 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 // Rejects when any archived record's URL equals the scraped url exactly.
-                var res = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.URL == url).ToList();
-                if (res.Count > 0)
+                var archivedByUrl = new Classes.CCsv().ReadCsv<Classes.CCsv.SalesNavigator>(archivePath).Where(x => x.URL == url).ToList();
+                if (archivedByUrl.Count > 0)
                     return false;
             }
             catch (Exception ep)
@@ -1622,8 +1621,8 @@ namespace Fresh_Lead_Generator.Control
             {
                 // Plain case-insensitive substring test on the whole file, which needs no
                 // particular format: a file containing ann lee anywhere rejects the name Ann Lee.
-                var msg = File.ReadAllText(_ContactPath);
-                if (msg.ToLower().Contains(name.ToLower()))
+                var doNotContact = File.ReadAllText(_ContactPath);
+                if (doNotContact.ToLower().Contains(name.ToLower()))
                     return false;
             }
             catch (Exception ep)
@@ -1660,8 +1659,8 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(2000);
                 driver.FindElement(By.XPath("//button[@class='contact-info-button']")).Click();
                 Thread.Sleep(2000);
-                var email1 = driver.FindElement(By.XPath("//div[@class='more-info-tray']")).Text;
-                email = new Classes.CFormControl().SearchEmail(email1);
+                var trayText = driver.FindElement(By.XPath("//div[@class='more-info-tray']")).Text;
+                email = new Classes.CFormControl().SearchEmail(trayText);
             }
             catch (Exception ep)
             {
@@ -1681,7 +1680,7 @@ namespace Fresh_Lead_Generator.Control
         /// shows it in the grid and appends it to Navigator.csv. Both scrapers pass an empty
         /// invite, so new leads start with no status words.
         /// </summary>
-        private void PeopleGirdThread(string name, string title, string email, string phone, string location, string conn, string url, string invite, string group, string link)
+        private void PeopleGridThread(string name, string title, string email, string phone, string location, string conn, string url, string invite, string group, string link)
         {
             try
             {
@@ -1795,25 +1794,25 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     path = System.IO.Path.GetFullPath(save.FileName);
-                    List<Classes.CCsv.SalesNavigator> salesNavigator = new List<Classes.CCsv.SalesNavigator>();
+                    List<Classes.CCsv.SalesNavigator> leads = new List<Classes.CCsv.SalesNavigator>();
                     for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dataGridView_Contact.Rows[i].Cells[0].Value))
                         {
                             try
                             {
-                                var linkedin = GetSalesNavigator(i);
-                                linkedin.URL = linkedin.URL.Split(',')[0];
-                                linkedin.URL = linkedin.URL.Replace("sales/people", "in");
-                                linkedin.URL = linkedin.URL.Replace("sales/lead", "in");
-                                salesNavigator.Add(linkedin);
+                                var lead = GetSalesNavigator(i);
+                                lead.URL = lead.URL.Split(',')[0];
+                                lead.URL = lead.URL.Replace("sales/people", "in");
+                                lead.URL = lead.URL.Replace("sales/lead", "in");
+                                leads.Add(lead);
                             }
                             catch (Exception ep)
                             {
                             }
                         }
                     }
-                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(salesNavigator, path);
+                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(leads, path);
                 }
                 catch (Exception ep)
                 {
@@ -1828,7 +1827,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private Classes.CCsv.SalesNavigator GetSalesNavigator(int i)
         {
-            Classes.CCsv.SalesNavigator linkedin = new Classes.CCsv.SalesNavigator
+            Classes.CCsv.SalesNavigator lead = new Classes.CCsv.SalesNavigator
             {
                 Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                 Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
@@ -1842,7 +1841,7 @@ namespace Fresh_Lead_Generator.Control
                 GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                 Username = username
             };
-            return linkedin;
+            return lead;
         }
 
         private void btn_Delete_Click(object sender, EventArgs e)
@@ -1907,11 +1906,11 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private bool checkFemale(string name)
         {
-            string[] names = System.IO.File.ReadAllLines("data/female.txt");
+            string[] femaleNames = System.IO.File.ReadAllLines("data/female.txt");
             var firstname = name.ToLower().Split(' ')[0];
-            foreach (var check in names)
+            foreach (var femaleName in femaleNames)
             {
-                if (check == firstname)
+                if (femaleName == firstname)
                     return true;
             }
             return false;
@@ -1956,7 +1955,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {
@@ -1982,8 +1981,8 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < dataGridView_Contact.RowCount; i++)
@@ -1998,18 +1997,18 @@ namespace Fresh_Lead_Generator.Control
                             string invite = dataGridView_Contact.Rows[i].Cells[9].Value.ToString();
                             if (!invite.Contains("Success"))
                             {
-                                message.Navigate().GoToUrl(url);
+                                messageDriver.Navigate().GoToUrl(url);
                                 Thread.Sleep(5000);
                                 string typeconn = "";
                                 try
                                 {
-                                    typeconn = message.FindElement(By.XPath("//div[@class='info-container']//div//div//abbr")).Text;
+                                    typeconn = messageDriver.FindElement(By.XPath("//div[@class='info-container']//div//div//abbr")).Text;
                                 }
                                 catch (Exception ep)
                                 {
                                     try
                                     {
-                                        typeconn = message.FindElement(By.XPath("//span[@class='label-16dp block']")).Text;
+                                        typeconn = messageDriver.FindElement(By.XPath("//span[@class='label-16dp block']")).Text;
                                     }
                                     catch (Exception ex)
                                     {
@@ -2023,10 +2022,10 @@ namespace Fresh_Lead_Generator.Control
                                 if (!invite.Contains("Success"))
                                 {
                                     string messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                    string[] resulet = wb.SalesConnect(message, username, name, messages, url);
+                                    string[] result = wb.SalesConnect(messageDriver, username, name, messages, url);
                                     // lb_invite_send is bumped here for immediate feedback;
                                     // setSentNumber later recomputes it from the grid.
-                                    if (resulet[0] == "Success")
+                                    if (result[0] == "Success")
                                     {
                                         try
                                         {
@@ -2036,10 +2035,10 @@ namespace Fresh_Lead_Generator.Control
                                         {
                                         }
                                     }
-                                    invite += resulet[0];
+                                    invite += result[0];
                                     dataGridView_Contact.Rows[i].Cells[9].Value = invite;
                                     //Update CSV
-                                    updateCSV(name, invite, resulet[1]);
+                                    updateCSV(name, invite, result[1]);
                                     // fc.FormWait(90, 90) follows each attempted send, but not the
                                     // first-degree skips.
                                     new Classes.CFormControl().FormWait(90, 90);
@@ -2068,10 +2067,10 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
-                message.Navigate().GoToUrl("https://www.linkedin.com/mynetwork/import-contacts/iwe/");
+                messageDriver.Navigate().GoToUrl("https://www.linkedin.com/mynetwork/import-contacts/iwe/");
                 Thread.Sleep(1000);
                 string allmail = "";
                 for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
@@ -2083,9 +2082,9 @@ namespace Fresh_Lead_Generator.Control
                             allmail += sales.Email + ",";
                     }
                 }
-                message.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(allmail);
+                messageDriver.FindElement(By.XPath("//textarea[@name='message']")).SendKeys(allmail);
                 Thread.Sleep(1000);
-                message.FindElement(By.Id("send-iwe")).Click();
+                messageDriver.FindElement(By.Id("send-iwe")).Click();
                 new Classes.CFormControl().FormWait(20, 20);
             }
             catch (Exception ep)
@@ -2293,8 +2292,8 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                message = wb.GoogleChrome();
-                wb.LinkedinLogin(message, username, password);
+                messageDriver = wb.GoogleChrome();
+                wb.LinkedinLogin(messageDriver, username, password);
                 Thread.Sleep(1000);
 
                 for (int i = 0; i < dataGridView_Contact.RowCount; i++)
@@ -2328,7 +2327,7 @@ namespace Fresh_Lead_Generator.Control
                                             // the public profile form, cut at the first comma.
                                             url = url.Split(',')[0].Replace("sales/people", "in");
                                             url = url.Split(',')[0].Replace("sales/lead", "in");
-                                            message.Navigate().GoToUrl(url);
+                                            messageDriver.Navigate().GoToUrl(url);
                                             Thread.Sleep(1000);
                                             //find email
                                             if (cb_email.Checked)
@@ -2336,7 +2335,7 @@ namespace Fresh_Lead_Generator.Control
                                                 // Without an email in cell 4, the one FindEmail
                                                 // finds on the profile is used.
                                                 if (email == "")
-                                                    email = wb.FindEmail(message);
+                                                    email = wb.FindEmail(messageDriver);
                                                 if (email != "")
                                                 {
                                                     dataGridView_Contact.Rows[i].Cells[4].Value = email;
@@ -2344,12 +2343,12 @@ namespace Fresh_Lead_Generator.Control
                                                 }
                                             }
                                             String messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                            wb.SendServiceMessage(message, name, messages, cb_inmail.Checked);
+                                            wb.SendServiceMessage(messageDriver, name, messages, cb_inmail.Checked);
                                         }
                                         else
                                         {
                                             string messages = tb_message.Text + Environment.NewLine + txtAttachFile.Text;
-                                            wb.GroupMessage(message, grouplink, name, messages);
+                                            wb.GroupMessage(messageDriver, grouplink, name, messages);
                                         }
                                         // Message is appended only when the send calls return
                                         // without throwing; for example a status of Success
@@ -2404,7 +2403,7 @@ namespace Fresh_Lead_Generator.Control
 
             try
             {
-                message.Quit();
+                messageDriver.Quit();
             }
             catch (Exception ep)
             {
@@ -2448,14 +2447,14 @@ namespace Fresh_Lead_Generator.Control
                 try
                 {
                     path = System.IO.Path.GetFullPath(save.FileName);
-                    List<Classes.CCsv.SalesNavigator> salesNavigator = new List<Classes.CCsv.SalesNavigator>();
+                    List<Classes.CCsv.SalesNavigator> leads = new List<Classes.CCsv.SalesNavigator>();
                     for (int i = 0; i < dataGridView_Contact.Rows.Count; i++)
                     {
                         if (Convert.ToBoolean(dataGridView_Contact.Rows[i].Cells[0].Value))
                         {
                             try
                             {
-                                Classes.CCsv.SalesNavigator linkedin = new Classes.CCsv.SalesNavigator
+                                Classes.CCsv.SalesNavigator lead = new Classes.CCsv.SalesNavigator
                                 {
                                     Name = dataGridView_Contact.Rows[i].Cells[2].Value.ToString(),
                                     Title = dataGridView_Contact.Rows[i].Cells[3].Value.ToString(),
@@ -2469,16 +2468,16 @@ namespace Fresh_Lead_Generator.Control
                                     GroupLink = dataGridView_Contact.Rows[i].Cells[11].Value.ToString(),
                                     Username = username
                                 };
-                                salesNavigator.Add(linkedin);
+                                leads.Add(lead);
                             }
                             catch (Exception ep)
                             {
                             }
                         }
                     }
-                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(salesNavigator, path);
+                    new Classes.CCsv().SaveCsv<Classes.CCsv.SalesNavigator>(leads, path);
                     //Save contact list
-                    new Classes.CCsv().AppendCsv<Classes.CCsv.SalesNavigator>(salesNavigator, archivePath);
+                    new Classes.CCsv().AppendCsv<Classes.CCsv.SalesNavigator>(leads, archivePath);
                 }
                 catch (Exception ep)
                 {

@@ -236,7 +236,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().FormText("Getting profile");
             cWebBrowser.NewTab2(driver, url);
             Thread.Sleep(2500);
-            CCsv.CLinkedinRecentlyUser cLinkedinViewUser = new CCsv.CLinkedinRecentlyUser()
+            CCsv.CLinkedinRecentlyUser cLinkedinRecentlyUser = new CCsv.CLinkedinRecentlyUser()
             {
                 Username = name,
                 Image = cWebBrowser.GetImageOfUser(driver),
@@ -263,7 +263,7 @@ namespace Fresh_Lead_Generator.Control
                         }
                     }
                     cWebBrowser.SendManageMessage(driver, name, text, sLinkedinUsername, cb_personalization.Checked);
-                    cLinkedinViewUser.Reply = "1";
+                    cLinkedinRecentlyUser.Reply = "1";
                 }
                 catch (Exception) { }
             }
@@ -271,10 +271,10 @@ namespace Fresh_Lead_Generator.Control
             // keeps this scan thread from waiting on the UI.
             Thread thread = new Thread(() =>
             {
-                AddLinkedin(cLinkedinViewUser);
+                AddLinkedin(cLinkedinRecentlyUser);
             });
             thread.Start();
-            new CCsv().AppendCsv<CCsv.CLinkedinRecentlyUser>(cLinkedinViewUser, NEWPATH);
+            new CCsv().AppendCsv<CCsv.CLinkedinRecentlyUser>(cLinkedinRecentlyUser, NEWPATH);
             cWebBrowser.CloseLastTab(driver);
             new CFormControl().FormWait(20, 30);
         }
@@ -469,15 +469,15 @@ namespace Fresh_Lead_Generator.Control
             if (save.ShowDialog() == DialogResult.OK)
             {
                 path = Path.GetFullPath(save.FileName);
-                List<CCsv.CLinkedinRecentlyUser> exportDataToExcels = new List<CCsv.CLinkedinRecentlyUser>();
+                List<CCsv.CLinkedinRecentlyUser> cLinkedinRecentlyUsers = new List<CCsv.CLinkedinRecentlyUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
-                        exportDataToExcels.Add(GetLinkedin(i));
+                        cLinkedinRecentlyUsers.Add(GetLinkedin(i));
                     }
                 }
-                new CCsv().SaveCsv(exportDataToExcels, path);
+                new CCsv().SaveCsv(cLinkedinRecentlyUsers, path);
             }
         }
 
@@ -578,11 +578,11 @@ namespace Fresh_Lead_Generator.Control
                 }
             }
 
-            CWebBrowser cSeleniumMananging = new CWebBrowser();
-            messageDriver = cSeleniumMananging.GoogleChrome();
-            cSeleniumMananging.LinkedinLogin(messageDriver, sLinkedinUsername, sLinkedinPassword);
+            CWebBrowser cWebBrowser = new CWebBrowser();
+            messageDriver = cWebBrowser.GoogleChrome();
+            cWebBrowser.LinkedinLogin(messageDriver, sLinkedinUsername, sLinkedinPassword);
             Thread.Sleep(1500);
-            cSeleniumMananging.OffMessageBox(messageDriver);
+            cWebBrowser.OffMessageBox(messageDriver);
             // The loop reads the grid from the worker thread, so checks made after sending starts
             // can still be picked up.
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
@@ -596,7 +596,7 @@ namespace Fresh_Lead_Generator.Control
                         string url = dgv_linkedin.Rows[i].Cells[8].Value.ToString();
                         messageDriver.Navigate().GoToUrl(url);
                         Thread.Sleep(1000);
-                        cSeleniumMananging.SendMessage(messageDriver, name, text + Environment.NewLine + txtAttachFile.Text, sLinkedinUsername, cb_personalization.Checked);
+                        cWebBrowser.SendMessage(messageDriver, name, text + Environment.NewLine + txtAttachFile.Text, sLinkedinUsername, cb_personalization.Checked);
                         dgv_linkedin.Rows[i].Cells[9].Value = "1";
                         dgv_linkedin.Rows[i].DefaultCellStyle.ForeColor = Color.Blue;
                         SaveLinkedin();
@@ -636,11 +636,11 @@ namespace Fresh_Lead_Generator.Control
                 }
             }
 
-            CWebBrowser cSeleniumMananging = new CWebBrowser();
-            secondDriver = cSeleniumMananging.GoogleChrome();
-            cSeleniumMananging.LinkedinLogin(secondDriver, sLinkedinUsername, sLinkedinPassword);
+            CWebBrowser cWebBrowser = new CWebBrowser();
+            secondDriver = cWebBrowser.GoogleChrome();
+            cWebBrowser.LinkedinLogin(secondDriver, sLinkedinUsername, sLinkedinPassword);
             Thread.Sleep(1500);
-            cSeleniumMananging.OffMessageBox(secondDriver);
+            cWebBrowser.OffMessageBox(secondDriver);
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
@@ -666,7 +666,7 @@ namespace Fresh_Lead_Generator.Control
                         {
                             secondDriver.Navigate().GoToUrl(url);
                             Thread.Sleep(1000);
-                            cSeleniumMananging.SendSecondMessage(secondDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
+                            cWebBrowser.SendSecondMessage(secondDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
                             dgv_linkedin.Rows[i].Cells[9].Value = type;
                             dgv_linkedin.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
                             SaveLinkedin();

@@ -175,7 +175,7 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 int i = 1;
                 string xpath = "(//div[contains(@data-view-name, 'connections-list')])";
-                long count = SearchDriver.FindElements(By.XPath(xpath)).Count;
+                long cardCount = SearchDriver.FindElements(By.XPath(xpath)).Count;
                 string timeText = string.Empty;
                 while (true)
                 {
@@ -213,11 +213,11 @@ namespace Fresh_Lead_Generator.Control
                     {
                         cWebBrowser.PageDown(SearchDriver);
                         new CFormControl().FormWait(10, 10);
-                        if (SearchDriver.FindElements(By.XPath(xpath)).Count == count)
+                        if (SearchDriver.FindElements(By.XPath(xpath)).Count == cardCount)
                         {
                             break; 
                         }
-                        count = SearchDriver.FindElements(By.XPath(xpath)).Count;
+                        cardCount = SearchDriver.FindElements(By.XPath(xpath)).Count;
                     }
                 }
             }
@@ -302,7 +302,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private bool CheckTime(string time)
         {
-            int count = 7;
+            int days = 7;
             try
             {
                 try
@@ -310,21 +310,21 @@ namespace Fresh_Lead_Generator.Control
                     int number = int.Parse(GetComboTime().Split(' ')[0]);
                     if (GetComboTime().Contains("day"))
                     {
-                        count = number;
+                        days = number;
                     }
                     if (GetComboTime().Contains("week"))
                     {
-                        count = number * 7;
+                        days = number * 7;
                     }
                     if (GetComboTime().Contains("month"))
                     {
-                        count = number * 30;
+                        days = number * 30;
                     }
                 }
                 catch (Exception) { }
-                System.DateTime backWeek = DateTime.Today.AddDays(-count);
-                System.DateTime acceptDay = System.DateTime.Parse(time, CultureInfo.InvariantCulture);
-                if (backWeek > acceptDay)
+                DateTime cutoff = DateTime.Today.AddDays(-days);
+                DateTime connectedOn = DateTime.Parse(time, CultureInfo.InvariantCulture);
+                if (cutoff > connectedOn)
                 {
                     return false;
                 }
@@ -462,7 +462,7 @@ namespace Fresh_Lead_Generator.Control
                 return;
             }
             SaveFileDialog save = new SaveFileDialog();
-            string date = System.DateTime.Now.ToString("yyyy-MM-dd");
+            string date = DateTime.Now.ToString("yyyy-MM-dd");
             save.FileName = date + "- linkedin (LI Rapid Group Builder).csv";
             save.Filter = "csv files|*.csv";
             string path = "";

@@ -729,7 +729,6 @@ namespace Fresh_Lead_Generator.Control
         private void comboBox_Message_SelectedIndexChanged(object sender, EventArgs e)
         {
             var messages = new CCsv().ReadCsv<Inbox>(MESSAGEPATH);
-            Inbox inbox = new Inbox();
             foreach (Inbox message in messages)
             {
                 if (message.Subject == comboBox_Message.Text && message.Social == "message")
@@ -859,7 +858,6 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadCSVFile(List<Contact> collection)
         {
-            int i = 1;
             List<CLinkedinCleanUser> cCsvs = new List<CLinkedinCleanUser>();
             foreach (Contact _user in collection)
             {
@@ -873,7 +871,6 @@ namespace Fresh_Lead_Generator.Control
                     Account = sLinkedinUsername,
                 };
                 cCsvs.Add(cLinkedinCleanUser);
-                i++;
             }
             // AppendCsv throws when the saved file can't be read whole; the file stays as it is.
             try { new CCsv().AppendCsv(cCsvs, CleanPath); }
@@ -954,7 +951,6 @@ namespace Fresh_Lead_Generator.Control
 
         private void loadLinkedinGroupMeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            new CFormControl();
             OpenFileDialog OpenFileDialog = new OpenFileDialog();
             OpenFileDialog.Title = "Open csv File";
             OpenFileDialog.Filter = "csv files|*.csv";

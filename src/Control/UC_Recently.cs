@@ -253,7 +253,6 @@ namespace Fresh_Lead_Generator.Control
                 {
                     string text = "";
                     List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(UC_Recently.MESSAGEPATH);
-                    CCsv.Inbox inbox = new CCsv.Inbox();
                     foreach (CCsv.Inbox item in inboxes)
                     {
                         if (item.Subject == comboBox_Message.Text && item.Social == "message")
@@ -568,7 +567,6 @@ namespace Fresh_Lead_Generator.Control
         {
             string text = "";
             List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox inbox = new CCsv.Inbox();
             foreach (CCsv.Inbox item in inboxes)
             {
                 if (item.Subject == comboBox_Message.Text && item.Social == "message")
@@ -626,7 +624,6 @@ namespace Fresh_Lead_Generator.Control
         {
             string text = "";
             List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox inbox = new CCsv.Inbox();
             foreach (CCsv.Inbox item in inboxes)
             {
                 if (item.Subject == comboBox_second.Text && item.Social == "second")

@@ -144,12 +144,12 @@ namespace Fresh_Lead_Generator.Control
             registry.SetRegistry("linkedincsvfile", "");
             try
             {
-                OpenFileDialog OpenFileDialog = new OpenFileDialog();
-                OpenFileDialog.Title = "Open csv File";
-                OpenFileDialog.Filter = "csv files|*.csv";
-                if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+                OpenFileDialog openFileDialog = new OpenFileDialog();
+                openFileDialog.Title = "Open csv File";
+                openFileDialog.Filter = "csv files|*.csv";
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    string sPath = Path.GetFullPath(OpenFileDialog.FileName);
+                    string sPath = Path.GetFullPath(openFileDialog.FileName);
                     var sLines = File.ReadAllLines(sPath);
                     label_count.Text = "0 / " + (sLines.Length - 1).ToString();
                     registry.SetRegistry("linkedincsvfile", sPath);
@@ -229,12 +229,12 @@ namespace Fresh_Lead_Generator.Control
                 int iLimit = int.Parse(tb_limit.Text);
                 int iCount = 0;
                 int i = 0;
-                var vInfo = SearchDriver.FindElements(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]"));
+                var profileLinks = SearchDriver.FindElements(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]"));
                 // The link count seen so far; the catch block compares against it to tell whether
                 // scrolling loaded more connections.
-                int iConnCount = vInfo.Count;
+                int iConnCount = profileLinks.Count;
                 // The loop leaves only through the limit or through the no-growth check. Reading
-                // past the end of vInfo throws, and that sends control to the scrolling branch.
+                // past the end of profileLinks throws, and that sends control to the scrolling branch.
                 // For example, with 40 links loaded, index 40 throws, the page scrolls, the list
                 // grows to 80, and reading resumes at index 40 of the new list.
                 while (true)
@@ -246,11 +246,11 @@ namespace Fresh_Lead_Generator.Control
                             // Hovering brings the link into view; a failure here is ignored and
                             // the link is still read.
                             Actions actions = new Actions(SearchDriver);
-                            actions.MoveToElement(vInfo[i]).Perform();
+                            actions.MoveToElement(profileLinks[i]).Perform();
                         }
                         catch (Exception) { }
-                        string sLink = vInfo[i].GetAttribute("href");
-                        string sName = vInfo[i].Text;
+                        string sLink = profileLinks[i].GetAttribute("href");
+                        string sName = profileLinks[i].Text;
                         i++;
                         try
                         {
@@ -286,16 +286,16 @@ namespace Fresh_Lead_Generator.Control
                         for (int j = 0; j < 5; j++)
                         {
                             new CFormControl().FormWait(10, 10);
-                            vInfo = SearchDriver.FindElements(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]"));
-                            if (vInfo.Count != iConnCount)
+                            profileLinks = SearchDriver.FindElements(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]"));
+                            if (profileLinks.Count != iConnCount)
                             {
                                 break;
                             }
                         }
                         // An unchanged count after polling means the end of the list, so the scan
                         // stops.
-                        if (vInfo.Count == iConnCount) { break; }
-                        iConnCount = vInfo.Count;
+                        if (profileLinks.Count == iConnCount) { break; }
+                        iConnCount = profileLinks.Count;
                     }
                 }
             }
@@ -312,7 +312,7 @@ namespace Fresh_Lead_Generator.Control
                 string sPath = registry.GetRegistry("linkedincsvfile");
                 if (File.Exists(sPath))
                 {
-                    List<string> _vName = new List<string>();
+                    List<string> names = new List<string>();
                     using (var reader = new StreamReader(sPath))
                     {
                         string line;
@@ -327,15 +327,15 @@ namespace Fresh_Lead_Generator.Control
                                 try
                                 {
                                     // A line with a single column throws here and is skipped.
-                                    _vName.Add(values[0] + " " + values[1]);
+                                    names.Add(values[0] + " " + values[1]);
                                 }
                                 catch (Exception) { }
                             }
                         }
                     }
-                    label_count.Text = "0 / " + _vName.Count.ToString();
+                    label_count.Text = "0 / " + names.Count.ToString();
                     // The two boxes are one-based positions in the list, and the stop position is
-                    // inclusive: 1 and 3 process _vName[0], [1] and [2]. A position past the list
+                    // inclusive: 1 and 3 process names[0], [1] and [2]. A position past the list
                     // throws outside the inner try, and the outer catch ends the run.
                     int iStart = int.Parse(tb_start.Text);
                     int iStop = int.Parse(tb_stop.Text);
@@ -351,8 +351,8 @@ namespace Fresh_Lead_Generator.Control
                     int iCount = 0;
                     for (int i = iStart - 1; i < iStop; i++)
                     {
-                        label_count.Text = (i + 1).ToString() + " / " + _vName.Count.ToString();
-                        if (CheckLinkedin(_vName[i]))
+                        label_count.Text = (i + 1).ToString() + " / " + names.Count.ToString();
+                        if (CheckLinkedin(names[i]))
                         {
                             try
                             {
@@ -363,13 +363,13 @@ namespace Fresh_Lead_Generator.Control
                                 Thread.Sleep(1000);
                                 txtSearch.SendKeys(Keys.Control + "a");
                                 txtSearch.SendKeys(Keys.Delete);
-                                txtSearch.SendKeys(_vName[i] + Keys.Control);
+                                txtSearch.SendKeys(names[i] + Keys.Control);
                                 Thread.Sleep(1000);
                                 // The first connection link shown after filtering is taken as the
                                 // person. If none appears, FindElement throws and the name is
                                 // skipped without counting toward the limit.
                                 string sLink = SearchDriver.FindElement(By.XPath("//div[contains(@data-view-name, 'connections-list')]//a[contains(@data-view-name, 'connections-profile')]")).GetAttribute("href");
-                                GetConnection(SearchDriver, sLink, _vName[i], cb_message.Checked);
+                                GetConnection(SearchDriver, sLink, names[i], cb_message.Checked);
                                 Thread.Sleep(5000);
                                 iCount++;
                                 if (iCount >= iLimit) { break; }
@@ -392,7 +392,7 @@ namespace Fresh_Lead_Generator.Control
                 string sPath = registry.GetRegistry("linkedincsvfile");
                 if (File.Exists(sPath))
                 {
-                    List<string> _vName = new List<string>();
+                    List<string> names = new List<string>();
                     using (var reader = new StreamReader(sPath))
                     {
                         string line;
@@ -403,13 +403,13 @@ namespace Fresh_Lead_Generator.Control
                             {
                                 try
                                 {
-                                    _vName.Add(values[0] + " " + values[1]);
+                                    names.Add(values[0] + " " + values[1]);
                                 }
                                 catch (Exception) { }
                             }
                         }
                     }
-                    label_count.Text = "0 / " + _vName.Count.ToString();
+                    label_count.Text = "0 / " + names.Count.ToString();
                     SearchDriver = wb.GoogleChrome();
                     wb.LinkedinLogin(SearchDriver, sLinkedinUsername, sLinkedinPassword);
                     Thread.Sleep(1000);
@@ -421,9 +421,9 @@ namespace Fresh_Lead_Generator.Control
                     // A one-based progress counter that advances for every name, including skipped
                     // ones.
                     int i = 1;
-                    foreach (string name in _vName)
+                    foreach (string name in names)
                     {
-                        label_count.Text = i.ToString() + " / " + _vName.Count.ToString();
+                        label_count.Text = i.ToString() + " / " + names.Count.ToString();
                         if (CheckLinkedin(name))
                         {
                             try
@@ -518,16 +518,16 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                List<CLinkedinCleanUser> cCsvs = new CCsv().ReadCsv<CLinkedinCleanUser>(CleanPath).FindAll(
+                List<CLinkedinCleanUser> cleanMatches = new CCsv().ReadCsv<CLinkedinCleanUser>(CleanPath).FindAll(
                     x => (x.Username.Contains(name) || name.Contains(x.Username)) && x.Username != "" && x.Account == sLinkedinUsername);
-                if (cCsvs.Count != 0) { return false; }
+                if (cleanMatches.Count != 0) { return false; }
             }
             catch (Exception) { }
             try
             {
-                List<CLinkedinRecentlyUser> cSaveUsers = new CCsv().ReadCsv<CLinkedinRecentlyUser>(NEWPATH).FindAll(
+                List<CLinkedinRecentlyUser> newMatches = new CCsv().ReadCsv<CLinkedinRecentlyUser>(NEWPATH).FindAll(
                     x => (x.Username.Contains(name) || name.Contains(x.Username)) && x.Username != "" && x.Account == sLinkedinUsername);
-                if (cSaveUsers.Count != 0) { return false; }
+                if (newMatches.Count != 0) { return false; }
             }
             catch (Exception) { }
             return true;
@@ -556,16 +556,16 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void AddLinkedin(CLinkedinCleanUser cLinkedinCleanUser)
         {
-            var CForm = new CFormControl();
+            var cForm = new CFormControl();
             Image img = null;
             // Same literal as DefaultImage; those rows keep a null image cell.
             if (cLinkedinCleanUser.Image != "https://static.licdn.com/sc/p/com.linkedin.communities-frontend%3Acommunities-frontend-static-content%2B0.1.225/f/%2Fcommunities-frontend%2Fimages%2Fghost%2Fprofile-100.png")
             {
-                img = CForm.ChangeImageSize(cLinkedinCleanUser.Image, 50, 50);
+                img = cForm.ChangeImageSize(cLinkedinCleanUser.Image, 50, 50);
             }
             System.Windows.Forms.Control.CheckForIllegalCrossThreadCalls = false;
-            string email = CForm.SearchEmail(cLinkedinCleanUser.Email);
-            string phone = CForm.SearchPhone(cLinkedinCleanUser.Email);
+            string email = cForm.SearchEmail(cLinkedinCleanUser.Email);
+            string phone = cForm.SearchPhone(cLinkedinCleanUser.Email);
             try
             {
                 // Strips the contact-info path segment, so the stored link points at the profile
@@ -660,21 +660,21 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_Save_Click(object sender, EventArgs e)
         {
-            var CForm = new CFormControl();
-            CForm.EventClick(btn_Event);
-            if (CForm.CheckCount(dgv_linkedin) == 0)
+            var cForm = new CFormControl();
+            cForm.EventClick(btn_Event);
+            if (cForm.CheckCount(dgv_linkedin) == 0)
             {
                 MessageBox.Show("Please select an profile row first!");
                 return;
             }
             var saveFileDialog = new SaveFileDialog();
-            string t = DateTime.Now.ToString("yyyy-MM-dd");
-            saveFileDialog.FileName = t + "- linkedin (LI Rapid Group Builder).csv";
+            string date = DateTime.Now.ToString("yyyy-MM-dd");
+            saveFileDialog.FileName = date + "- linkedin (LI Rapid Group Builder).csv";
             saveFileDialog.Filter = "csv files|*.csv";
-            string spath = "";
+            string path = "";
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
-                spath = Path.GetFullPath(saveFileDialog.FileName);
+                path = Path.GetFullPath(saveFileDialog.FileName);
                 List<CLinkedinCleanUser> linkedins = new List<CLinkedinCleanUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
@@ -683,7 +683,7 @@ namespace Fresh_Lead_Generator.Control
                         linkedins.Add(GetLinkedin(i));
                     }
                 }
-                new CCsv().SaveCsv(linkedins, spath);
+                new CCsv().SaveCsv(linkedins, path);
             }
         }
 
@@ -858,22 +858,22 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void LoadCSVFile(List<Contact> collection)
         {
-            List<CLinkedinCleanUser> cCsvs = new List<CLinkedinCleanUser>();
-            foreach (Contact _user in collection)
+            List<CLinkedinCleanUser> cLinkedinCleanUsers = new List<CLinkedinCleanUser>();
+            foreach (Contact contact in collection)
             {
                 CLinkedinCleanUser cLinkedinCleanUser = new CLinkedinCleanUser()
                 {
-                    Username = _user.name,
-                    Information = _user.title + Environment.NewLine + _user.company +Environment.NewLine+ _user.address,
-                    Email = _user.email,
-                    Linkedin = "https://www.linkedin.com/in/" + _user.code,
+                    Username = contact.name,
+                    Information = contact.title + Environment.NewLine + contact.company +Environment.NewLine+ contact.address,
+                    Email = contact.email,
+                    Linkedin = "https://www.linkedin.com/in/" + contact.code,
                     Image = DefaultImage,
                     Account = sLinkedinUsername,
                 };
-                cCsvs.Add(cLinkedinCleanUser);
+                cLinkedinCleanUsers.Add(cLinkedinCleanUser);
             }
             // AppendCsv throws when the saved file can't be read whole; the file stays as it is.
-            try { new CCsv().AppendCsv(cCsvs, CleanPath); }
+            try { new CCsv().AppendCsv(cLinkedinCleanUsers, CleanPath); }
             catch (Exception ex) { MessageBox.Show(ex.Message); return; }
             try
             {
@@ -897,38 +897,38 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void toolStripMenuItem1_Click(object sender, EventArgs e)
         {
-            OpenFileDialog OpenFileDialog = new OpenFileDialog();
-            OpenFileDialog.Title = "Open csv File";
-            OpenFileDialog.Filter = "csv files|*.csv";
-            if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Title = "Open csv File";
+            openFileDialog.Filter = "csv files|*.csv";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 dgv_linkedin.Rows.Clear();
-                string sPath = Path.GetFullPath(OpenFileDialog.FileName);
+                string sPath = Path.GetFullPath(openFileDialog.FileName);
                 List<CLinkedinCleanUser> cLinkedinCleanUsers = new List<CLinkedinCleanUser>();
                 try
                 {
-                    List<CLinkedinCleanUser> lUsers = new CCsv().ReadCsv<CLinkedinCleanUser>(sPath);
-                    foreach (CLinkedinCleanUser _user in lUsers)
+                    List<CLinkedinCleanUser> savedUsers = new CCsv().ReadCsv<CLinkedinCleanUser>(sPath);
+                    foreach (CLinkedinCleanUser savedUser in savedUsers)
                     {
-                        if (_user.Username != "" && _user.Account == sLinkedinUsername)
+                        if (savedUser.Username != "" && savedUser.Account == sLinkedinUsername)
                         {
-                            cLinkedinCleanUsers.Add(_user);
+                            cLinkedinCleanUsers.Add(savedUser);
                         }
                     }
                     if (cLinkedinCleanUsers.Count == 0)
                     {
-                        List<CLinkedinCleanUserOld> _lUsers = new CCsv().ReadCsv<CLinkedinCleanUserOld>(sPath);
-                        foreach (CLinkedinCleanUserOld _user in _lUsers)
+                        List<CLinkedinCleanUserOld> oldUsers = new CCsv().ReadCsv<CLinkedinCleanUserOld>(sPath);
+                        foreach (CLinkedinCleanUserOld oldUser in oldUsers)
                         {
-                            if (_user.Username != "")
+                            if (oldUser.Username != "")
                             {
                                 CLinkedinCleanUser user = new CLinkedinCleanUser()
                                 {
-                                    Username = _user.Username,
-                                    Information = _user.Information,
-                                    Email = _user.Email,
-                                    Linkedin = _user.Linkedin,
-                                    Image = _user.Image,
+                                    Username = oldUser.Username,
+                                    Information = oldUser.Information,
+                                    Email = oldUser.Email,
+                                    Linkedin = oldUser.Linkedin,
+                                    Image = oldUser.Image,
                                     Account = sLinkedinUsername,
                                 };
                                 cLinkedinCleanUsers.Add(user);
@@ -951,12 +951,12 @@ namespace Fresh_Lead_Generator.Control
 
         private void loadLinkedinGroupMeToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            OpenFileDialog OpenFileDialog = new OpenFileDialog();
-            OpenFileDialog.Title = "Open csv File";
-            OpenFileDialog.Filter = "csv files|*.csv";
-            if (OpenFileDialog.ShowDialog() == DialogResult.OK)
+            OpenFileDialog openFileDialog = new OpenFileDialog();
+            openFileDialog.Title = "Open csv File";
+            openFileDialog.Filter = "csv files|*.csv";
+            if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
-                var sPath = Path.GetFullPath(OpenFileDialog.FileName);
+                var sPath = Path.GetFullPath(openFileDialog.FileName);
                 // The file is read on the UI thread; conversion and saving run on a worker.
                 List<Contact> collection = new CCsv().ReadCsv<Contact>(sPath);
                 Thread thread = new Thread(() => { LoadCSVFile(collection); });
@@ -1010,18 +1010,18 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private void btn_Select_Click(object sender, EventArgs e)
         {
-            int iSPoint = 100000, iEPoint = 10000;
+            int iStartRow = 100000, iEndRow = 10000;
             FrmSelect form = new FrmSelect();
             form.ShowDialog();
             // A box left empty or not a number (as when the dialog is closed) is told as a wrong number.
-            if (!int.TryParse(form.getStartPoint(), out iSPoint) || !int.TryParse(form.getEndPoint(), out iEPoint))
+            if (!int.TryParse(form.getStartPoint(), out iStartRow) || !int.TryParse(form.getEndPoint(), out iEndRow))
             {
                 MessageBox.Show("The number you’ve entered is incorrect.");
                 return;
             }
-            iSPoint = iSPoint - 1;
-            iEPoint = iEPoint - 1;
-            if (dgv_linkedin.Rows.Count - 1 < iSPoint || iEPoint < iSPoint)
+            iStartRow = iStartRow - 1;
+            iEndRow = iEndRow - 1;
+            if (dgv_linkedin.Rows.Count - 1 < iStartRow || iEndRow < iStartRow)
             {
                 MessageBox.Show("The number you’ve entered is incorrect.");
                 return;
@@ -1029,12 +1029,12 @@ namespace Fresh_Lead_Generator.Control
             try
             {
                 dgv_linkedin.ClearSelection();
-                dgv_linkedin.FirstDisplayedScrollingRowIndex = iSPoint;
+                dgv_linkedin.FirstDisplayedScrollingRowIndex = iStartRow;
                 // Unchecking first and then clearing explicitly makes sure earlier checks are
                 // removed, because setting Checked to a value it already has raises no event.
                 cb_linkedin.Checked = false;
                 new CFormControl().CheckAll(dgv_linkedin, cb_linkedin);
-                for (int i = iSPoint; i <= iEPoint; i++)
+                for (int i = iStartRow; i <= iEndRow; i++)
                 {
                     try
                     {
@@ -1090,22 +1090,22 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 SearchDriver.Navigate().GoToUrl("https://www.linkedin.com/mynetwork/invitation-manager/sent/");
                 Thread.Sleep(1000);
-                string sInfoForm = "(//div[contains(@role, 'listitem')])";
+                string itemXpath = "(//div[contains(@role, 'listitem')])";
                 for (int i = 0; i < 50; i++)
                 {
-                    var vInfo = SearchDriver.FindElements(By.XPath(sInfoForm));
+                    var listItems = SearchDriver.FindElements(By.XPath(itemXpath));
                     for (int j = 1; j <= 100; j++)
                     {
                         try
                         {
-                            var cInfo = SearchDriver.FindElements(By.XPath(sInfoForm + "[" + j.ToString() + "]//p"));
+                            var paragraphs = SearchDriver.FindElements(By.XPath(itemXpath + "[" + j.ToString() + "]//p"));
                             string sDate = "";
-                            foreach (var cinfo in cInfo)
+                            foreach (var paragraph in paragraphs)
                             {
-                                if (cinfo.Text.Contains("Sent"))
+                                if (paragraph.Text.Contains("Sent"))
                                 {
-                                    sDate = cinfo.Text;
-                                    wb.ElementHover(SearchDriver, cinfo);
+                                    sDate = paragraph.Text;
+                                    wb.ElementHover(SearchDriver, paragraph);
                                     // Anything mentioning a month is withdrawn under either
                                     // setting. A text with weeks qualifies only under 14 days, and
                                     // only when its number, the word after Sent ("Sent 3 weeks
@@ -1117,7 +1117,7 @@ namespace Fresh_Lead_Generator.Control
                                         {
                                             // Clicks the item's withdraw button, then a second
                                             // button located by its exact class attribute.
-                                            SearchDriver.FindElement(By.XPath(sInfoForm + "[" + j.ToString() + "]//button[@data-view-name='sent-invitations-withdraw-single']")).Click();
+                                            SearchDriver.FindElement(By.XPath(itemXpath + "[" + j.ToString() + "]//button[@data-view-name='sent-invitations-withdraw-single']")).Click();
                                             Thread.Sleep(5000);
                                             SearchDriver.SwitchTo().DefaultContent();
                                             new CFormControl().FormWait(5, 5);

@@ -51,7 +51,7 @@ namespace Fresh_Lead_Generator.Control
             this.tb_contact = new Bunifu.Framework.UI.BunifuCustomLabel();
             this.pictureBox1 = new System.Windows.Forms.PictureBox();
             this.cb_duplicate = new System.Windows.Forms.CheckBox();
-            this.label1 = new System.Windows.Forms.Label();
+            this.label_limit = new System.Windows.Forms.Label();
             this.cb_message = new System.Windows.Forms.CheckBox();
             this.tb_limit = new System.Windows.Forms.TextBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -59,13 +59,13 @@ namespace Fresh_Lead_Generator.Control
             this.tb_title = new System.Windows.Forms.TextBox();
             this.label14 = new System.Windows.Forms.Label();
             this.label13 = new System.Windows.Forms.Label();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.comboBox_type = new System.Windows.Forms.ComboBox();
             this.btn_csv = new System.Windows.Forms.Button();
             this.tb_stop = new System.Windows.Forms.TextBox();
             this.tb_start = new System.Windows.Forms.TextBox();
             this.label_count = new System.Windows.Forms.Label();
             this.contextMenuStrip1 = new System.Windows.Forms.ContextMenuStrip(this.components);
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.loadSaveFileToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadLinkedinGroupMeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.btn_Select = new Bunifu.Framework.UI.BunifuImageButton();
             this.cb_day = new System.Windows.Forms.ComboBox();
@@ -467,16 +467,16 @@ namespace Fresh_Lead_Generator.Control
             this.cb_duplicate.Text = "Duplicate Message";
             this.cb_duplicate.UseVisualStyleBackColor = false;
             // 
-            // label1
+            // label_limit
             // 
-            this.label1.AutoSize = true;
-            this.label1.BackColor = System.Drawing.Color.Transparent;
-            this.label1.Location = new System.Drawing.Point(45, 188);
-            this.label1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
-            this.label1.Name = "label1";
-            this.label1.Size = new System.Drawing.Size(34, 16);
-            this.label1.TabIndex = 435;
-            this.label1.Text = "Limit";
+            this.label_limit.AutoSize = true;
+            this.label_limit.BackColor = System.Drawing.Color.Transparent;
+            this.label_limit.Location = new System.Drawing.Point(45, 188);
+            this.label_limit.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
+            this.label_limit.Name = "label_limit";
+            this.label_limit.Size = new System.Drawing.Size(34, 16);
+            this.label_limit.TabIndex = 435;
+            this.label_limit.Text = "Limit";
             // 
             // cb_message
             // 
@@ -505,7 +505,7 @@ namespace Fresh_Lead_Generator.Control
             this.groupBox3.Controls.Add(this.tb_title);
             this.groupBox3.Controls.Add(this.label14);
             this.groupBox3.Controls.Add(this.label13);
-            this.groupBox3.Controls.Add(this.comboBox1);
+            this.groupBox3.Controls.Add(this.comboBox_type);
             this.groupBox3.Controls.Add(this.btn_csv);
             this.groupBox3.Controls.Add(this.tb_stop);
             this.groupBox3.Controls.Add(this.tb_start);
@@ -513,7 +513,7 @@ namespace Fresh_Lead_Generator.Control
             this.groupBox3.Controls.Add(this.cb_message);
             this.groupBox3.Controls.Add(this.cb_duplicate);
             this.groupBox3.Controls.Add(this.tb_limit);
-            this.groupBox3.Controls.Add(this.label1);
+            this.groupBox3.Controls.Add(this.label_limit);
             this.groupBox3.Controls.Add(this.tb_location);
             this.groupBox3.Location = new System.Drawing.Point(20, 108);
             this.groupBox3.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
@@ -569,20 +569,20 @@ namespace Fresh_Lead_Generator.Control
             this.label13.TabIndex = 443;
             this.label13.Text = "Type";
             // 
-            // comboBox1
+            // comboBox_type
             // 
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Items.AddRange(new object[] {
+            this.comboBox_type.FormattingEnabled = true;
+            this.comboBox_type.Items.AddRange(new object[] {
             "Default",
             "X to X Using csv file",
             "Specific Titles Using csv file"});
-            this.comboBox1.Location = new System.Drawing.Point(49, 149);
-            this.comboBox1.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(211, 24);
-            this.comboBox1.TabIndex = 442;
-            this.comboBox1.Text = "Default";
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.comboBox_type.Location = new System.Drawing.Point(49, 149);
+            this.comboBox_type.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
+            this.comboBox_type.Name = "comboBox_type";
+            this.comboBox_type.Size = new System.Drawing.Size(211, 24);
+            this.comboBox_type.TabIndex = 442;
+            this.comboBox_type.Text = "Default";
+            this.comboBox_type.SelectedIndexChanged += new System.EventHandler(this.comboBox_type_SelectedIndexChanged);
             // 
             // btn_csv
             // 
@@ -632,18 +632,18 @@ namespace Fresh_Lead_Generator.Control
             // 
             this.contextMenuStrip1.ImageScalingSize = new System.Drawing.Size(20, 20);
             this.contextMenuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1,
+            this.loadSaveFileToolStripMenuItem,
             this.loadLinkedinGroupMeToolStripMenuItem});
             this.contextMenuStrip1.Name = "contextMenuStrip1";
             this.contextMenuStrip1.Size = new System.Drawing.Size(319, 56);
             // 
-            // toolStripMenuItem1
+            // loadSaveFileToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Image = ((System.Drawing.Image)(resources.GetObject("toolStripMenuItem1.Image")));
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(318, 26);
-            this.toolStripMenuItem1.Text = "Load save file";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.loadSaveFileToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("loadSaveFileToolStripMenuItem.Image")));
+            this.loadSaveFileToolStripMenuItem.Name = "loadSaveFileToolStripMenuItem";
+            this.loadSaveFileToolStripMenuItem.Size = new System.Drawing.Size(318, 26);
+            this.loadSaveFileToolStripMenuItem.Text = "Load save file";
+            this.loadSaveFileToolStripMenuItem.Click += new System.EventHandler(this.loadSaveFileToolStripMenuItem_Click);
             // 
             // loadLinkedinGroupMeToolStripMenuItem
             // 
@@ -783,18 +783,18 @@ namespace Fresh_Lead_Generator.Control
         private Bunifu.Framework.UI.BunifuCustomLabel tb_contact;
         private System.Windows.Forms.PictureBox pictureBox1;
         private System.Windows.Forms.CheckBox cb_duplicate;
-        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.Label label_limit;
         private System.Windows.Forms.CheckBox cb_message;
         private System.Windows.Forms.TextBox tb_limit;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.ContextMenuStrip contextMenuStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem loadSaveFileToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem loadLinkedinGroupMeToolStripMenuItem;
         private System.Windows.Forms.Label label_count;
         private System.Windows.Forms.TextBox tb_start;
         private System.Windows.Forms.TextBox tb_stop;
         private System.Windows.Forms.Button btn_csv;
-        private System.Windows.Forms.ComboBox comboBox1;
+        private System.Windows.Forms.ComboBox comboBox_type;
         private System.Windows.Forms.Label label13;
         private System.Windows.Forms.Label label14;
         private System.Windows.Forms.TextBox tb_title;

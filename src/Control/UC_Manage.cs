@@ -193,7 +193,7 @@ namespace Fresh_Lead_Generator.Control
         {
             try
             {
-                switch (comboBox1.Text)
+                switch (comboBox_type.Text)
                 {
                     case "Default":
                         GetConnectionDefault();
@@ -895,7 +895,7 @@ namespace Fresh_Lead_Generator.Control
         /// read in the older layout, and those rows are stamped with the current account. Importing
         /// the same file twice stores its rows twice.
         /// </summary>
-        private void toolStripMenuItem1_Click(object sender, EventArgs e)
+        private void loadSaveFileToolStripMenuItem_Click(object sender, EventArgs e)
         {
             OpenFileDialog openFileDialog = new OpenFileDialog();
             openFileDialog.Title = "Open csv File";
@@ -968,12 +968,12 @@ namespace Fresh_Lead_Generator.Control
         /// Shows the inputs each scan mode reads. The stop and limit boxes sit in the same spot, so
         /// only one of them is visible at a time.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void comboBox_type_SelectedIndexChanged(object sender, EventArgs e)
         {
-            switch (comboBox1.Text)
+            switch (comboBox_type.Text)
             {
                 case "Default":
-                    label1.Visible = true;
+                    label_limit.Visible = true;
                     tb_limit.Visible = true;
                     tb_start.Visible = false;
                     tb_stop.Visible = false;
@@ -986,12 +986,12 @@ namespace Fresh_Lead_Generator.Control
                     tb_stop.Visible = true;
                     label_count.Visible = true;
                     btn_csv.Visible = true;
-                    label1.Visible = false;
+                    label_limit.Visible = false;
                     tb_limit.Visible = false;
                     tb_title.Visible = false;
                     break;
                 case "Specific Titles Using csv file":
-                    label1.Visible = true;
+                    label_limit.Visible = true;
                     tb_limit.Visible = true;
                     label_count.Visible = true;
                     btn_csv.Visible = true;

@@ -42,7 +42,7 @@ namespace Fresh_Lead_Generator.Tests
 
         void Scan(UC_Manage screen, string mode)
         {
-            Get<ComboBox>(screen, "comboBox1").Text = mode;
+            Get<ComboBox>(screen, "comboBox_type").Text = mode;
             Call(screen, "btn_Start_Click", null, EventArgs.Empty);
             Assert.True(PumpUntil(() => Get<WinControl>(screen, "btn_Start").Visible, 240));
             Pump(1);
@@ -104,7 +104,7 @@ namespace Fresh_Lead_Generator.Tests
         {
             UC_Manage screen = Open();
             File.WriteAllLines("names.csv", new[] { "First Name,Last Name", "Li,Wei", "Maria,Garcia" });
-            Get<ComboBox>(screen, "comboBox1").Text = "X to X Using csv file";
+            Get<ComboBox>(screen, "comboBox_type").Text = "X to X Using csv file";
             AnswerFile(Path.GetFullPath("names.csv"));
             Call(screen, "btn_csv_Click", null, EventArgs.Empty);
             Assert.Equal("0 / 2", Get<Label>(screen, "label_count").Text);
@@ -198,9 +198,9 @@ namespace Fresh_Lead_Generator.Tests
             File.WriteAllLines("saved.csv", new[] { Header, Row("Li Wei", "li-wei"), Row("John Smith", "john-smith", "bob@example.com") });
             File.WriteAllLines("contacts.csv", new[] { "code,name,email,title,company,address,userid", "emma-jones,Emma Jones,emma@mail.example,Engineer,Stark,Chicago,7" });
             AnswerFile(Path.GetFullPath("old.csv"));
-            Call(screen, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+            Call(screen, "loadSaveFileToolStripMenuItem_Click", null, EventArgs.Empty);
             AnswerFile(Path.GetFullPath("saved.csv"));
-            Call(screen, "toolStripMenuItem1_Click", null, EventArgs.Empty);
+            Call(screen, "loadSaveFileToolStripMenuItem_Click", null, EventArgs.Empty);
             AnswerFile(Path.GetFullPath("contacts.csv"));
             Call(screen, "loadLinkedinGroupMeToolStripMenuItem_Click", null, EventArgs.Empty);
             Assert.True(PumpUntil(() => Grid(screen).Rows.Count == 4, 10));

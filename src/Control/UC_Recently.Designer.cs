@@ -615,7 +615,7 @@ namespace Fresh_Lead_Generator.Control
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "UC_Recently";
             this.Size = new System.Drawing.Size(1413, 779);
-            this.Load += new System.EventHandler(this.CRecently_Load);
+            this.Load += new System.EventHandler(this.UC_Recently_Load);
             ((System.ComponentModel.ISupportInitialize)(this.dgv_linkedin)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox5)).EndInit();
             this.groupBox4.ResumeLayout(false);

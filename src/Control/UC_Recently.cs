@@ -94,7 +94,7 @@ namespace Fresh_Lead_Generator.Control
         /// two template lists are still filled from MESSAGEPATH using the kind tags "message" and
         /// "second" that the senders later match on.
         /// </summary>
-        private void CRecently_Load(object sender, EventArgs e)
+        private void UC_Recently_Load(object sender, EventArgs e)
         {
             try
             {

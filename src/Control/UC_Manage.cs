@@ -57,8 +57,8 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         public static string NEWPATH = @"data/newlinkdin.csv";
         /// <summary>
-        /// Image URL given to imported contacts; AddLinkedin compares against the same literal and
-        /// leaves the image cell empty for it instead of building a thumbnail.
+        /// Image URL given to imported contacts; AddLinkedin compares against it and leaves the
+        /// image cell empty for it instead of building a thumbnail.
         /// </summary>
         public static string DefaultImage = "https://static.licdn.com/sc/p/com.linkedin.communities-frontend%3Acommunities-frontend-static-content%2B0.1.225/f/%2Fcommunities-frontend%2Fimages%2Fghost%2Fprofile-100.png";
 
@@ -558,8 +558,8 @@ namespace Fresh_Lead_Generator.Control
         {
             var cForm = new CFormControl();
             Image img = null;
-            // Same literal as DefaultImage; those rows keep a null image cell.
-            if (cLinkedinCleanUser.Image != "https://static.licdn.com/sc/p/com.linkedin.communities-frontend%3Acommunities-frontend-static-content%2B0.1.225/f/%2Fcommunities-frontend%2Fimages%2Fghost%2Fprofile-100.png")
+            // Rows with DefaultImage keep a null image cell.
+            if (cLinkedinCleanUser.Image != DefaultImage)
             {
                 img = cForm.ChangeImageSize(cLinkedinCleanUser.Image, 50, 50);
             }

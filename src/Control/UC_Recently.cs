@@ -94,7 +94,7 @@ namespace Fresh_Lead_Generator.Control
         /// two template lists are still filled from MESSAGEPATH using the kind tags "message" and
         /// "second" that the senders later match on.
         /// </summary>
-        private void CRecently_Load(object sender, EventArgs e)
+        private void UC_Recently_Load(object sender, EventArgs e)
         {
             try
             {
@@ -175,7 +175,7 @@ namespace Fresh_Lead_Generator.Control
                 Thread.Sleep(1000);
                 int i = 1;
                 string xpath = "(//div[contains(@data-view-name, 'connections-list')])";
-                long count = SearchDriver.FindElements(By.XPath(xpath)).Count;
+                long cardCount = SearchDriver.FindElements(By.XPath(xpath)).Count;
                 string timeText = string.Empty;
                 while (true)
                 {
@@ -213,11 +213,11 @@ namespace Fresh_Lead_Generator.Control
                     {
                         cWebBrowser.PageDown(SearchDriver);
                         new CFormControl().FormWait(10, 10);
-                        if (SearchDriver.FindElements(By.XPath(xpath)).Count == count)
+                        if (SearchDriver.FindElements(By.XPath(xpath)).Count == cardCount)
                         {
                             break; 
                         }
-                        count = SearchDriver.FindElements(By.XPath(xpath)).Count;
+                        cardCount = SearchDriver.FindElements(By.XPath(xpath)).Count;
                     }
                 }
             }
@@ -236,7 +236,7 @@ namespace Fresh_Lead_Generator.Control
             new CFormControl().FormText("Getting profile");
             cWebBrowser.NewTabRefresh(driver, url);
             Thread.Sleep(2500);
-            CCsv.CLinkedinRecentlyUser cLinkedinViewUser = new CCsv.CLinkedinRecentlyUser()
+            CCsv.CLinkedinRecentlyUser cLinkedinRecentlyUser = new CCsv.CLinkedinRecentlyUser()
             {
                 Username = name,
                 Image = cWebBrowser.GetImageOfUser(driver),
@@ -253,7 +253,6 @@ namespace Fresh_Lead_Generator.Control
                 {
                     string text = "";
                     List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(UC_Recently.MESSAGEPATH);
-                    CCsv.Inbox inbox = new CCsv.Inbox();
                     foreach (CCsv.Inbox item in inboxes)
                     {
                         if (item.Subject == comboBox_Message.Text && item.Social == "message")
@@ -263,7 +262,7 @@ namespace Fresh_Lead_Generator.Control
                         }
                     }
                     cWebBrowser.SendManageMessage(driver, name, text, sLinkedinUsername, cb_personalization.Checked);
-                    cLinkedinViewUser.Reply = "1";
+                    cLinkedinRecentlyUser.Reply = "1";
                 }
                 catch (Exception) { }
             }
@@ -271,10 +270,10 @@ namespace Fresh_Lead_Generator.Control
             // keeps this scan thread from waiting on the UI.
             Thread thread = new Thread(() =>
             {
-                AddLinkedin(cLinkedinViewUser);
+                AddLinkedin(cLinkedinRecentlyUser);
             });
             thread.Start();
-            new CCsv().AppendCsv<CCsv.CLinkedinRecentlyUser>(cLinkedinViewUser, NEWPATH);
+            new CCsv().AppendCsv<CCsv.CLinkedinRecentlyUser>(cLinkedinRecentlyUser, NEWPATH);
             cWebBrowser.CloseLastTab(driver);
             new CFormControl().FormWait(20, 30);
         }
@@ -302,7 +301,7 @@ namespace Fresh_Lead_Generator.Control
         /// </summary>
         private bool CheckTime(string time)
         {
-            int count = 7;
+            int days = 7;
             try
             {
                 try
@@ -310,21 +309,21 @@ namespace Fresh_Lead_Generator.Control
                     int number = int.Parse(GetComboTime().Split(' ')[0]);
                     if (GetComboTime().Contains("day"))
                     {
-                        count = number;
+                        days = number;
                     }
                     if (GetComboTime().Contains("week"))
                     {
-                        count = number * 7;
+                        days = number * 7;
                     }
                     if (GetComboTime().Contains("month"))
                     {
-                        count = number * 30;
+                        days = number * 30;
                     }
                 }
                 catch (Exception) { }
-                System.DateTime backWeek = DateTime.Today.AddDays(-count);
-                System.DateTime acceptDay = System.DateTime.Parse(time, CultureInfo.InvariantCulture);
-                if (backWeek > acceptDay)
+                DateTime cutoff = DateTime.Today.AddDays(-days);
+                DateTime connectedOn = DateTime.Parse(time, CultureInfo.InvariantCulture);
+                if (cutoff > connectedOn)
                 {
                     return false;
                 }
@@ -462,22 +461,22 @@ namespace Fresh_Lead_Generator.Control
                 return;
             }
             SaveFileDialog save = new SaveFileDialog();
-            string date = System.DateTime.Now.ToString("yyyy-MM-dd");
+            string date = DateTime.Now.ToString("yyyy-MM-dd");
             save.FileName = date + "- linkedin (LI Rapid Group Builder).csv";
             save.Filter = "csv files|*.csv";
             string path = "";
             if (save.ShowDialog() == DialogResult.OK)
             {
                 path = Path.GetFullPath(save.FileName);
-                List<CCsv.CLinkedinRecentlyUser> exportDataToExcels = new List<CCsv.CLinkedinRecentlyUser>();
+                List<CCsv.CLinkedinRecentlyUser> cLinkedinRecentlyUsers = new List<CCsv.CLinkedinRecentlyUser>();
                 for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
                 {
                     if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
                     {
-                        exportDataToExcels.Add(GetLinkedin(i));
+                        cLinkedinRecentlyUsers.Add(GetLinkedin(i));
                     }
                 }
-                new CCsv().SaveCsv(exportDataToExcels, path);
+                new CCsv().SaveCsv(cLinkedinRecentlyUsers, path);
             }
         }
 
@@ -568,7 +567,6 @@ namespace Fresh_Lead_Generator.Control
         {
             string text = "";
             List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox inbox = new CCsv.Inbox();
             foreach (CCsv.Inbox item in inboxes)
             {
                 if (item.Subject == comboBox_Message.Text && item.Social == "message")
@@ -578,11 +576,11 @@ namespace Fresh_Lead_Generator.Control
                 }
             }
 
-            CWebBrowser cSeleniumMananging = new CWebBrowser();
-            messageDriver = cSeleniumMananging.GoogleChrome();
-            cSeleniumMananging.LinkedinLogin(messageDriver, sLinkedinUsername, sLinkedinPassword);
+            CWebBrowser cWebBrowser = new CWebBrowser();
+            messageDriver = cWebBrowser.GoogleChrome();
+            cWebBrowser.LinkedinLogin(messageDriver, sLinkedinUsername, sLinkedinPassword);
             Thread.Sleep(1500);
-            cSeleniumMananging.OffMessageBox(messageDriver);
+            cWebBrowser.OffMessageBox(messageDriver);
             // The loop reads the grid from the worker thread, so checks made after sending starts
             // can still be picked up.
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
@@ -596,7 +594,7 @@ namespace Fresh_Lead_Generator.Control
                         string url = dgv_linkedin.Rows[i].Cells[8].Value.ToString();
                         messageDriver.Navigate().GoToUrl(url);
                         Thread.Sleep(1000);
-                        cSeleniumMananging.SendMessage(messageDriver, name, text + Environment.NewLine + txtAttachFile.Text, sLinkedinUsername, cb_personalization.Checked);
+                        cWebBrowser.SendMessage(messageDriver, name, text + Environment.NewLine + txtAttachFile.Text, sLinkedinUsername, cb_personalization.Checked);
                         dgv_linkedin.Rows[i].Cells[9].Value = "1";
                         dgv_linkedin.Rows[i].DefaultCellStyle.ForeColor = Color.Blue;
                         SaveLinkedin();
@@ -626,7 +624,6 @@ namespace Fresh_Lead_Generator.Control
         {
             string text = "";
             List<CCsv.Inbox> inboxes = new CCsv().ReadCsv<CCsv.Inbox>(MESSAGEPATH);
-            CCsv.Inbox inbox = new CCsv.Inbox();
             foreach (CCsv.Inbox item in inboxes)
             {
                 if (item.Subject == comboBox_second.Text && item.Social == "second")
@@ -636,11 +633,11 @@ namespace Fresh_Lead_Generator.Control
                 }
             }
 
-            CWebBrowser cSeleniumMananging = new CWebBrowser();
-            secondDriver = cSeleniumMananging.GoogleChrome();
-            cSeleniumMananging.LinkedinLogin(secondDriver, sLinkedinUsername, sLinkedinPassword);
+            CWebBrowser cWebBrowser = new CWebBrowser();
+            secondDriver = cWebBrowser.GoogleChrome();
+            cWebBrowser.LinkedinLogin(secondDriver, sLinkedinUsername, sLinkedinPassword);
             Thread.Sleep(1500);
-            cSeleniumMananging.OffMessageBox(secondDriver);
+            cWebBrowser.OffMessageBox(secondDriver);
             for (int i = 0; i < dgv_linkedin.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(dgv_linkedin.Rows[i].Cells[0].Value) == true)
@@ -666,7 +663,7 @@ namespace Fresh_Lead_Generator.Control
                         {
                             secondDriver.Navigate().GoToUrl(url);
                             Thread.Sleep(1000);
-                            cSeleniumMananging.SendSecondMessage(secondDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
+                            cWebBrowser.SendSecondMessage(secondDriver, name, text + Environment.NewLine + txtAttachFile1.Text, sLinkedinUsername, type, cb_personalization.Checked);
                             dgv_linkedin.Rows[i].Cells[9].Value = type;
                             dgv_linkedin.Rows[i].DefaultCellStyle.ForeColor = Color.Red;
                             SaveLinkedin();
